@@ -1,0 +1,31 @@
+namespace cyriZa.Model
+{
+   /// <summary>
+   /// Flat row combining every MAssetsBorrow field with MAssetsBorrowSub's LAuid and Lepc, plus
+   /// further item fields. Lsuid is not among them.
+   /// </summary>
+   public class MAssetsBorrowView
+    {
+        public int Luid { get; set; }
+        public int LAuid { get; set; }
+        public string LNo { get; set; }
+        public string LJYUser { get; set; }
+        public string LJYDate { get; set; }
+        public string LJYRea { get; set; }
+        public string LGHDate { get; set; }
+
+        public string Lepc { get; set; }
+        public string LWno { get; set; }
+        public string Lclass { get; set; }
+        public int LClsTypeId { get; set; }
+        public string LClsTypeName { get; set; }
+        public string Lname { get; set; }
+        public string Ltype { get; set; }
+        public string LGdate { get; set; }
+        public string LUse { get; set; }
+        public int LStatus { get; set; }
+        public string LReamrk { get; set; }
+        public string Luser { get; set; }
+        public string LDate { get; set; }
+    }
+}

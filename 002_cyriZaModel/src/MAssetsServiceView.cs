@@ -1,0 +1,33 @@
+namespace cyriZa.Model
+{
+    /// <summary>
+    /// Flat row joining MAssetsService fields with the per-row LGHDate and LJYStatus from
+    /// MAssetsServiceSub. LStatus and LJYStatus are separate ints, and both read 0 when unset.
+    /// </summary>
+    public class MAssetsServiceView
+    {
+        public int  Luid { get; set; }
+        public int LAuid { get; set; }
+        public string LNo { get; set; }
+        public string LWUser { get; set; }
+        public string LWDate { get; set; }
+        public string LWRea { get; set; }
+        public string LGHDate { get; set; }
+
+        public string Lepc { get; set; }
+        public string LWno { get; set; }
+        public string Lclass { get; set; }
+
+        public int LClsTypeId { get; set; }
+        public string LClsTypeName { get; set; }
+        public string Lname { get; set; }
+        public string Ltype { get; set; }
+        public string LGdate { get; set; }
+        public string LUse { get; set; }
+        public int LStatus { get; set; }
+        public int LJYStatus { get; set; }
+        public string LReamrk { get; set; }
+        public string Luser { get; set; }
+        public string LDate { get; set; }
+    }
+}

@@ -1,0 +1,36 @@
+namespace cyriZa.Model
+{
+    /// <summary>
+    /// Flat row of MTransfer fields, MTransferSub's LAuid, Lepc and LY fields, and item fields. It
+    /// takes LSYDepName but not LSYDepUid, and its LDepID is a separate int.
+    /// </summary>
+    public class MAssetsTransferView
+    {
+        public int Luid { get; set; }
+        public int LAuid { get; set; }
+        public string LNo { get; set; }
+        public string LSUser { get; set; }
+        public string LSYDepName { get; set; }
+        public string LFUser { get; set; }
+        public string LZYDate { get; set; }
+
+
+        public string Lepc { get; set; }
+        public string LWno { get; set; }
+        public string Lclass { get; set; }
+        public int LDepID { get; set; }
+        public string LClsTypeName { get; set; }
+        public string Lname { get; set; }
+        public string Ltype { get; set; }
+        public string LGdate { get; set; }
+        public string LUse { get; set; }
+        public int LStatus { get; set; }
+        public string LRemark { get; set; }
+        public string Luser { get; set; }
+        public string LDate { get; set; }
+
+        public string LYSuser { get; set; }
+        public string LYDep { get; set; }
+        public string LYFuser { get; set; }
+    }
+}

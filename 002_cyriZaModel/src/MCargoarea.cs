@@ -1,0 +1,17 @@
+namespace cyriZa.Model
+{
+  /// <summary>
+  /// LEnabled defaults to false, so a new instance reads as disabled until set.
+  /// </summary>
+  public  class MCargoarea
+    {
+        public int Luid { get; set; }
+        public string Lname { get; set; }
+        public string Lprincipal { get; set; }
+        public string Lmj { get; set; }
+        public string Lrn { get; set; }
+        public string Laddress { get; set; }
+        public string Lreamrk { get; set; }
+        public bool LEnabled { get; set; }
+    }
+}

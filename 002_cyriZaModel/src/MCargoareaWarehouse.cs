@@ -1,0 +1,21 @@
+namespace cyriZa.Model
+{
+    /// <summary>
+    /// Declared as MCargoareaWarehouse in this file. It is MWarehouse with LCname added next to
+    /// LCuid.
+    /// </summary>
+    public class MCargoareaWarehouse
+    {
+        public int Luid { get; set; }
+        public string Lname { get; set; }
+        public string Lprincipal { get; set; }
+        public string Lmj { get; set; }
+        public string LHJCount { get; set; }
+        public string LEmployee { get; set; }
+        public string LAssets { get; set; }
+        public int LCuid { get; set; }
+        public string LCname { get; set; }
+        public string Lremark { get; set; }
+        public bool LEnabled { get; set; }
+    }
+}

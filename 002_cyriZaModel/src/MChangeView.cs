@@ -1,0 +1,33 @@
+namespace cyriZa.Model
+{
+    /// <summary>
+    /// Flat row of MChange and MChangeSub fields plus item fields. C# names are case-sensitive, so
+    /// MChange.LUser and this Luser are different names to any code matching by name.
+    /// </summary>
+    public class MChangeView
+    {
+        public int Luid { get; set; }
+        public int LAuid { get; set; }
+        public string LNo { get; set; }
+        public string LSUser { get; set; }
+        public string LBDate { get; set; }
+        public string LReason { get; set; }
+
+
+        public string Lepc { get; set; }
+        public string LWno { get; set; }
+        public string Lclass { get; set; }
+        public int LDepID { get; set; }
+        public string LClsTypeName { get; set; }
+        public string Lname { get; set; }
+        public string Ltype { get; set; }
+        public string LGdate { get; set; }
+        public string LUse { get; set; }
+        public int LStatus { get; set; }
+        public string LRemark { get; set; }
+        public string Luser { get; set; }
+        public string LDate { get; set; }
+
+        public string LYSuser { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+namespace cyriZa.Model
+{
+    /// <summary>
+    /// Two int ids, Luid and Lluid, plus an int LStatus; all start at 0.
+    /// </summary>
+    public class MDepartment
+    {
+        public int Luid { set; get; }
+        public int Lluid { set; get; }
+        public string Lname { set; get; }
+        public string LPrincipal { set; get; }
+        public string LPhone { set; get; }
+        public string LRemark { set; get; }
+        public int LStatus { set; get; }
+
+    }
+}

@@ -1,0 +1,18 @@
+namespace cyriZa.Model
+{
+    /// <summary>
+    /// Same shape as MOutboundrecord, apart from the names Luid and Ltid.
+    /// </summary>
+    public class MInboundrecord
+    {
+        public int Luid { get; set; }
+        public int LAuid { get; set; }
+        public string Ltid { get; set; }
+        public string Lxlh { get; set; }
+        public string WmsNo { get; set; }
+        public string WmsName { get; set; }
+        public string WmsType { get; set; }
+        public string UserName { get; set; }
+        public string LDatetime { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+namespace cyriZa.Model
+{
+    /// <summary>
+    /// Lqty and LYqty are ints, as in MShippingNoticeSub; both read 0 until assigned.
+    /// </summary>
+    public class MNoticeUnmanned
+    {
+        public int Luid { get; set; }
+        public int LSuid { get; set; }
+        public int LAuid { get; set; }
+        public string WmsNo { get; set; }
+        public string WmsName { get; set; }
+        public string WmsType { get; set; }
+        public string UserName { get; set; }
+        public int Lqty { get; set; }
+        public int LYqty { get; set; }
+    }
+}

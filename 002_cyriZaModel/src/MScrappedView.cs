@@ -1,0 +1,35 @@
+namespace cyriZa.Model
+{
+    /// <summary>
+    /// Flat row of MScrapped fields, MScrappedSub's LAuid, Lepc and LY fields, plus item fields.
+    /// MScrapped's LUser appears here as Luser, which is a different name in C#.
+    /// </summary>
+    public class MScrappedView
+    {
+        public int Luid { get; set; }
+        public int LAuid { get; set; }
+        public string LNo { get; set; }
+        public string LBUser { get; set; }
+        public string LBDate { get; set; }
+        public string LReason { get; set; }
+
+
+        public string Lepc { get; set; }
+        public string LWno { get; set; }
+        public string Lclass { get; set; }
+        public int LDepID { get; set; }
+        public string LClsTypeName { get; set; }
+        public string Lname { get; set; }
+        public string Ltype { get; set; }
+        public string LGdate { get; set; }
+        public string LUse { get; set; }
+        public int LStatus { get; set; }
+        public string LRemark { get; set; }
+        public string Luser { get; set; }
+        public string LDate { get; set; }
+
+        public string LYSuser { get; set; }
+        public string LYDep { get; set; }
+        public string LYFuser { get; set; }
+    }
+}

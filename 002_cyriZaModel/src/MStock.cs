@@ -1,0 +1,20 @@
+namespace cyriZa.Model
+{
+    /// <summary>
+    /// LSYDepUid and LSYDepName are separate; nothing here keeps them consistent.
+    /// </summary>
+    public class MStock
+    {
+        public int LAuid { get; set; }
+
+        public string Lepc { get; set; }
+
+        public string LSUser { get; set; }
+        public int LSYDepUid { get; set; }
+        public string LSYDepName { get; set; }
+
+        public string LFUser { get; set; }
+
+        public int LStatus { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+namespace cyriZa.Model
+{
+   /// <summary>
+   /// Like MStockView but adds Luid and Pname, and has no LStatus, Cname, Wname, Pno, LUse or
+   /// LRType.
+   /// </summary>
+   public class MStockViewCK
+    {
+        public int Luid { get; set; }
+        public int LAuid { get; set; }
+        public string Lepc { get; set; }
+        public string Lno { get; set; }
+        public string Lname { get; set; }
+        public string Ltype { get; set; }
+        public string LGdate { get; set; }
+        public string Pname { get; set; }
+        public string SupName { get; set; }
+        public string LDateTime { get; set; }
+
+    }
+}

@@ -1,0 +1,16 @@
+namespace cyriZa.Model
+{
+   /// <summary>
+   /// Same per-row fields as MReturnSub and MScrappedSub.
+   /// </summary>
+   public class MTransferSub
+    {
+        public int Lsuid { get; set; }
+        public int LAuid { get; set; }
+        public string Lepc { get; set; }
+        public string LYSuser { get; set; }
+        public string LYDep { get; set; }
+
+        public string LYFuser { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace cyriZa.Model
+{
+   /// <summary>
+   /// Luid is a string here and Ldate is a DateTime, unlike the other classes.
+   /// </summary>
+   public class MWMSLog
+    {
+        public string Luid { get; set; }
+        public string Luser { get; set; }
+        public DateTime Ldate { get; set; }
+        public string Lip { get; set; }
+        public string LContent { get; set; }
+        public string Lsql { get; set; }
+    }
+}

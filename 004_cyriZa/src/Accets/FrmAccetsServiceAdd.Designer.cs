@@ -1,0 +1,395 @@
+namespace cyriZa.Accets
+{
+    partial class FrmAccetsServiceAdd
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要修改
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmAccetsServiceAdd));
+            this.txt_LWRea = new System.Windows.Forms.TextBox();
+            this.txt_LReamrk = new System.Windows.Forms.TextBox();
+            this.txt_LWDate = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
+            this.txt_LWUser = new System.Windows.Forms.TextBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txt_LNo = new System.Windows.Forms.TextBox();
+            this.QXSave = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.label1 = new System.Windows.Forms.Label();
+            this.QXFSH = new System.Windows.Forms.ToolStripButton();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.lvdata = new System.Windows.Forms.ListView();
+            this.columnHeader20 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.columnHeader1 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.columnHeader21 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.columnHeader16 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.columnHeader2 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.columnHeader3 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.columnHeader4 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.columnHeader8 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.QXSH = new System.Windows.Forms.ToolStripButton();
+            this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader6 = new System.Windows.Forms.ColumnHeader();
+            ((System.ComponentModel.ISupportInitialize)(this.txt_LWDate)).BeginInit();
+            this.groupBox1.SuspendLayout();
+            this.toolStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // txt_LWRea
+            // 
+            this.txt_LWRea.Font = new System.Drawing.Font("宋体", 11F);
+            this.txt_LWRea.Location = new System.Drawing.Point(82, 105);
+            this.txt_LWRea.Name = "txt_LWRea";
+            this.txt_LWRea.Size = new System.Drawing.Size(477, 24);
+            this.txt_LWRea.TabIndex = 10036;
+            // 
+            // txt_LReamrk
+            // 
+            this.txt_LReamrk.Font = new System.Drawing.Font("宋体", 11F);
+            this.txt_LReamrk.Location = new System.Drawing.Point(82, 150);
+            this.txt_LReamrk.Multiline = true;
+            this.txt_LReamrk.Name = "txt_LReamrk";
+            this.txt_LReamrk.Size = new System.Drawing.Size(810, 66);
+            this.txt_LReamrk.TabIndex = 10037;
+            // 
+            // txt_LWDate
+            // 
+            // 
+            // 
+            // 
+            this.txt_LWDate.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.txt_LWDate.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txt_LWDate.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.AltDown;
+            this.txt_LWDate.ButtonDropDown.Visible = true;
+            this.txt_LWDate.CustomFormat = "yyyy-MM-dd";
+            this.txt_LWDate.Font = new System.Drawing.Font("宋体", 11F);
+            this.txt_LWDate.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
+            this.txt_LWDate.IsPopupCalendarOpen = false;
+            this.txt_LWDate.Location = new System.Drawing.Point(743, 61);
+            // 
+            // 
+            // 
+            this.txt_LWDate.MonthCalendar.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txt_LWDate.MonthCalendar.CalendarDimensions = new System.Drawing.Size(1, 1);
+            this.txt_LWDate.MonthCalendar.ClearButtonVisible = true;
+            // 
+            // 
+            // 
+            this.txt_LWDate.MonthCalendar.CommandsBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.txt_LWDate.MonthCalendar.CommandsBackgroundStyle.BackColorGradientAngle = 90;
+            this.txt_LWDate.MonthCalendar.CommandsBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.txt_LWDate.MonthCalendar.CommandsBackgroundStyle.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.txt_LWDate.MonthCalendar.CommandsBackgroundStyle.BorderTopColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarDockedBorder;
+            this.txt_LWDate.MonthCalendar.CommandsBackgroundStyle.BorderTopWidth = 1;
+            this.txt_LWDate.MonthCalendar.CommandsBackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txt_LWDate.MonthCalendar.DisplayMonth = new System.DateTime(2018, 7, 1, 0, 0, 0, 0);
+            this.txt_LWDate.MonthCalendar.FirstDayOfWeek = System.DayOfWeek.Monday;
+            // 
+            // 
+            // 
+            this.txt_LWDate.MonthCalendar.NavigationBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.TabItemSelectedBackground2;
+            this.txt_LWDate.MonthCalendar.NavigationBackgroundStyle.BackColorGradientAngle = 90;
+            this.txt_LWDate.MonthCalendar.NavigationBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.TabItemSelectedBackground;
+            this.txt_LWDate.MonthCalendar.NavigationBackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txt_LWDate.MonthCalendar.TodayButtonVisible = true;
+            this.txt_LWDate.Name = "txt_LWDate";
+            this.txt_LWDate.Size = new System.Drawing.Size(140, 24);
+            this.txt_LWDate.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2013;
+            this.txt_LWDate.TabIndex = 10035;
+            // 
+            // txt_LWUser
+            // 
+            this.txt_LWUser.Font = new System.Drawing.Font("宋体", 11F);
+            this.txt_LWUser.Location = new System.Drawing.Point(406, 61);
+            this.txt_LWUser.Name = "txt_LWUser";
+            this.txt_LWUser.Size = new System.Drawing.Size(153, 24);
+            this.txt_LWUser.TabIndex = 10033;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Font = new System.Drawing.Font("宋体", 11F);
+            this.label7.Location = new System.Drawing.Point(41, 153);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(37, 15);
+            this.label7.TabIndex = 10032;
+            this.label7.Text = "备注";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Font = new System.Drawing.Font("宋体", 11F);
+            this.label4.Location = new System.Drawing.Point(12, 109);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(67, 15);
+            this.label4.TabIndex = 10031;
+            this.label4.Text = "维修原因";
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Font = new System.Drawing.Font("宋体", 11F);
+            this.label3.Location = new System.Drawing.Point(673, 65);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(67, 15);
+            this.label3.TabIndex = 10029;
+            this.label3.Text = "维修日期";
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Font = new System.Drawing.Font("宋体", 11F);
+            this.label2.Location = new System.Drawing.Point(351, 65);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(52, 15);
+            this.label2.TabIndex = 10028;
+            this.label2.Text = "维修人";
+            // 
+            // txt_LNo
+            // 
+            this.txt_LNo.Font = new System.Drawing.Font("宋体", 11F);
+            this.txt_LNo.Location = new System.Drawing.Point(82, 61);
+            this.txt_LNo.Name = "txt_LNo";
+            this.txt_LNo.ReadOnly = true;
+            this.txt_LNo.Size = new System.Drawing.Size(153, 24);
+            this.txt_LNo.TabIndex = 10039;
+            // 
+            // QXSave
+            // 
+            this.QXSave.Image = ((System.Drawing.Image)(resources.GetObject("QXSave.Image")));
+            this.QXSave.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.QXSave.Name = "QXSave";
+            this.QXSave.Size = new System.Drawing.Size(36, 46);
+            this.QXSave.Text = "保存";
+            this.QXSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.QXSave.Click += new System.EventHandler(this.QXSave_Click);
+            // 
+            // toolStripSeparator1
+            // 
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            this.toolStripSeparator1.Size = new System.Drawing.Size(6, 49);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Font = new System.Drawing.Font("宋体", 11F);
+            this.label1.Location = new System.Drawing.Point(11, 65);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(67, 15);
+            this.label1.TabIndex = 10027;
+            this.label1.Text = "单据编号";
+            // 
+            // QXFSH
+            // 
+            this.QXFSH.Enabled = false;
+            this.QXFSH.Image = ((System.Drawing.Image)(resources.GetObject("QXFSH.Image")));
+            this.QXFSH.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.QXFSH.Name = "QXFSH";
+            this.QXFSH.Size = new System.Drawing.Size(48, 46);
+            this.QXFSH.Text = "反审核";
+            this.QXFSH.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.QXFSH.Click += new System.EventHandler(this.QXFSH_Click);
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.lvdata);
+            this.groupBox1.Location = new System.Drawing.Point(0, 222);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(895, 250);
+            this.groupBox1.TabIndex = 10040;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "资产信息";
+            // 
+            // lvdata
+            // 
+            this.lvdata.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.columnHeader20,
+            this.columnHeader1,
+            this.columnHeader21,
+            this.columnHeader16,
+            this.columnHeader2,
+            this.columnHeader3,
+            this.columnHeader4,
+            this.columnHeader8,
+            this.columnHeader5,
+            this.columnHeader6});
+            this.lvdata.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lvdata.Font = new System.Drawing.Font("宋体", 11F);
+            this.lvdata.FullRowSelect = true;
+            this.lvdata.GridLines = true;
+            this.lvdata.Location = new System.Drawing.Point(3, 17);
+            this.lvdata.Name = "lvdata";
+            this.lvdata.Size = new System.Drawing.Size(889, 230);
+            this.lvdata.TabIndex = 114;
+            this.lvdata.UseCompatibleStateImageBehavior = false;
+            this.lvdata.View = System.Windows.Forms.View.Details;
+            // 
+            // columnHeader20
+            // 
+            this.columnHeader20.Text = "EPC";
+            this.columnHeader20.Width = 130;
+            // 
+            // columnHeader1
+            // 
+            this.columnHeader1.Text = "资产编号";
+            this.columnHeader1.Width = 80;
+            // 
+            // columnHeader21
+            // 
+            this.columnHeader21.Text = "资产类型";
+            this.columnHeader21.Width = 80;
+            // 
+            // columnHeader16
+            // 
+            this.columnHeader16.Text = "资产分类";
+            this.columnHeader16.Width = 80;
+            // 
+            // columnHeader2
+            // 
+            this.columnHeader2.Text = "资产名称";
+            this.columnHeader2.Width = 80;
+            // 
+            // columnHeader3
+            // 
+            this.columnHeader3.Text = "规格型号";
+            this.columnHeader3.Width = 80;
+            // 
+            // columnHeader4
+            // 
+            this.columnHeader4.Text = "购置日期";
+            this.columnHeader4.Width = 80;
+            // 
+            // columnHeader8
+            // 
+            this.columnHeader8.Text = "资产用途";
+            this.columnHeader8.Width = 80;
+            // 
+            // toolStrip1
+            // 
+            this.toolStrip1.BackColor = System.Drawing.Color.Transparent;
+            this.toolStrip1.ImageScalingSize = new System.Drawing.Size(25, 25);
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.QXSH,
+            this.QXFSH,
+            this.toolStripSeparator1,
+            this.QXSave});
+            this.toolStrip1.Location = new System.Drawing.Point(0, 0);
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
+            this.toolStrip1.Size = new System.Drawing.Size(895, 49);
+            this.toolStrip1.TabIndex = 10038;
+            this.toolStrip1.Text = "toolStrip1";
+            // 
+            // QXSH
+            // 
+            this.QXSH.Enabled = false;
+            this.QXSH.Image = ((System.Drawing.Image)(resources.GetObject("QXSH.Image")));
+            this.QXSH.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.QXSH.Name = "QXSH";
+            this.QXSH.Size = new System.Drawing.Size(36, 46);
+            this.QXSH.Text = "审核";
+            this.QXSH.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.QXSH.Click += new System.EventHandler(this.QXFSH_Click);
+            // 
+            // columnHeader5
+            // 
+            this.columnHeader5.Text = "归还状态";
+            this.columnHeader5.Width = 80;
+            // 
+            // columnHeader6
+            // 
+            this.columnHeader6.Text = "归还日期";
+            this.columnHeader6.Width = 80;
+            // 
+            // FrmAccetsServiceAdd
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(895, 473);
+            this.Controls.Add(this.txt_LWRea);
+            this.Controls.Add(this.txt_LReamrk);
+            this.Controls.Add(this.txt_LWDate);
+            this.Controls.Add(this.txt_LWUser);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.txt_LNo);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.toolStrip1);
+            this.DoubleBuffered = true;
+            this.EnableGlass = false;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MaximizeBox = false;
+            this.Name = "FrmAccetsServiceAdd";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "资产维修";
+            this.Load += new System.EventHandler(this.FrmAccetsService_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.txt_LWDate)).EndInit();
+            this.groupBox1.ResumeLayout(false);
+            this.toolStrip1.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+        private System.Windows.Forms.TextBox txt_LWRea;
+        private System.Windows.Forms.TextBox txt_LReamrk;
+        private DevComponents.Editors.DateTimeAdv.DateTimeInput txt_LWDate;
+        private System.Windows.Forms.TextBox txt_LWUser;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox txt_LNo;
+        private System.Windows.Forms.ToolStripButton QXSave;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ToolStripButton QXFSH;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.ListView lvdata;
+        private System.Windows.Forms.ColumnHeader columnHeader20;
+        private System.Windows.Forms.ColumnHeader columnHeader1;
+        private System.Windows.Forms.ColumnHeader columnHeader21;
+        private System.Windows.Forms.ColumnHeader columnHeader16;
+        private System.Windows.Forms.ColumnHeader columnHeader2;
+        private System.Windows.Forms.ColumnHeader columnHeader3;
+        private System.Windows.Forms.ColumnHeader columnHeader4;
+        private System.Windows.Forms.ColumnHeader columnHeader8;
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStripButton QXSH;
+        private System.Windows.Forms.ColumnHeader columnHeader5;
+        private System.Windows.Forms.ColumnHeader columnHeader6;
+    }
+}

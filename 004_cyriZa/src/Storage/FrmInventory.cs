@@ -1,0 +1,161 @@
+/*
+ * Lists stocktaking sheets, filtered by number, type and date range, and opens or deletes the
+ * selected sheet. Sel builds a filter string from the search fields and hands it to DLLInventory,
+ * which fills the paged list control. Create, view and list double-click share one FrmInventoryAdd
+ * window: an open window is brought forward, otherwise a new one is made. Deleting asks for
+ * confirmation first and then runs the query again.
+ */
+using DevComponents.DotNetBar;
+using System;
+using System.Windows.Forms;
+using System.IO.Ports;
+
+using cyriZa.Controls;
+using cyriZa.DLL;
+using cyriZa.Model;
+
+using cyriZa.Common;
+
+namespace cyriZa.Storage
+{
+    /// <summary>
+    /// 盘点管理
+    /// </summary>
+    public partial class FrmInventory : Office2007Form
+    {           
+        DLLInventory dLLInventory = new DLLInventory();
+        /// <summary>
+        /// Holds the single detail window this screen opens; it is replaced only once the previous
+        /// one has been disposed.
+        /// </summary>
+        private FrmInventoryAdd frmInventoryAdd = null;
+        private ListviewitemPageUpdate listviewitemPageUpdate = null;
+        public FrmInventory()
+        {
+            InitializeComponent();
+
+            // Double-clicking a row runs the same steps as the view button.
+            LvPage_Btn_MouseDoubleClick mdc = new LvPage_Btn_MouseDoubleClick(ListviewitemPage1_MouseDoubleClick);
+            this.listviewitemPage1.btn_MouseDoubleClick = mdc;
+        }
+
+        private void ListviewitemPage1_MouseDoubleClick()
+        {
+            string id = this.listviewitemPage1.GetSelectItem();
+            if (!string.IsNullOrEmpty(id))
+            {
+                if (frmInventoryAdd != null && !frmInventoryAdd.IsDisposed)
+                {
+                    // The open window keeps its own Val_Luid, so selecting a different row only
+                    // brings forward the sheet already shown.
+                    frmInventoryAdd.Activate();
+                }
+                else
+                {
+                    this.frmInventoryAdd = new FrmInventoryAdd();
+                    this.frmInventoryAdd.Val_Luid = Convert.ToInt32(id);
+                    frmInventoryAdd.Show();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 查询
+        /// </summary>
+        private void QXCX_Click(object sender, EventArgs e)
+        {
+            Sel();
+        }
+        /// <summary>
+        /// 查询
+        /// </summary>
+        private void Sel()
+        {
+            // Each condition starts with " and " so any of them can be joined in any order; with
+            // every field blank the string stays empty. Doubling single quotes keeps typed text
+            // inside the SQL literal, for example A'1 becomes Lno like '%A''1%'.
+            string _strWhere = "";
+            if (this.txt_Lno.Text.Trim() != "")
+                _strWhere += " and Lno like '%" + this.txt_Lno.Text.Trim().Replace("'", "''") + "%'";
+            if (this.cbo_Ltype.Text.Trim() != "")
+                _strWhere += " and Ltype = '" + this.cbo_Ltype.Text.Trim().Replace("'", "''") + "'";
+            // The range applies only when the start date has text; both ends are inclusive and the
+            // end date is used as given.
+            if (this.txt_date1.Text.Trim() != "")
+                _strWhere += string.Format(" and (LPdate >= '{0}' and LPdate <= '{1}')", this.txt_date1.Text.Replace("'", "''"), this.txt_date2.Text.Replace("'", "''"));
+
+            // GetInfo returns the list control, which is stored back into the field.
+            this.listviewitemPage1 = dLLInventory.GetInfo(_strWhere, this.listviewitemPage1, this.listviewitemPageUpdate);
+        }
+
+        /// <summary>
+        /// 新增
+        /// </summary>
+        private void QXIN_Click(object sender, EventArgs e)
+        {
+            if (frmInventoryAdd != null && !frmInventoryAdd.IsDisposed)
+            {
+                frmInventoryAdd.Activate();
+            }
+            else
+            {
+                this.frmInventoryAdd = new FrmInventoryAdd();
+                // Zero is passed here for a new sheet, while view and double-click pass the
+                // selected row's id.
+                this.frmInventoryAdd.Val_Luid = 0;
+                frmInventoryAdd.Show();
+            }
+        }
+
+        private void FrmInventory_Load(object sender, EventArgs e)
+        {
+            // QXIN, QXUP and QXDE start disabled in the designer, so this toolbar call on load is
+            // what can enable them.
+            AppCommon.GetQXKZ(this.toolStrip1, 34);
+        }
+
+        /// <summary>
+        /// 查看
+        /// </summary>
+        private void QXUP_Click(object sender, EventArgs e)
+        {
+            string id = this.listviewitemPage1.GetSelectItem();
+            if (!string.IsNullOrEmpty(id))
+            {
+                if (frmInventoryAdd != null && !frmInventoryAdd.IsDisposed)
+                {
+                    frmInventoryAdd.Activate();
+                }
+                else
+                {
+                    this.frmInventoryAdd = new FrmInventoryAdd();
+                    this.frmInventoryAdd.Val_Luid = Convert.ToInt32(id);
+                    frmInventoryAdd.Show();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 删除
+        /// </summary>
+        private void QXDE_Click(object sender, EventArgs e)
+        {
+            string id = this.listviewitemPage1.GetSelectItem();
+            if (!string.IsNullOrEmpty(id))
+            {
+                DialogResult dr = MessageBox.Show("是否删除选择的单据？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                if (dr == DialogResult.OK)
+                {
+                    string _msg = this.dLLInventory.GetDelte(id);
+                    // A non-empty message is shown, and the list is refreshed either way.
+                    if (_msg != "")
+                    {
+                        MessageBox.Show(_msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+
+                    }
+                    Sel();
+                }
+            }
+        }   
+    }
+}
