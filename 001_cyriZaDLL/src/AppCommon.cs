@@ -49,6 +49,7 @@ namespace cyriZa.DLL
 
             MWMSLog mWMSLog = new MWMSLog
             {
+                Ldate = DateTime.Now,
                 Luser = AppConfig.UserName,
                 Lip = GetIP(),
                 LContent = Content,

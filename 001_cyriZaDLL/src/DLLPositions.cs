@@ -136,7 +136,7 @@ namespace cyriZa.DLL
                            LEFT JOIN lt_warehouse u2 on u1.LWuid = u2.Luid";
             if (blg)
                 strsql = @"select u1.* from  lt_positions  u1
-                           LEFT JOIN lt_warehouse u2 on u1.LWuid = u2.Luid";
+                           LEFT JOIN lt_warehouse u2 on u1.LWuid = u2.Luid where u1.LEnabled = 1";
             return this.warehouseBase.FindList(strsql);
         }
         /// <summary>

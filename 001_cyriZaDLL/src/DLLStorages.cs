@@ -334,7 +334,7 @@ namespace cyriZa.DLL
         public string GetScrapped(string Lepc)
         {
             string msg = "";
-            string sql = "update lt_stock set LStatus = 2 where  Lepc = '" + EscapeSql(Lepc) + "'";
+            string sql = "update lt_stock set LStatus = 4 where  Lepc = '" + EscapeSql(Lepc) + "'";
             if (warehouseBase.UpdateSql(sql) > 0)
             {
                 msg = "报废成功！";

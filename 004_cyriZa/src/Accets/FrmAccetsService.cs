@@ -169,7 +169,7 @@ namespace cyriZa.Accets
                     MMList.Add(MM);
                 }
                 string msg = "";
-                dLLService.GetGHChecks(MMList, ref msg);
+                dLLService.GetGHChecks(MMList, out msg);
                 MessageBox.Show(msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }

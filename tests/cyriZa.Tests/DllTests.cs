@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using cyriZa.Common;
+using cyriZa.Controls;
+using cyriZa.DLL;
+using cyriZa.Model;
+using Xunit;
+
+namespace cyriZa.Tests
+{
+    public class DllTests
+    {
+        public DllTests()
+        {
+            Db.Connect();
+        }
+
+        [Fact]
+        public void Login_SetsUserRoleAndConfig_OrSaysWhatIsWrong()
+        {
+            UsersComm users = new UsersComm();
+            Db.Login();
+            Assert.Equal("admin", AppConfig.UserName);
+            Assert.False(string.IsNullOrEmpty(AppConfig.UserRole));
+            Assert.False(string.IsNullOrEmpty(AppConfig.SysConfig.LPrefix));
+            Assert.False(users.GetLogoResult("admin", "wrong", out string msg));
+            Assert.Equal("密码不正确，请重新输入", msg);
+            Assert.False(users.GetLogoResult("nobody", "admin", out msg));
+            Assert.Equal("账户不存在，请重新输入", msg);
+        }
+
+        static ToolStrip Buttons()
+        {
+            ToolStrip ts = new ToolStrip();
+            foreach (string name in new[] { "QXIN", "QXUP", "QXDE", "QXCX", "QXSH", "QXFSH" })
+                ts.Items.Add(new ToolStripButton(name) { Name = name, Enabled = false });
+            return ts;
+        }
+
+        [Fact]
+        public void Permissions_FollowTheRole()
+        {
+            Db.Login();
+            ToolStrip ts = Buttons();
+            AppCommon.GetQXKZ(ts, 3);
+            foreach (ToolStripItem item in ts.Items)
+                Assert.True(item.Enabled, item.Name);
+            Assert.Contains("供应商", AppCommon.GetQXMenu());
+
+            string role = "无权限" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            new DLLCharacter().GetSave(role, "", true, 0, new List<MRoses>());
+            UsersComm users = new UsersComm();
+            users.SaveUser(new MUsers { Lname = role, Lno = role, Lrose = Convert.ToInt32(new cyriZa.DAL.WarehouseBase<MCharacters>("lt_User_Character").GetScalar("select Luid from lt_User_Character where Lname = '" + role + "'")), Lpwd = AppEncryption.GetMD5Hash("pw"), LStatus = true }, out string msg);
+            Assert.True(users.GetLogoResult(role, "pw", out msg), msg);
+            ts = Buttons();
+            AppCommon.GetQXKZ(ts, 3);
+            foreach (ToolStripItem item in ts.Items)
+                Assert.False(item.Enabled, item.Name);
+            Assert.Empty(AppCommon.GetQXMenu());
+        }
+
+        [Fact]
+        public void Tag_WrittenAndReadBack()
+        {
+            string tag = Path.Combine(Path.GetTempPath(), "cyriza-tag-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("CYRIZA_READER_TAG", tag);
+            DLLRFIDWtiteEPCHelper reader = new DLLRFIDWtiteEPCHelper();
+            Assert.Equal(0, reader.OpenComPort());
+            Assert.Equal("", reader.ReadEPC(out string msg));
+            Assert.Equal("写入成功", reader.WriteEPC(AppEncryption.HexStringToString("ZC202612180007")));
+            Assert.Equal("ZC202612180007", AppEncryption.RFIDIsMatch(reader.ReadEPC(out msg)));
+            reader.CloseComPort();
+        }
+
+        [Fact]
+        public void Label_IsRecordedByThePrinter()
+        {
+            string log = Path.Combine(Path.GetTempPath(), "cyriza-printer-" + Guid.NewGuid().ToString("N") + ".txt");
+            Environment.SetEnvironmentVariable("CYRIZA_PRINTER_LOG", log);
+            Assert.Equal(0, DLLPrinterHelper.OpenPort(9));
+            DLLPrinterHelper.ZM_SetLabelWidth(60);
+            DLLPrinterHelper.ZM_SetLabelHeight(40, 2);
+            DLLPrinterHelper.ZM_DrawTextTrueTypeW(10, 10, 30, 0, "宋体", 1, 400, false, false, false, "A1", "资产名称：笔记本");
+            DLLPrinterHelper.ZM_DrawBarcode(10, 60, 0, "1A", 2, 6, 60, 'N', "ZC0001");
+            DLLPrinterHelper.ZM_PrintLabel(1, 1);
+            DLLPrinterHelper.ClosePort();
+            string text = File.ReadAllText(log);
+            Assert.Contains("ZM_SetLabelWidth(60)", text);
+            Assert.Contains("资产名称：笔记本", text);
+            Assert.Contains("\"ZC0001\"", text);
+            Assert.Contains("ZM_PrintLabel(1, 1)", text);
+        }
+
+        [Fact]
+        public void Paging_ShowsOnePageAndReloadsTheNext()
+        {
+            Db.Login();
+            DLLSuppliers suppliers = new DLLSuppliers();
+            string name = "分页" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            for (int i = 0; i < 3; i++)
+            {
+                MSuppliers s = new MSuppliers { Lname = name + i, LNewUser = "admin", LNewDate = "2026-12-1" + i };
+                suppliers.GetSave(ref s, out string msg, out string id);
+            }
+            string where = " and Lname like '" + name + "%'";
+            ListviewitemPage page = new ListviewitemPage { pageSize = 2 };
+            int updates = 0;
+            ListviewitemPageUpdate update = null;
+            update = () => { updates++; suppliers.GetInfo(where, page, update); };
+            suppliers.GetInfo(where, page, update);
+            Assert.Equal(3, page.nMax);
+            Assert.Equal(2, page.GetListView().Items.Count);
+            Assert.Equal(name + "2", page.GetListView().Items[0].SubItems[2].Text);
+            Form form = new Form();
+            form.Controls.Add(page);
+            form.Show();
+            ((Button)page.Controls.Find("btn_next", true)[0]).PerformClick();
+            Assert.Equal(1, updates);
+            Assert.Equal(2, page.nCurrent);
+            Assert.Equal(1, page.GetListView().Items.Count);
+            Assert.Equal(name + "0", page.GetListView().Items[0].SubItems[2].Text);
+            form.Close();
+        }
+    }
+}
