@@ -1,5 +1,6 @@
 // Stand-in for the DotNetBar control library (DevComponents), written from the callers:
 // the form base class and the plain controls, on Windows Forms controls.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,6 +10,16 @@ namespace DevComponents.DotNetBar
     {
         // Glass frame drawing; accepted and ignored.
         public bool EnableGlass { get; set; }
+
+        // Mono paints a ToolStrip with a transparent back colour and the System renderer black,
+        // which hides its captions: such strips take the form's colour here.
+        protected override void OnLoad(EventArgs e)
+        {
+            foreach (Control c in Controls)
+                if (c is ToolStrip ts && ts.BackColor == Color.Transparent)
+                    ts.BackColor = BackColor;
+            base.OnLoad(e);
+        }
     }
 
     public class ButtonX : Button
