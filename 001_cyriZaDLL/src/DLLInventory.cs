@@ -138,6 +138,18 @@ namespace cyriZa.DLL
             return mInventorys;
         }
         /// <summary>
+        /// 根据资产ID获取库存标签明细
+        /// </summary>
+        /// <param name="LAuid">资产ID</param>
+        /// <returns>返回列表</returns>
+        public List<MStockViewCK> GetStockViewCK(int LAuid)
+        {
+            WarehouseBase<MStockViewCK> warehouseBase = new WarehouseBase<MStockViewCK>("v_stock_view");
+            string strsql = "select * from v_stock_view where LAuid = " + LAuid.ToString();
+            List<MStockViewCK> mStockViewCKs = warehouseBase.FindList(strsql);
+            return mStockViewCKs;
+        }
+        /// <summary>
         /// 根据单据Luid删除
         /// </summary>
         /// <param name="Luid">Luid</param>
