@@ -624,6 +624,8 @@ INSERT INTO lt_sysconfig (LTitle, LPrefix, LISReview) VALUES ('固定资产管�
 
 INSERT INTO lt_numberdays (days) VALUES (30);
 
+INSERT INTO lt_department (Lluid, Lname, LStatus) VALUES (0, '行政部', 1);
+
 INSERT INTO lt_user_character (Luid, Lname, LEnabled, LDescription) VALUES (1, '管理员', 1, '系统管理员');
 
 INSERT INTO lt_user_character_names (Luid, Lnames) VALUES

@@ -114,7 +114,7 @@ namespace cyriZa.DLL
             }
             else
             {
-                string sql2 = string.Format("update lt_stock set LStatus = 0 where LStatus = 1 and LAuid = {0} and Lepc = '{1}'",
+                string sql2 = string.Format("update lt_stock set LStatus = 0,LSUser='',LSYDepUid =0,LSYDepName='',LFUser='' where LStatus = 1 and LAuid = {0} and Lepc = '{1}'",
                     mUseSaves[0].LAuid, AppCommon.EscapeSql(mUseSaves[0].EPC));
                 if (warehouseBase.UpdateSql(sql2) > 0)
                 {

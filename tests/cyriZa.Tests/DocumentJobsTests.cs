@@ -1,0 +1,259 @@
+using System.Collections.Generic;
+using System.Linq;
+using cyriZa.Common;
+using cyriZa.Controls;
+using cyriZa.DAL;
+using cyriZa.DLL;
+using cyriZa.Model;
+using Xunit;
+
+namespace cyriZa.Tests
+{
+    /// <summary>
+    /// The seven document kinds as the main window starts them: asset codes typed one per line,
+    /// joined by FrmMain.GetEpcs, rows from DLLStorages, then the DLL calls the document forms make.
+    /// </summary>
+    public class DocumentJobsTests
+    {
+        readonly DLLStorages storages = new DLLStorages();
+        readonly WarehouseBase<MStock> stock = new WarehouseBase<MStock>("lt_stock");
+
+        public DocumentJobsTests()
+        {
+            AppCommon.SetCon();
+            string msg;
+            Assert.True(new UsersComm().GetLogoResult("admin", "admin", out msg), msg);
+        }
+
+        /// <summary>
+        /// Two new assets in stock; their codes as typed into the main window.
+        /// </summary>
+        string[] NewCodes()
+        {
+            MWmsdata asset = new MWmsdata { Lname = "测试资产", Ltype = "T-1", Lqty = 2, LUse = "办公", LGdate = "2024-01-02", LCdate = "2024-01-02", LBXDate = "2025-01-02", LNewDate = AppConfig.Current_date };
+            storages.Save(true, asset, new List<MWmsdata_Subsidiary>(), new List<MWmsdata_Image>(), out string msg, out int luid);
+            Assert.Equal("新增成功！", msg);
+            return stock.FindList("select * from lt_stock where LAuid = " + luid).Select(s => s.Lepc).ToArray();
+        }
+
+        MStock Stock(string epc)
+        {
+            return stock.GetEntity("select * from lt_stock where Lepc = '" + epc + "'");
+        }
+
+        static List<MUseSave> Saves(List<MWmsdataUse> rows)
+        {
+            return rows.Select(r => new MUseSave { LAuid = r.LAuid, EPC = r.Lepc }).ToList();
+        }
+
+        static MAssetsUse UseDoc(int luid)
+        {
+            return new MAssetsUse { Luid = luid, LLUser = "张三", LLDate = AppConfig.Current_date, LSUser = "张三", LDepID = 1, LDepName = "行政部", LFUser = "李四" };
+        }
+
+        /// <summary>
+        /// Saves and approves a 领用 document for the codes; returns its id.
+        /// </summary>
+        int ApproveUse(string[] codes)
+        {
+            List<MWmsdataUse> rows = storages.GetAssetsUse(FrmMain.GetEpcs(codes));
+            DLLAssetsAdmin admin = new DLLAssetsAdmin();
+            admin.Save(UseDoc(0), rows.Select(r => new MAssetsUseSub { LAuid = r.LAuid, Lepc = r.Lepc }).ToList(), out string msg, out int id, out string no);
+            Assert.Equal("新增成功！", msg);
+            Assert.Equal("审核成功！", admin.GetChecks(true, id, UseDoc(id), Saves(rows)));
+            return id;
+        }
+
+        /// <summary>
+        /// Two assets in use by 张三 (行政部), as the in-use document forms get them.
+        /// </summary>
+        List<MWmsdataUse> InUse(out string[] codes)
+        {
+            codes = NewCodes();
+            ApproveUse(codes);
+            List<MWmsdataUse> rows = storages.GetAssetsTransfer(FrmMain.GetEpcs(codes));
+            Assert.Equal(2, rows.Count);
+            Assert.All(rows, r => Assert.Equal("张三", r.LSUser));
+            return rows;
+        }
+
+        [Fact]
+        public void Use_SavesApprovesRefusesAndWithdraws()
+        {
+            Assert.Equal("'A1','B''2',", FrmMain.GetEpcs(new[] { " A1 ", "", "B'2" }));
+            string[] codes = NewCodes();
+            string epcs = FrmMain.GetEpcs(new[] { codes[0], codes[1], "NO-SUCH-CODE" });
+            Assert.Equal(2, storages.GetAssetsUse(epcs).Count);
+            Assert.Empty(storages.GetAssetsTransfer(epcs));
+
+            int id = ApproveUse(codes);
+            foreach (string c in codes)
+            {
+                MStock s = Stock(c);
+                Assert.Equal(1, s.LStatus);
+                Assert.Equal("张三", s.LSUser);
+                Assert.Equal("行政部", s.LSYDepName);
+                Assert.Equal("李四", s.LFUser);
+            }
+            Assert.Empty(storages.GetAssetsUse(epcs));
+            DLLAssetsAdmin admin = new DLLAssetsAdmin();
+            admin.Save(UseDoc(id), new List<MAssetsUseSub>(), out string msg, out int _, out string _);
+            Assert.Equal("修改失败，资产已审核！", msg);
+
+            List<MWmsdataUse> rows = storages.GetAssetsTransfer(epcs);
+            Assert.Equal("反审核成功！", admin.GetChecks(false, id, UseDoc(id), Saves(rows)));
+            Assert.All(codes, c => Assert.Equal(0, Stock(c).LStatus));
+            Assert.All(codes, c => Assert.Equal("", Stock(c).LSUser));
+            Assert.Equal(2, storages.GetAssetsUse(epcs).Count);
+        }
+
+        [Fact]
+        public void Borrow_ApprovesWithdrawsAndReturns()
+        {
+            string[] codes = NewCodes();
+            List<MWmsdataUse> rows = storages.GetAssetsUse(FrmMain.GetEpcs(codes));
+            DLLAssetsBorrow borrow = new DLLAssetsBorrow();
+            MAssetsBorrow doc = new MAssetsBorrow { LJYUser = "王五", LJYDate = AppConfig.Current_date, LGHDate = AppConfig.Current_date, LJYRea = "出差" };
+            borrow.Save(doc, rows.Select(r => new MAssetsBorrowSub { LAuid = r.LAuid, Lepc = r.Lepc }).ToList(), out string msg, out int id, out string no);
+            Assert.Equal("新增成功！", msg);
+            Assert.StartsWith("JY", no);
+
+            Assert.Equal("审核成功！", borrow.GetChecks(true, id, Saves(rows)));
+            Assert.All(codes, c => Assert.Equal(2, Stock(c).LStatus));
+            doc.Luid = id;
+            borrow.Save(doc, new List<MAssetsBorrowSub>(), out msg, out int _, out string _);
+            Assert.Equal("修改失败，资产已审核！", msg);
+            Assert.Equal("反审核成功！", borrow.GetChecks(false, id, Saves(rows)));
+            Assert.All(codes, c => Assert.Equal(0, Stock(c).LStatus));
+
+            Assert.Equal("审核成功！", borrow.GetChecks(true, id, Saves(rows)));
+            Assert.Equal("归还成功！", borrow.GetGHChecks(id, Saves(rows)));
+            Assert.All(codes, c => Assert.Equal(0, Stock(c).LStatus));
+            Assert.Equal(2, System.Convert.ToInt32(stock.GetScalar("select LJYStatus from lt_borrow where Luid = " + id)));
+            Assert.Equal("归还失败，请确认是否已归还！", borrow.GetGHChecks(id, Saves(rows)));
+        }
+
+        [Fact]
+        public void Service_ApprovesWithdrawsAndCompletes()
+        {
+            string[] codes = NewCodes();
+            List<MWmsdataUse> rows = storages.GetAssetsUse(FrmMain.GetEpcs(codes));
+            DLLService service = new DLLService();
+            MAssetsService doc = new MAssetsService { LWUser = "赵六", LWDate = AppConfig.Current_date, LWRea = "屏幕损坏" };
+            service.Save(doc, rows.Select(r => new MAssetsServiceSub { LAuid = r.LAuid, Lepc = r.Lepc }).ToList(), out string msg, out int id, out string no);
+            Assert.Equal("新增成功！", msg);
+
+            Assert.Equal("审核成功！", service.GetChecks(true, id, Saves(rows)));
+            Assert.All(codes, c => Assert.Equal(3, Stock(c).LStatus));
+            doc.Luid = id;
+            service.Save(doc, new List<MAssetsServiceSub>(), out msg, out int _, out string _);
+            Assert.Equal("修改失败，资产已审核！", msg);
+            Assert.Equal("反审核成功！", service.GetChecks(false, id, Saves(rows)));
+            Assert.All(codes, c => Assert.Equal(0, Stock(c).LStatus));
+
+            // 维修完成 (FrmAccetsService) sends only the EPCs; the DLL puts the assets in use (1).
+            Assert.Equal("审核成功！", service.GetChecks(true, id, Saves(rows)));
+            service.GetGHChecks(codes.Select(c => new MUseSave { EPC = c }).ToList(), out msg);
+            Assert.Equal("操作返回成功！", msg);
+            Assert.All(codes, c => Assert.Equal(1, Stock(c).LStatus));
+            service.GetGHChecks(new List<MUseSave> { new MUseSave { EPC = codes[0] } }, out msg);
+            Assert.Contains("无法归还", msg);
+        }
+
+        [Fact]
+        public void Change_ApprovesTheNewUser()
+        {
+            List<MWmsdataUse> rows = InUse(out string[] codes);
+            DLLChange change = new DLLChange();
+            MChange doc = new MChange { LSUser = "钱七", LBDate = AppConfig.Current_date, LReason = "换人" };
+            change.Save(doc, rows.Select(r => new MChangeSub { LAuid = r.LAuid, Lepc = r.Lepc, LYSuser = r.LSUser }).ToList(), out string msg, out int id, out string no);
+            Assert.Equal("新增成功！", msg);
+
+            Assert.Equal("审核成功！", change.GetChecks(id, "钱七", Saves(rows)));
+            Assert.All(codes, c => Assert.Equal("钱七", Stock(c).LSUser));
+            Assert.All(codes, c => Assert.Equal(1, Stock(c).LStatus));
+            doc.Luid = id;
+            change.Save(doc, new List<MChangeSub>(), out msg, out int _, out string _);
+            Assert.Equal("修改失败，资产已审核！", msg);
+        }
+
+        [Fact]
+        public void Transfer_ApprovesTheNewHolder()
+        {
+            List<MWmsdataUse> rows = InUse(out string[] codes);
+            DLLTransfer transfer = new DLLTransfer();
+            MTransfer doc = new MTransfer { LSUser = "孙八", LZYDate = AppConfig.Current_date, LSYDepUid = 2, LSYDepName = "财务部", LFUser = "周九" };
+            transfer.Save(doc, rows.Select(r => new MTransferSub { LAuid = r.LAuid, Lepc = r.Lepc, LYSuser = r.LSUser, LYDep = r.LSYDepName, LYFuser = r.LFUser }).ToList(), out string msg, out int id, out string no);
+            Assert.Equal("新增成功！", msg);
+
+            doc.Luid = id;
+            Assert.Equal("审核成功！", transfer.GetChecks(id, doc, Saves(rows)));
+            foreach (string c in codes)
+            {
+                MStock s = Stock(c);
+                Assert.Equal(1, s.LStatus);
+                Assert.Equal("孙八", s.LSUser);
+                Assert.Equal(2, s.LSYDepUid);
+                Assert.Equal("财务部", s.LSYDepName);
+                Assert.Equal("周九", s.LFUser);
+            }
+            transfer.Save(doc, new List<MTransferSub>(), out msg, out int _, out string _);
+            Assert.Equal("修改失败，资产已审核！", msg);
+        }
+
+        [Fact]
+        public void Return_ApprovesBackIntoStock()
+        {
+            List<MWmsdataUse> rows = InUse(out string[] codes);
+            DLLReturn ret = new DLLReturn();
+            MReturn doc = new MReturn { LTUser = "张三", LTDate = AppConfig.Current_date, LReason = "离职" };
+            ret.Save(doc, rows.Select(r => new MReturnSub { LAuid = r.LAuid, Lepc = r.Lepc, LYSuser = r.LSUser, LYDep = r.LSYDepName, LYFuser = r.LFUser }).ToList(), out string msg, out int id, out string no);
+            Assert.Equal("新增成功！", msg);
+
+            Assert.Equal("审核成功！", ret.GetChecks(id, Saves(rows)));
+            Assert.All(codes, c => Assert.Equal(0, Stock(c).LStatus));
+            Assert.All(codes, c => Assert.Equal("", Stock(c).LSYDepName));
+            Assert.Equal(2, storages.GetAssetsUse(FrmMain.GetEpcs(codes)).Count);
+            doc.Luid = id;
+            ret.Save(doc, new List<MReturnSub>(), out msg, out int _, out string _);
+            Assert.Equal("修改失败，资产已审核！", msg);
+        }
+
+        [Fact]
+        public void Scrap_ApprovesAsScrapped()
+        {
+            List<MWmsdataUse> rows = InUse(out string[] codes);
+            DLLScrapped scrapped = new DLLScrapped();
+            MScrapped doc = new MScrapped { LBUser = "张三", LBDate = AppConfig.Current_date, LReason = "损坏" };
+            scrapped.Save(doc, rows.Select(r => new MScrappedSub { LAuid = r.LAuid, Lepc = r.Lepc, LYSuser = r.LSUser, LYDep = r.LSYDepName, LYFuser = r.LFUser }).ToList(), out string msg, out int id, out string no);
+            Assert.Equal("新增成功！", msg);
+
+            Assert.Equal("审核成功！", scrapped.GetChecks(id, Saves(rows)));
+            Assert.All(codes, c => Assert.Equal(4, Stock(c).LStatus));
+            Assert.Empty(storages.GetAssetsTransfer(FrmMain.GetEpcs(codes)));
+            doc.Luid = id;
+            scrapped.Save(doc, new List<MScrappedSub>(), out msg, out int _, out string _);
+            Assert.Equal("修改失败，资产已审核！", msg);
+        }
+
+        [Fact]
+        public void Outbound_RecipientUpdatedOverTwoIds()
+        {
+            string[] codes = NewCodes();
+            DLLNoticeUnmanned notice = new DLLNoticeUnmanned();
+            foreach (string c in codes)
+            {
+                notice.SetOutboundSql(new MOutboundrecord { LAuid = Stock(c).LAuid, TID = c, Lxlh = "R1", UserName = "旧领用人" }, new List<MNoticeUnmanned>());
+            }
+            notice.SetOutboundRecord();
+            string ids = string.Join(",", codes.Select(c => stock.GetScalar("select Luid from lt_outboundrecord where Lepc = '" + c + "'").ToString()));
+
+            Assert.Equal("保存成功！", new DLLOutboundrecord().GetUpdate("新领用人", ids));
+            Assert.All(codes, c => Assert.Equal("新领用人", stock.GetScalar("select LUsers from lt_outboundrecord where Lepc = '" + c + "'")));
+            Assert.Equal("保存失败！", new DLLOutboundrecord().GetUpdate("新领用人", "0"));
+            ListviewitemPage page = new DLLOutboundrecord().GetInfo(" and Lepc = '" + codes[0] + "'", new ListviewitemPage(), null);
+            Assert.Equal(1, page.nMax);
+            Assert.Equal("新领用人", page.GetListView().Items[0].SubItems[2].Text);
+        }
+    }
+}
