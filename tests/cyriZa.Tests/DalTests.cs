@@ -57,6 +57,14 @@ namespace cyriZa.Tests
         }
 
         [Fact]
+        public void FindList_MatchesColumnsWhateverTheirCase()
+        {
+            List<MCharacterNames> names = new WarehouseBase<MCharacterNames>("lt_pcGetQxMenu").FindList("select LUID, LNAMES from lt_pcGetQxMenu where Luid = 1");
+            Assert.All(names, n => Assert.Equal(1, n.Luid));
+            Assert.Contains(names, n => n.Lnames == "供应商");
+        }
+
+        [Fact]
         public void SettingsFile_KeepsWhatIsWritten()
         {
             SqllikeDBHelper.IUData("delete from lt_Users");
