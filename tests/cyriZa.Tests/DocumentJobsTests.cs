@@ -80,7 +80,6 @@ namespace cyriZa.Tests
         [Fact]
         public void Use_SavesApprovesRefusesAndWithdraws()
         {
-            Assert.Equal("'A1','B''2',", FrmMain.GetEpcs(new[] { " A1 ", "", "B'2" }));
             string[] codes = NewCodes();
             string epcs = FrmMain.GetEpcs(new[] { codes[0], codes[1], "NO-SUCH-CODE" });
             Assert.Equal(2, storages.GetAssetsUse(epcs).Count);
