@@ -187,7 +187,7 @@ namespace cyriZa.DLL
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        internal static string EscapeSql(object value)
+        public static string EscapeSql(object value)
         {
             string s = Convert.ToString(value);
             if (string.IsNullOrEmpty(s)) return s;

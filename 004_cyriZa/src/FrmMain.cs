@@ -67,7 +67,7 @@ namespace cyriZa
             foreach (string line in lines)
             {
                 if (line.Trim() != "")
-                    epcs += "'" + line.Trim().Replace("\\", "\\\\").Replace("'", "''") + "',";
+                    epcs += "'" + AppCommon.EscapeSql(line.Trim()) + "',";
             }
             return epcs;
         }

@@ -16,6 +16,11 @@ namespace cyriZa.DAL
 
         internal static string ConnectionString;
 
+        static SqllikeDBHelper()
+        {
+            SQLitePCL.Batteries_V2.Init();
+        }
+
         static string FilePath
         {
             get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.db"); }
@@ -23,7 +28,6 @@ namespace cyriZa.DAL
 
         static SqliteConnection Open()
         {
-            SQLitePCL.Batteries_V2.Init();
             bool isNew = !File.Exists(FilePath);
             SqliteConnection conn = new SqliteConnection("Data Source=" + FilePath);
             conn.Open();

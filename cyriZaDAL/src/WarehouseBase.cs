@@ -132,15 +132,16 @@ namespace cyriZa.DAL
         {
             List<T> list = new List<T>();
             DataTable dataTable = GetDataTable(sql);
+            PropertyInfo[] columns = dataTable.Columns.Cast<DataColumn>()
+                .Select(dc => properties.FirstOrDefault(x => string.Equals(x.Name, dc.ColumnName, StringComparison.OrdinalIgnoreCase))).ToArray();
             foreach (DataRow dr in dataTable.Rows)
             {
                 T entity = new T();
-                foreach (DataColumn dc in dataTable.Columns)
+                for (int i = 0; i < columns.Length; i++)
                 {
-                    PropertyInfo p = properties.FirstOrDefault(x => string.Equals(x.Name, dc.ColumnName, StringComparison.OrdinalIgnoreCase));
-                    if (p == null || dr[dc] == DBNull.Value)
+                    if (columns[i] == null || dr[i] == DBNull.Value)
                         continue;
-                    p.SetValue(entity, ToType(dr[dc], p.PropertyType), null);
+                    columns[i].SetValue(entity, ToType(dr[i], columns[i].PropertyType), null);
                 }
                 list.Add(entity);
             }
