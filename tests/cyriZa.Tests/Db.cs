@@ -1,4 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using cyriZa.Common;
+using cyriZa.DAL;
 using cyriZa.DLL;
+using cyriZa.Model;
 using Xunit;
 
 namespace cyriZa.Tests
@@ -19,6 +25,27 @@ namespace cyriZa.Tests
         public static void Login()
         {
             Assert.True(new UsersComm().GetLogoResult("admin", "admin", out string msg), msg);
+        }
+
+        /// <summary>
+        /// A name no other test run has used.
+        /// </summary>
+        public static string Unique(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        /// <summary>
+        /// A new asset with qty tags in stock, saved as the asset register does; epcs are its tags' codes.
+        /// </summary>
+        public static MWmsdata NewAsset(out string[] epcs, int qty = 2, string gdate = "2024-01-02", int months = 12, double amount = 100)
+        {
+            MWmsdata a = new MWmsdata { Lno = Unique("ZC"), Lname = Unique("资产"), Ltype = "T-1", Lqty = qty, LAmount = amount, LMonths = months, LUse = "办公", LGdate = gdate, LNewDate = AppConfig.Current_date };
+            new DLLStorages().Save(true, a, new List<MWmsdata_Subsidiary>(), new List<MWmsdata_Image>(), out string msg, out int luid);
+            Assert.Equal("新增成功！", msg);
+            a.Luid = luid;
+            epcs = new WarehouseBase<MStock>("lt_stock").FindList("select * from lt_stock where LAuid = " + luid).Select(s => s.Lepc).ToArray();
+            return a;
         }
     }
 }

@@ -49,7 +49,7 @@ namespace cyriZa.Tests
                 Assert.True(item.Enabled, item.Name);
             Assert.Contains("供应商", AppCommon.GetQXMenu());
 
-            string role = "无权限" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string role = Db.Unique("无权限");
             new DLLCharacter().GetSave(role, "", true, 0, new List<MRoses>());
             UsersComm users = new UsersComm();
             users.SaveUser(new MUsers { Lname = role, Lno = role, Lrose = Convert.ToInt32(new cyriZa.DAL.WarehouseBase<MCharacters>("lt_User_Character").GetScalar("select Luid from lt_User_Character where Lname = '" + role + "'")), Lpwd = AppEncryption.GetMD5Hash("pw"), LStatus = true }, out string msg);
@@ -98,7 +98,7 @@ namespace cyriZa.Tests
         {
             Db.Login();
             DLLSuppliers suppliers = new DLLSuppliers();
-            string name = "分页" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string name = Db.Unique("分页");
             for (int i = 0; i < 3; i++)
             {
                 MSuppliers s = new MSuppliers { Lname = name + i, LNewUser = "admin", LNewDate = "2026-12-1" + i };

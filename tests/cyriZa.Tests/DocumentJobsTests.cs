@@ -20,20 +20,7 @@ namespace cyriZa.Tests
 
         public DocumentJobsTests()
         {
-            AppCommon.SetCon();
-            string msg;
-            Assert.True(new UsersComm().GetLogoResult("admin", "admin", out msg), msg);
-        }
-
-        /// <summary>
-        /// Two new assets in stock; their codes as typed into the main window.
-        /// </summary>
-        string[] NewCodes()
-        {
-            MWmsdata asset = new MWmsdata { Lname = "测试资产", Ltype = "T-1", Lqty = 2, LUse = "办公", LGdate = "2024-01-02", LCdate = "2024-01-02", LBXDate = "2025-01-02", LNewDate = AppConfig.Current_date };
-            storages.Save(true, asset, new List<MWmsdata_Subsidiary>(), new List<MWmsdata_Image>(), out string msg, out int luid);
-            Assert.Equal("新增成功！", msg);
-            return stock.FindList("select * from lt_stock where LAuid = " + luid).Select(s => s.Lepc).ToArray();
+            Db.Login();
         }
 
         MStock Stock(string epc)
@@ -69,7 +56,7 @@ namespace cyriZa.Tests
         /// </summary>
         List<MWmsdataUse> InUse(out string[] codes)
         {
-            codes = NewCodes();
+            Db.NewAsset(out codes);
             ApproveUse(codes);
             List<MWmsdataUse> rows = storages.GetAssetsTransfer(FrmMain.GetEpcs(codes));
             Assert.Equal(2, rows.Count);
@@ -80,7 +67,7 @@ namespace cyriZa.Tests
         [Fact]
         public void Use_SavesApprovesRefusesAndWithdraws()
         {
-            string[] codes = NewCodes();
+            Db.NewAsset(out string[] codes);
             string epcs = FrmMain.GetEpcs(new[] { codes[0], codes[1], "NO-SUCH-CODE" });
             Assert.Equal(2, storages.GetAssetsUse(epcs).Count);
             Assert.Empty(storages.GetAssetsTransfer(epcs));
@@ -109,7 +96,7 @@ namespace cyriZa.Tests
         [Fact]
         public void Borrow_ApprovesWithdrawsAndReturns()
         {
-            string[] codes = NewCodes();
+            Db.NewAsset(out string[] codes);
             List<MWmsdataUse> rows = storages.GetAssetsUse(FrmMain.GetEpcs(codes));
             DLLAssetsBorrow borrow = new DLLAssetsBorrow();
             MAssetsBorrow doc = new MAssetsBorrow { LJYUser = "王五", LJYDate = AppConfig.Current_date, LGHDate = AppConfig.Current_date, LJYRea = "出差" };
@@ -135,7 +122,7 @@ namespace cyriZa.Tests
         [Fact]
         public void Service_ApprovesWithdrawsAndCompletes()
         {
-            string[] codes = NewCodes();
+            Db.NewAsset(out string[] codes);
             List<MWmsdataUse> rows = storages.GetAssetsUse(FrmMain.GetEpcs(codes));
             DLLService service = new DLLService();
             MAssetsService doc = new MAssetsService { LWUser = "赵六", LWDate = AppConfig.Current_date, LWRea = "屏幕损坏" };
@@ -238,7 +225,7 @@ namespace cyriZa.Tests
         [Fact]
         public void Outbound_RecipientUpdatedOverTwoIds()
         {
-            string[] codes = NewCodes();
+            Db.NewAsset(out string[] codes);
             DLLNoticeUnmanned notice = new DLLNoticeUnmanned();
             foreach (string c in codes)
             {

@@ -17,11 +17,6 @@ namespace cyriZa.Tests
     /// </summary>
     public class FormJobsTests
     {
-        private static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
-        }
-
         /// <summary>
         /// An asset row and its tags, written straight into the tables the stock view reads.
         /// </summary>
@@ -55,7 +50,7 @@ namespace cyriZa.Tests
             dt.Columns.Add().Caption = "资产名称";
             dt.Rows.Add("ZC0001", "笔记本电脑");
             dt.Rows.Add("ZC0002", "打印机");
-            string path = Path.Combine(Path.GetTempPath(), Unique("export") + ".xls");
+            string path = Path.Combine(Path.GetTempPath(), Db.Unique("export") + ".xls");
 
             Assert.True(new ExcelHelper().RenderToExcel(dt, path));
             DataTable back = new ExcelHelper().ExcelToTable(path, out string msg);
@@ -73,7 +68,7 @@ namespace cyriZa.Tests
         {
             Db.Connect();
             DLLSuppliers dll = new DLLSuppliers();
-            string name = Unique("供应商");
+            string name = Db.Unique("供应商");
             MSuppliers m = new MSuppliers { Lname = name, Lbuyer = "张三", Lsource = "网购", LNewUser = "admin", LNewDate = "2024-01-15 08:00:00" };
 
             Assert.Equal(1, dll.GetSave(ref m, out string msg, out string luid));
@@ -104,7 +99,7 @@ namespace cyriZa.Tests
             Db.Connect();
             DLLInventory dll = new DLLInventory();
             int dep = new Random().Next(100000, 900000);
-            string a = Unique("A"), b = Unique("B");
+            string a = Db.Unique("A"), b = Db.Unique("B");
             int assetA = AddAsset(a, "盘点资产A", "X1",
                 new MStock { Lepc = a + "1", LSYDepUid = dep, LSYDepName = "测试部", LStatus = 1 },
                 new MStock { Lepc = a + "2", LSYDepUid = dep, LSYDepName = "测试部", LStatus = 4 });
@@ -153,7 +148,7 @@ namespace cyriZa.Tests
         public void AssetLookup_ByPartOfNumberOrName()
         {
             Db.Connect();
-            string lno = Unique("ZC"), lname = Unique("查找资产");
+            string lno = Db.Unique("ZC"), lname = Db.Unique("查找资产");
             int luid = AddAsset(lno, lname, "型号T");
             try
             {
@@ -161,7 +156,7 @@ namespace cyriZa.Tests
                 Assert.Equal(luid, Assert.Single(byNo).Luid);
                 Assert.Equal(lname, byNo[0].Lname);
                 Assert.Equal(luid, Assert.Single(new DLLStorages().GetMWmsdata(lname, "")).Luid);
-                Assert.Empty(new DLLStorages().GetMWmsdata(Unique("无此资产"), ""));
+                Assert.Empty(new DLLStorages().GetMWmsdata(Db.Unique("无此资产"), ""));
             }
             finally
             {

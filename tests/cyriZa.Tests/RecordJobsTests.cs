@@ -29,22 +29,6 @@ namespace cyriZa.Tests
             Db.Login();
         }
 
-        static string U(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
-        // a new asset with qty tags, saved as the asset register does
-        MWmsdata Asset(out string[] epcs, int qty = 2, string gdate = "2024-01-02", int months = 12, double amount = 100)
-        {
-            MWmsdata a = new MWmsdata { Lno = U("ZC"), Lname = U("资产"), Ltype = "T-1", Lqty = qty, LAmount = amount, LMonths = months, LUse = "办公", LGdate = gdate, LNewDate = AppConfig.Current_date };
-            storages.Save(true, a, new List<MWmsdata_Subsidiary>(), new List<MWmsdata_Image>(), out string msg, out int luid);
-            Assert.Equal("新增成功！", msg);
-            a.Luid = luid;
-            epcs = stock.FindList("select * from lt_stock where LAuid = " + luid).Select(s => s.Lepc).ToArray();
-            return a;
-        }
-
         long Count(string sql)
         {
             return Convert.ToInt64(stock.GetScalar("select count(*) from " + sql));
@@ -67,7 +51,7 @@ namespace cyriZa.Tests
         public void Users_SaveEditTagNamesAndDelete()
         {
             UsersComm uc = new UsersComm();
-            string a = U("用户"), b = U("用户");
+            string a = Db.Unique("用户"), b = Db.Unique("用户");
             foreach (string name in new[] { a, b })
             {
                 uc.SaveUser(new MUsers { Lname = name, Lrose = 1, Lpwd = AppEncryption.GetMD5Hash("123456"), LStatus = true }, out string m);
@@ -100,7 +84,7 @@ namespace cyriZa.Tests
         public void Roles_SaveWithRightsFillAndDelete()
         {
             DLLCharacter dc = new DLLCharacter();
-            string name = U("角色");
+            string name = Db.Unique("角色");
             int id;
             using (Form form = new Form())
             {
@@ -155,7 +139,7 @@ namespace cyriZa.Tests
             List<MReaders> oldIp = r.GetInfo();
             MReadersCom oldCom = r.GetComInfo();
             MConfig oldCfg = new DLLCharacter().GetSysConfig();
-            string x = U("XLH");
+            string x = Db.Unique("XLH");
             try
             {
                 r.GetSaveIP(new List<MReaders>
@@ -204,8 +188,8 @@ namespace cyriZa.Tests
                 init.GetWmsData_Count(ref dep, ref wy, ref cg, ref dq);
                 long dep0 = Convert.ToInt64(dep.Rows[0][0]), wy0 = Convert.ToInt64(wy.Rows[0][0]);
 
-                MWmsdata due = Asset(out string[] e1, 1, DateTime.Today.AddMonths(-11).ToString("yyyy-MM-dd"), 12, 1000.5);
-                MWmsdata later = Asset(out string[] e2, 1, DateTime.Today.ToString("yyyy-MM-dd"), 12, 10);
+                MWmsdata due = Db.NewAsset(out string[] e1, 1, DateTime.Today.AddMonths(-11).ToString("yyyy-MM-dd"), 12, 1000.5);
+                MWmsdata later = Db.NewAsset(out string[] e2, 1, DateTime.Today.ToString("yyyy-MM-dd"), 12, 10);
                 Assert.Equal("审核成功！", storages.GetChecks(true, due.Luid, 1));
                 Assert.Equal("审核成功！", storages.GetChecks(true, later.Luid, 1));
                 DLLNoticeUnmanned gate = new DLLNoticeUnmanned();
@@ -240,7 +224,7 @@ namespace cyriZa.Tests
         {
             DLLTemplate t = new DLLTemplate();
             MTemplate first = t.GetTemplates().First();
-            string old = first.LName, name = U("模板");
+            string old = first.LName, name = Db.Unique("模板");
             t.Save(new MTemplate { Luid = first.Luid, LName = name }, out string msg);
             Assert.Equal("修改成功！", msg);
             Assert.Equal(name, t.GetTemplates().Single(x => x.Luid == first.Luid).LName);
@@ -252,7 +236,7 @@ namespace cyriZa.Tests
         [Fact]
         public void AlarmLog_WrittenAndPaged()
         {
-            string reason = U("报警");
+            string reason = Db.Unique("报警");
             DLLAlarmLog log = new DLLAlarmLog();
             for (int i = 0; i < 3; i++)
                 log.SetAlarmLog(reason + "'" + i);
@@ -274,7 +258,7 @@ namespace cyriZa.Tests
         [Fact]
         public void TransferRecord_ListsApprovedTransfer()
         {
-            MWmsdata a = Asset(out string[] epcs);
+            MWmsdata a = Db.NewAsset(out string[] epcs);
             DLLTransfer transfer = new DLLTransfer();
             MTransfer doc = new MTransfer { LSUser = "孙八", LZYDate = AppConfig.Current_date };
             transfer.Save(doc, epcs.Select(e => new MTransferSub { LAuid = a.Luid, Lepc = e, LYSuser = "张三" }).ToList(), out string msg, out int id, out string _);
@@ -292,7 +276,7 @@ namespace cyriZa.Tests
         [Fact]
         public void Logs_ServerTableAndDayFile()
         {
-            string content = U("内容");
+            string content = Db.Unique("内容");
             new AppCommon().SetServerLog(content, "select 'x'");
             MWMSLog row = new WarehouseBase<MWMSLog>("lt_wmsLog").GetEntity("select * from lt_wmsLog where LContent = '" + content + "'");
             Assert.Equal(AppConfig.UserName, row.Luser);
@@ -302,7 +286,7 @@ namespace cyriZa.Tests
 
             // the program is to ship an empty Log folder
             Directory.CreateDirectory(Path.Combine(AppConfig.AppPath, "Log"));
-            string message = U("错误");
+            string message = Db.Unique("错误");
             AppCommon.SetLog(message, "测试");
             string file = Path.Combine(AppConfig.AppPath, "Log", DateTime.Now.ToString("yyyyMMdd") + ".txt");
             Assert.Contains(",测试,错误：" + message, File.ReadAllText(file));
@@ -311,7 +295,7 @@ namespace cyriZa.Tests
         [Fact]
         public void Gate_IssuesAgainstNoticeAndRecordsBothWays()
         {
-            MWmsdata a = Asset(out string[] epcs);
+            MWmsdata a = Db.NewAsset(out string[] epcs);
             DLLShippingNotice notice = new DLLShippingNotice();
             notice.Save(new MShippingNotice { LUser = AppConfig.UserID, LNewDate = AppConfig.Current_date },
                 new List<MShippingNoticeSub> { new MShippingNoticeSub { LAuid = a.Luid, Lqty = 2 } }, out string msg, out string lno, out int nid);
@@ -351,7 +335,7 @@ namespace cyriZa.Tests
         [Fact]
         public void ShippingNotice_ListsApprovesScrapsAndDeletes()
         {
-            MWmsdata a = Asset(out string[] _, 1), b = Asset(out string[] _, 1);
+            MWmsdata a = Db.NewAsset(out string[] _, 1), b = Db.NewAsset(out string[] _, 1);
             DLLShippingNotice notice = new DLLShippingNotice();
             MShippingNotice head = new MShippingNotice { LUser = AppConfig.UserID, LNewDate = AppConfig.Current_date };
             List<MShippingNoticeSub> lines = new[] { a, b }.Select(x => new MShippingNoticeSub { LAuid = x.Luid, Lqty = 1 }).ToList();
@@ -407,7 +391,7 @@ namespace cyriZa.Tests
         [Fact]
         public void Use_ListsScrapsDeletesAndShowsAssetsInUse()
         {
-            MWmsdata a = Asset(out string[] epcs);
+            MWmsdata a = Db.NewAsset(out string[] epcs);
             List<MUseSave> saves = epcs.Select(e => new MUseSave { EPC = e, LAuid = a.Luid }).ToList();
             DLLAssetsAdmin dll = new DLLAssetsAdmin();
             MAssetsUse doc = new MAssetsUse { LSUser = "张三", LDepID = 1, LDepName = "行政部", LFUser = "李四" };
@@ -436,7 +420,7 @@ namespace cyriZa.Tests
         [Fact]
         public void OtherKinds_ListAndDelete()
         {
-            MWmsdata a = Asset(out string[] epcs);
+            MWmsdata a = Db.NewAsset(out string[] epcs);
             List<MUseSave> saves = epcs.Select(e => new MUseSave { EPC = e, LAuid = a.Luid }).ToList();
             int id;
             string no, msg;

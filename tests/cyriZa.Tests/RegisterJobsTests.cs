@@ -23,11 +23,6 @@ namespace cyriZa.Tests
     /// </summary>
     public class RegisterJobsTests
     {
-        static string U()
-        {
-            return Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
         /// <summary>
         /// Raises a control's protected On... event method, as a user's click or drag would.
         /// </summary>
@@ -53,7 +48,7 @@ namespace cyriZa.Tests
         {
             Db.Login();
             DLLStorages dll = new DLLStorages();
-            string u = U();
+            string u = Db.Unique("");
             new DLLPositions().GetSave(new MPositions { Lname = "货位" + u, Lno = "P" + u, LEnabled = true }, out string msg);
             int pos = new DLLPositions().GetWarehouseHW(false).Single(p => p.Lno == "P" + u).Luid;
             byte[] img = { 1, 2, 3, 4 };
@@ -175,7 +170,7 @@ namespace cyriZa.Tests
         /// </summary>
         static void Tree(Func<dynamic> dll, Func<int, string, int, dynamic> model, string rootText, Form picker)
         {
-            string u = U(), msg;
+            string u = Db.Unique(""), msg;
             dynamic d = dll();
             d.GetSave(model(0, "根" + u, 1), out msg);
             Assert.Equal("新增成功！", msg);
@@ -229,7 +224,7 @@ namespace cyriZa.Tests
         public void CargoareasWarehousesPositions_SaveListJoinPageDelete()
         {
             Db.Login();
-            string u = U();
+            string u = Db.Unique("");
             DLLCargoarea areas = new DLLCargoarea();
             Assert.True(areas.GetSave(new MCargoarea { Lname = "货区" + u, LEnabled = true }));
             Assert.True(areas.GetSave(new MCargoarea { Lname = "停区" + u, LEnabled = false }));
