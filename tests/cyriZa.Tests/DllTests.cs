@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using cyriZa.Common;
-using cyriZa.Controls;
 using cyriZa.DLL;
 using cyriZa.Model;
 using Xunit;
@@ -91,37 +90,6 @@ namespace cyriZa.Tests
             Assert.Contains("资产名称：笔记本", text);
             Assert.Contains("\"ZC0001\"", text);
             Assert.Contains("ZM_PrintLabel(1, 1)", text);
-        }
-
-        [Fact]
-        public void Paging_ShowsOnePageAndReloadsTheNext()
-        {
-            Db.Login();
-            DLLSuppliers suppliers = new DLLSuppliers();
-            string name = Db.Unique("分页");
-            for (int i = 0; i < 3; i++)
-            {
-                MSuppliers s = new MSuppliers { Lname = name + i, LNewUser = "admin", LNewDate = "2026-12-1" + i };
-                suppliers.GetSave(ref s, out string msg, out string id);
-            }
-            string where = " and Lname like '" + name + "%'";
-            ListviewitemPage page = new ListviewitemPage { pageSize = 2 };
-            int updates = 0;
-            ListviewitemPageUpdate update = null;
-            update = () => { updates++; suppliers.GetInfo(where, page, update); };
-            suppliers.GetInfo(where, page, update);
-            Assert.Equal(3, page.nMax);
-            Assert.Equal(2, page.GetListView().Items.Count);
-            Assert.Equal(name + "2", page.GetListView().Items[0].SubItems[2].Text);
-            Form form = new Form();
-            form.Controls.Add(page);
-            form.Show();
-            ((Button)page.Controls.Find("btn_next", true)[0]).PerformClick();
-            Assert.Equal(1, updates);
-            Assert.Equal(2, page.nCurrent);
-            Assert.Equal(1, page.GetListView().Items.Count);
-            Assert.Equal(name + "0", page.GetListView().Items[0].SubItems[2].Text);
-            form.Close();
         }
     }
 }

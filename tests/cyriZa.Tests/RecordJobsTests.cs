@@ -274,6 +274,28 @@ namespace cyriZa.Tests
         }
 
         [Fact]
+        public void ReturnRecordScreen_PagesThroughEveryRecord()
+        {
+            MWmsdata a = Db.NewAsset(out string[] epcs, 1);
+            DLLNoticeUnmanned gate = new DLLNoticeUnmanned();
+            for (int i = 0; i < 33; i++)
+                gate.SetInboundSql(new MInboundrecord { LAuid = a.Luid, Ltid = epcs[0], Lxlh = "GATE", UserName = "张三" });
+            gate.SetOutboundRecord();
+            Form form = new cyriZa.Storage.FrmInboundrecord();
+            form.Show();
+            form.Controls.Find("txt_Name", true)[0].Text = a.Lno;
+            ((ToolStrip)form.Controls.Find("toolStrip1", true)[0]).Items["QXCX"].PerformClick();
+            ListviewitemPage page = (ListviewitemPage)form.Controls.Find("listviewitemPage1", true)[0];
+            Assert.Equal(33, page.nMax);
+            Assert.Equal(30, page.GetListView().Items.Count);
+
+            ((Button)page.Controls.Find("btn_next", true)[0]).PerformClick();
+            Assert.Equal(3, page.GetListView().Items.Count);
+            Assert.False(page.Controls.Find("btn_next", true)[0].Enabled);
+            form.Close();
+        }
+
+        [Fact]
         public void Logs_ServerTableAndDayFile()
         {
             string content = Db.Unique("内容");

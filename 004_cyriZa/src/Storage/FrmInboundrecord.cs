@@ -41,6 +41,7 @@ namespace cyriZa.Storage
         public FrmInboundrecord()
         {
             this.InitializeComponent();
+            this.listviewitemPageUpdate = new ListviewitemPageUpdate(this.Sel);
             // Routes the paged list's double-click callback to this form's handler.
             LvPage_Btn_MouseDoubleClick click = new LvPage_Btn_MouseDoubleClick(this.ListviewitemPage1_MouseDoubleClick);
             this.listviewitemPage1.btn_MouseDoubleClick = click;
@@ -89,7 +90,7 @@ namespace cyriZa.Storage
             {
                 str = str + string.Format(" and (LDatetime >= '{0}' and LDatetime <= '{1}')", this.txt_date1.Text.Replace("'", "''"), this.txt_date2.Text.Replace("'", "''"));
             }
-            // listviewitemPageUpdate is passed as it stands, which is null in this form.
+            // listviewitemPageUpdate lets the paged list run this query again for another page.
             this.listviewitemPage1 = this.dLLInboundrecord.GetInfo(str, this.listviewitemPage1, this.listviewitemPageUpdate);
         }
 

@@ -33,6 +33,7 @@ namespace cyriZa.Storage
         public FrmInventory()
         {
             InitializeComponent();
+            listviewitemPageUpdate = new ListviewitemPageUpdate(Sel);
 
             // Double-clicking a row runs the same steps as the view button.
             LvPage_Btn_MouseDoubleClick mdc = new LvPage_Btn_MouseDoubleClick(ListviewitemPage1_MouseDoubleClick);
