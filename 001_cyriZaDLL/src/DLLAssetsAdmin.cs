@@ -114,13 +114,10 @@ namespace cyriZa.DLL
             }
             else
             {
-                string sql2 = string.Format("update lt_stock set LStatus = 0,LSUser='',LSYDepUid =0,LSYDepName='',LFUser='' where LStatus = 1 and LAuid = {0} and Lepc = '{1}'",
-                    mUseSaves[0].LAuid, AppCommon.EscapeSql(mUseSaves[0].EPC));
-                if (warehouseBase.UpdateSql(sql2) > 0)
+                string sqls2 = "update lt_assetUse set LStatus = 0 where LStatus = 1 and Luid = " + Luid;
+                if (warehouseBase.UpdateSql(sqls2) > 0)
                 {
                     List<string> sqls = new List<string>();
-                    string sqls2 = "update lt_assetUse set LStatus = 0 where LStatus = 1 and Luid = " + Luid;
-                    sqls.Add(sqls2);
                     for (int i = 0; i < mUseSaves.Count; i++)
                     {
                         sqls2 = string.Format("update lt_stock set LStatus = 0,LSUser='',LSYDepUid =0,LSYDepName='',LFUser='' where LStatus = 1 and LAuid = {0} and Lepc = '{1}'",

@@ -115,13 +115,10 @@ namespace cyriZa.DLL
             }
             else
             {
-                string sql2 = string.Format(@"update lt_stock set LStatus = 0 where LStatus = 2 and LAuid = {0} and Lepc = '{1}'",
-                    mUseSaves[0].LAuid, AppCommon.EscapeSql(mUseSaves[0].EPC));
-                if (warehouseBase.UpdateSql(sql2) > 0)
+                string sqls2 = "update lt_Borrow set LStatus = 0,LJYStatus=0 where LStatus = 1 and LJYStatus = 1 and Luid = " + Luid;
+                if (warehouseBase.UpdateSql(sqls2) > 0)
                 {
                     List<string> sqls = new List<string>();
-                    string sqls2 = "update lt_Borrow set LStatus = 0,LJYStatus=0 where LStatus = 1 and Luid = " + Luid;
-                    sqls.Add(sqls2);
                     for (int i = 0; i < mUseSaves.Count; i++)
                     {
                         sqls2 = string.Format(@"update lt_stock set LStatus = 0 

@@ -51,14 +51,16 @@ namespace cyriZa.DLL
                     }
                 }
                 List<string> lstr = new List<string>();
+                List<object[]> vals = new List<object[]>();
                 lstr.Add("delete from lt_change_sub where Lsuid = " + NewLuid);
+                vals.Add(null);
                 for (int i = 0; i < mChangeSubs.Count; i++)
                 {
-                    string Str = string.Format(@"insert into lt_change_sub (Lsuid,Lepc,LAuid,LYSuser) values ({0},'{1}',{2},'{3}')",
-                        NewLuid, mChangeSubs[i].Lepc, mChangeSubs[i].LAuid, mChangeSubs[i].LYSuser);
+                    string Str = @"insert into lt_change_sub (Lsuid,Lepc,LAuid,LYSuser) values (@0,@1,@2,@3)";
                     lstr.Add(Str);
+                    vals.Add(new object[] { NewLuid, mChangeSubs[i].Lepc, mChangeSubs[i].LAuid, mChangeSubs[i].LYSuser });
                 }
-                warehouseBase.SetExecuteSqlTransaction(lstr);
+                warehouseBase.SetExecuteSqlTransaction(lstr, vals);
             }
             catch (Exception e)
             {
@@ -73,13 +75,14 @@ namespace cyriZa.DLL
             if (warehouseBase.UpdateSql(Str) > 0)
             {
                 List<string> lstr = new List<string>();
+                List<object[]> vals = new List<object[]>();
                 for (int i = 0; i < mUseSaves.Count; i++)
                 {
-                    string IDStr = string.Format("update lt_stock set LSUser='{2}' where LStatus = 1 and LAuid = {0} and Lepc = '{1}'",
-                    mUseSaves[i].LAuid, mUseSaves[i].EPC, LSuser);
+                    string IDStr = "update lt_stock set LSUser=@2 where LStatus = 1 and LAuid = @0 and Lepc = @1";
                     lstr.Add(IDStr);
+                    vals.Add(new object[] { mUseSaves[i].LAuid, mUseSaves[i].EPC, LSuser });
                 }
-                warehouseBase.SetExecuteSqlTransaction(lstr);
+                warehouseBase.SetExecuteSqlTransaction(lstr, vals);
                 Msg = "审核成功！";
             }
             else
@@ -143,11 +146,11 @@ namespace cyriZa.DLL
         public string GetDelte(string Luids)
         {
             string msg = "";
-            string str = string.Format(@"delete from lt_change where LStatus =0 and  Luid = {0}", Luids);
-            if (warehouseBase.UpdateSql(str)>0)
+            string str = @"delete from lt_change where LStatus =0 and  Luid = @0";
+            if (warehouseBase.UpdateSql(str, Luids)>0)
             {
-                str = "delete from lt_change_sub where Lsuid = " + Luids;
-                warehouseBase.UpdateSql(str);
+                str = "delete from lt_change_sub where Lsuid = @0";
+                warehouseBase.UpdateSql(str, Luids);
             }
             else
             {

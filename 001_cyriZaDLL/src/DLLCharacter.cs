@@ -41,8 +41,8 @@ namespace cyriZa.DLL
             }
             if (value > 0)
             {
-                string Cstr = string.Format(@"select * from lt_User_Character where Lname = '{0}'", name);
-                MCharacters mCharac = wms.GetEntity(Cstr);
+                string Cstr = @"select * from lt_User_Character where Lname = @0";
+                MCharacters mCharac = wms.GetEntity(Cstr, name);
                 List<string> lstr = new List<string>()
                 {
                     "delete from lt_User_Character_Sub where Lcuid = " + mCharac.Luid
@@ -87,8 +87,8 @@ namespace cyriZa.DLL
             string strSql = string.Format(@"select u1.LnameUid,u2.Lnames,u1.Lqx_in,u1.Lqx_up,u1.Lqx_de,u1.Lqx_cx,u1.Lqx_sh,u1.Lqx_fsh 
                                             from lt_User_Character_Sub u1
                                             left join lt_User_Character_Names u2 on u1.LnameUid = u2.Luid
-                                            where u1.Lcuid =  " + Fuid);
-            List<MCharacterName> mCharacterNames = this.WarehouseBase.FindList(strSql);
+                                            where u1.Lcuid =  @0");
+            List<MCharacterName> mCharacterNames = this.WarehouseBase.FindList(strSql, Fuid);
             for (int i = 0; i < mCharacterNames.Count; i++)
             {
                 dataGridViewX1.Rows[i].Cells[2].Value = mCharacterNames[i].Lqx_in;

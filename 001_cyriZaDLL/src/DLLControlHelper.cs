@@ -84,6 +84,9 @@ namespace cyriZa.DLL
             if (oldCursor != null)
             {
                 CONTROL.Cursor = oldCursor;
+                CONTROL.MouseDown -= new MouseEventHandler(ctl_MouseDown);
+                CONTROL.MouseMove -= new MouseEventHandler(ctl_MouseMove);
+                CONTROL.MouseUp -= new MouseEventHandler(ctl_MouseUp);
             }
         }
 
@@ -145,17 +148,17 @@ namespace cyriZa.DLL
                     case 0:
                         l = (startl + e.X < startl + startw - MIN_SIZE) ? startl + e.X : startl + startw - MIN_SIZE;
                         t = (startt + e.Y < startt + starth - MIN_SIZE) ? startt + e.Y : startt + starth - MIN_SIZE;
-                        w = (startl + startw - CONTROL.Left);
-                        h = (startt + starth - CONTROL.Top);
+                        w = (startl + startw - l);
+                        h = (startt + starth - t);
                         break;
                     case 1:
                         t = (startt + e.Y < startt + starth - MIN_SIZE) ? startt + e.Y : startt + starth - MIN_SIZE;
-                        h = (startt + starth - CONTROL.Top);
+                        h = (startt + starth - t);
                         break;
                     case 2:
                         w = (startw + e.X > MIN_SIZE) ? startw + e.X : MIN_SIZE;
                         t = (startt + e.Y < startt + starth - MIN_SIZE) ? startt + e.Y : startt + starth - MIN_SIZE;
-                        h = (startt + starth - CONTROL.Top);
+                        h = (startt + starth - t);
                         break;
                     case 3:
                         w = (startw + e.X > MIN_SIZE) ? startw + e.X : MIN_SIZE;
@@ -169,12 +172,12 @@ namespace cyriZa.DLL
                         break;
                     case 6:
                         l = (startl + e.X < startl + startw - MIN_SIZE) ? startl + e.X : startl + startw - MIN_SIZE;
-                        w = (startl + startw - CONTROL.Left);
+                        w = (startl + startw - l);
                         h = (starth + e.Y > MIN_SIZE) ? starth + e.Y : MIN_SIZE;
                         break;
                     case 7:
                         l = (startl + e.X < startl + startw - MIN_SIZE) ? startl + e.X : startl + startw - MIN_SIZE;
-                        w = (startl + startw - CONTROL.Left);
+                        w = (startl + startw - l);
                         break;
                 }
 

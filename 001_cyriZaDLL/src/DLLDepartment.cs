@@ -41,8 +41,8 @@ namespace cyriZa.DLL
         public TreeView GetFillTV(TreeView tv, string Lluid)
         {
             TreeView Tview = tv;
-            string str = "select Luid,Lname from lt_Department where Lluid = " + Lluid;
-            DataTable dt = warehouseBase.GetDataTable(str);
+            string str = "select Luid,Lname from lt_Department where Lluid = @0";
+            DataTable dt = warehouseBase.GetDataTable(str, Lluid);
             Tview.SelectedNode.Nodes.Clear();
             if (dt.Rows.Count > 0)
             {
@@ -56,8 +56,8 @@ namespace cyriZa.DLL
 
         public List<MDepartment> GetMDepartments(string Lluid)
         {
-            string str = "select * from lt_Department where Lluid = " + Lluid;
-            List<MDepartment> mDepartments = warehouseBase.FindList(str);
+            string str = "select * from lt_Department where Lluid = @0";
+            List<MDepartment> mDepartments = warehouseBase.FindList(str, Lluid);
             return mDepartments;
         }
 
@@ -70,8 +70,8 @@ namespace cyriZa.DLL
 
         public DataTable GetAssetsType_info(string Fuid)
         {
-            string str = "select * from lt_Department where Luid = " + Fuid;
-            return warehouseBase.GetDataTable(str);
+            string str = "select * from lt_Department where Luid = @0";
+            return warehouseBase.GetDataTable(str, Fuid);
         }
 
         public void GetSave(MDepartment mDepartment, out string msg)
@@ -104,14 +104,14 @@ namespace cyriZa.DLL
 
         public int GetDelte(string Luid)
         {
-            string ss = "delete from lt_Department where Luid = " + Luid + " or Lluid = " + Luid;
-            return warehouseBase.UpdateSql(ss);
+            string ss = "delete from lt_Department where Luid = @0 or Lluid = @0";
+            return warehouseBase.UpdateSql(ss, Luid);
         }
 
         public TreeView Getdata(TreeView _tv, string Fluid)
         {
-            string str = "select Luid,Lname from lt_Department where LStatus=1 and Lluid = " + Fluid;
-            DataTable dt = warehouseBase.GetDataTable(str);
+            string str = "select Luid,Lname from lt_Department where LStatus=1 and Lluid = @0";
+            DataTable dt = warehouseBase.GetDataTable(str, Fluid);
             _tv.SelectedNode.Nodes.Clear();
             foreach (DataRow dr in dt.Rows)
             {
@@ -123,7 +123,7 @@ namespace cyriZa.DLL
 
         public string GetMcFuid(string Luid)
         {
-            DataTable dt = warehouseBase.GetDataTable("select Luid from lt_Department where Lluid = " + Luid);
+            DataTable dt = warehouseBase.GetDataTable("select Luid from lt_Department where Lluid = @0", Luid);
             if (dt.Rows.Count > 0)
             {
                 foreach (DataRow dr in dt.Rows)

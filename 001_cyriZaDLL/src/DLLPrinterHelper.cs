@@ -108,7 +108,7 @@ namespace cyriZa.DLL
         /// <param name="id_name">条码名称</param>
         /// <param name="data">条码数据</param>
         /// <returns></returns>
-        [DllImport("ZMPCL.dll")]
+        [DllImport("ZMPCL.dll", CharSet = CharSet.Unicode)]
         public static extern int ZM_DrawTextTrueTypeW(int x, int y, int FHeight, int FWidth, string FType, int Fspin, int FWeight, bool FItalic, bool FUnline, bool FStrikeOut, string id_name, string data);
 
         /// <summary>
@@ -340,7 +340,7 @@ namespace cyriZa.DLL
         /// <param name="pstr">获取的数据或者写的数据</param>
         /// <returns></returns>
         [DllImport("ZMPCL.dll")]
-        public static extern int ZM_HF_RW_RfidData(uint RWFormat, uint FirstBlock, uint BlockNum, string pstr);
+        public static extern int ZM_HF_RW_RfidData(uint RWFormat, uint FirstBlock, uint BlockNum, StringBuilder pstr);
 
         /// <summary>
         /// 打印机设置USE区的锁
@@ -363,7 +363,7 @@ namespace cyriZa.DLL
         /// <param name="pstr">写的数据或获取的数据</param>
         /// <returns></returns>
         [DllImport("ZMPCL.dll")]
-        public static extern int ZM_RW_RfidFormat(int RWMode, int Format, int StartBlock, int DataNum, int Area, string pstr);
+        public static extern int ZM_RW_RfidFormat(int RWMode, int Format, int StartBlock, int DataNum, int Area, StringBuilder pstr);
         #endregion
         #endregion
     }

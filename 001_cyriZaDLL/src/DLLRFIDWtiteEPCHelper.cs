@@ -63,6 +63,11 @@ namespace cyriZa.DLL
             else
             {
                 Flag = GetReturnCodeDesc(Line);
+                //电子标签返回错误代码时，附上错误代码的描述
+                if (Line == 0xFC)
+                {
+                    Flag += "：" + GetErrorCodeDesc(errorcode);
+                }
             }
             return Flag;
         }

@@ -46,15 +46,18 @@ namespace cyriZa.DLL
                     }
                 }
                 List<string> sqls = new List<string>();
+                List<object[]> vals = new List<object[]>();
 
                 sqls.Add("delete from lt_scrapped_sub where Lsuid = " + NewLuid.ToString());
+                vals.Add(null);
                 for (int i = 0; i < mScrappedSubs.Count; i++)
                 {
-                    string sql = string.Format("insert into lt_scrapped_sub (Lsuid,Lepc,LAuid,LYSuser,LYDep,LYFuser) values ({0},'{1}',{2},'{3}','{4}','{5}')", NewLuid, mScrappedSubs[i].Lepc, mScrappedSubs[i].LAuid,
-                        mScrappedSubs[i].LYSuser, mScrappedSubs[i].LYDep, mScrappedSubs[i].LYFuser);
+                    string sql = "insert into lt_scrapped_sub (Lsuid,Lepc,LAuid,LYSuser,LYDep,LYFuser) values (@0,@1,@2,@3,@4,@5)";
                     sqls.Add(sql);
+                    vals.Add(new object[] { NewLuid, mScrappedSubs[i].Lepc, mScrappedSubs[i].LAuid,
+                        mScrappedSubs[i].LYSuser, mScrappedSubs[i].LYDep, mScrappedSubs[i].LYFuser });
                 }
-                warehouseBase.SetExecuteSqlTransaction(sqls);
+                warehouseBase.SetExecuteSqlTransaction(sqls, vals);
             }
             catch (System.Exception ex)
             {
@@ -69,12 +72,14 @@ namespace cyriZa.DLL
                 if (warehouseBase.UpdateSql(sql) > 0)
                 {
                 List<string> s = new List<string>();
+                List<object[]> vals = new List<object[]>();
                 for (int i = 0; i < mUseSaves.Count; i++)
                 {
-                    string sql1 = string.Format("update lt_stock set LStatus = 4,LSUser='',LSYDepUid =0,LSYDepName='',LFUser='' where LStatus = 1 and LAuid = {0} and Lepc = '{1}'", mUseSaves[i].LAuid, mUseSaves[i].EPC);
+                    string sql1 = "update lt_stock set LStatus = 4,LSUser='',LSYDepUid =0,LSYDepName='',LFUser='' where LStatus = 1 and LAuid = @0 and Lepc = @1";
                     s.Add(sql1);
+                    vals.Add(new object[] { mUseSaves[i].LAuid, mUseSaves[i].EPC });
                 }
-                warehouseBase.SetExecuteSqlTransaction(s);
+                warehouseBase.SetExecuteSqlTransaction(s, vals);
                 msg = "审核成功！";
                 }
                 else
@@ -148,11 +153,11 @@ namespace cyriZa.DLL
         public string GetDelte(string Luids)
         {
             string msg = "";
-            string sql = string.Format("delete from lt_scrapped where LStatus =0 and  Luid = {0}", Luids);
-            if (warehouseBase.UpdateSql(sql) > 0)
+            string sql = "delete from lt_scrapped where LStatus =0 and  Luid = @0";
+            if (warehouseBase.UpdateSql(sql, Luids) > 0)
             {
-                sql = "delete from lt_scrapped_sub where Lsuid = " + Luids;
-                warehouseBase.UpdateSql(sql);
+                sql = "delete from lt_scrapped_sub where Lsuid = @0";
+                warehouseBase.UpdateSql(sql, Luids);
             }
             else
                 msg = "单据已审核，不能删除！";

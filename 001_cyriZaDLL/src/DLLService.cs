@@ -181,11 +181,11 @@ namespace cyriZa.DLL
         public string GetDelte(string Luids)
         {
             string msg = "";
-            string sql = string.Format("delete from lt_Service where (LStatus =0 or LStatus =2) and  Luid = {0}", Luids);
-            if (warehouseBase.UpdateSql(sql) > 0)
+            string sql = "delete from lt_Service where (LStatus =0 or LStatus =2) and  Luid = @0";
+            if (warehouseBase.UpdateSql(sql, Luids) > 0)
             {
-                sql = "delete from lt_Service_sub where Lsuid = " + Luids;
-                warehouseBase.UpdateSql(sql);
+                sql = "delete from lt_Service_sub where Lsuid = @0";
+                warehouseBase.UpdateSql(sql, Luids);
             }
             else
                 msg = "单据已审核，不能删除！";

@@ -125,11 +125,11 @@ namespace cyriZa.DLL
         public string GetDelte(string Luids)
         {
             string msg = "";
-            string sql = string.Format("delete from lt_ShippingNotice where (LStatus =0 or LStatus =2) and  Luid = {0}", Luids);
-            if (warehouseBase.UpdateSql(sql) > 0)
+            string sql = "delete from lt_ShippingNotice where (LStatus =0 or LStatus =2) and  Luid = @0";
+            if (warehouseBase.UpdateSql(sql, Luids) > 0)
             {
-                sql = "delete from lt_ShippingNotice_sub where Lsuid = " + Luids;
-                warehouseBase.UpdateSql(sql);
+                sql = "delete from lt_ShippingNotice_sub where Lsuid = @0";
+                warehouseBase.UpdateSql(sql, Luids);
             }
             else
                 msg = "单据已审核，不能删除！";
@@ -138,8 +138,8 @@ namespace cyriZa.DLL
         public string GetScrapped(string Luid)
         {
             string msg = "";
-            string sql = "update lt_ShippingNotice set LStatus = 2 where LStatus = 0 and Luid = " + Luid;
-            if (warehouseBase.UpdateSql(sql) <= 0)
+            string sql = "update lt_ShippingNotice set LStatus = 2 where LStatus = 0 and Luid = @0";
+            if (warehouseBase.UpdateSql(sql, Luid) <= 0)
             {
                 msg = "报废失败，单据已审核或已报废！";
             }

@@ -80,7 +80,7 @@ namespace cyriZa.DLL
 
                 //建一个String类型的list列表。循环往这个list列表中添加保存数据的加sql脚本语句。
                 List<string> sqlList = new List<string>();
-                if (mWmsdata_Subsidiaries.Count>0) sqlList.Add("delete from lt_wmsdata_subsidiary where Lsuid = " + NewLuid.ToString());//先删除
+                sqlList.Add("delete from lt_wmsdata_subsidiary where Lsuid = " + NewLuid.ToString());//先删除
                 string sql = "";
                 for (int i = 0; i < mWmsdata_Subsidiaries.Count; i++)
                 {
@@ -197,7 +197,7 @@ namespace cyriZa.DLL
         /// <returns></returns>
         public MWmsdata GetNewMWmsdata()
         {
-            MWmsdata mWmsdata = warehouseBase.GetEntity("select * from lt_wmsdata order by Luid DESC limit 1");
+            MWmsdata mWmsdata = warehouseBase.GetEntity("select * from lt_wmsdata where Luid = " + warehouseBase.LastInsertedId);
             return mWmsdata;
         }
 
@@ -292,16 +292,16 @@ namespace cyriZa.DLL
         public string GetDelte(string Luids)
         {
             string msg = "";
-            string sql = string.Format("delete from lt_wmsdata where (LStatus =0 or LStatus =2) and  Luid = {0}", Luids);
-            if (warehouseBase.UpdateSql(sql) > 0)
+            string sql = "delete from lt_wmsdata where (LStatus =0 or LStatus =2) and  Luid = @0";
+            if (warehouseBase.UpdateSql(sql, Luids) > 0)
             {
                 //相关的其他表数据跟着删除
-                sql = "delete from lt_wmsdata_subsidiary where Lsuid = " + Luids;//子表;
-                warehouseBase.UpdateSql(sql);
-                sql = "delete from lt_wmsdata_image where Lsuid = " + Luids;//图片;
-                warehouseBase.UpdateSql(sql);
-                sql = "delete from lt_stock where LAuid = " + Luids;//标签记录;
-                warehouseBase.UpdateSql(sql);
+                sql = "delete from lt_wmsdata_subsidiary where Lsuid = @0";//子表;
+                warehouseBase.UpdateSql(sql, Luids);
+                sql = "delete from lt_wmsdata_image where Lsuid = @0";//图片;
+                warehouseBase.UpdateSql(sql, Luids);
+                sql = "delete from lt_stock where LAuid = @0";//标签记录;
+                warehouseBase.UpdateSql(sql, Luids);
             }
             else
             {
@@ -318,8 +318,8 @@ namespace cyriZa.DLL
         public string GetPLScrapped(string Luid)
         {
             string msg = "";
-            string sql = "update lt_wmsdata set LStatus = 2 where LStatus = 0 and Luid = " + Luid;
-            if (warehouseBase.UpdateSql(sql) > 0)
+            string sql = "update lt_wmsdata set LStatus = 2 where LStatus = 0 and Luid = @0";
+            if (warehouseBase.UpdateSql(sql, Luid) > 0)
             {
                 msg = "报废成功！";
                 //物品报废删除stock里对应的
@@ -456,7 +456,7 @@ namespace cyriZa.DLL
         public ListviewitemPage GetStocks(string where,ref ListviewitemPage listviewitemPage, ref ListviewitemPageUpdate listviewitemPageUpdate)
         {
 
-            listviewitemPage.nMax = Convert.ToInt32(warehouseBase.GetScalar(string.Format("select count(LAuid) from v_Stock_view where 1=1 {0}", where)));
+            listviewitemPage.nMax = Convert.ToInt32(warehouseBase.GetScalar(string.Format("select count(*) from (select LAuid from v_Stock_view where 1=1 {0} GROUP BY LAuid,LRType) t", where)));
             string sql = string.Format(@"select LAuid,Lno,Lname,Ltype,count(LAuid) AS KCqty,LGdate,Cname, Wname,Pname,LUse,SupName,LDateTime,LRType from v_Stock_view  where 1=1 ");
             if (where != "") sql += where;
             sql += string.Format(" GROUP BY LAuid,LRType order by LDateTime desc limit {0},{1}", listviewitemPage.nCurrent, listviewitemPage.pageSize);

@@ -183,11 +183,11 @@ namespace cyriZa.DLL
         public string GetDelte(string Luids)
         {
             string msg = "";
-            string sql = string.Format("delete from lt_transfer where LStatus =0 and  Luid = {0}", Luids);
-            if (warehouseBase.UpdateSql(sql) > 0)
+            string sql = "delete from lt_transfer where LStatus =0 and  Luid = @0";
+            if (warehouseBase.UpdateSql(sql, Luids) > 0)
             {
-                sql = "delete from lt_transfer_sub where Lsuid = " + Luids;//子表;
-                warehouseBase.UpdateSql(sql);
+                sql = "delete from lt_transfer_sub where Lsuid = @0";//子表;
+                warehouseBase.UpdateSql(sql, Luids);
             }
             else
             {

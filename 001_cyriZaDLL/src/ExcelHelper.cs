@@ -93,13 +93,19 @@ namespace cyriZa.DLL
                 for (int j = 0; j < headerRow.LastCellNum; j++)
                 {
                     ICell cell = headerRow.GetCell((int)j);
-                    dt.Columns.Add(cell.StringCellValue);
+                    string name = cell == null ? "" : cell.ToString();
+                    dt.Columns.Add(dt.Columns.Contains(name) ? "" : name);
                 }
             }
             catch
             {
                 strMsg = "工作表" + sheetName + "中无数据";
                 return null;
+            }
+            //数据行比表头长时，多出的单元格放在默认列名的列中
+            for (int j = dt.Columns.Count; j < columnCount; j++)
+            {
+                dt.Columns.Add();
             }
             for (int i = firstRowIndex; i <= lastRowIndex; i++)
             {

@@ -97,8 +97,8 @@ namespace cyriZa.DLL
 
         public void UpdateTid(int Luid,string EPC)
         {
-            string strSql = $@"update lt_users set Ltid = '{EPC?.Replace("'", "''")}' where Luid = {Luid}";
-            User_Rep.UpdateSql(strSql);
+            string strSql = $@"update lt_users set Ltid = @0 where Luid = {Luid}";
+            User_Rep.UpdateSql(strSql, EPC);
         }
 
         public string GetUserNames(List<string> Users)

@@ -115,7 +115,7 @@ namespace cyriZa.Common
             string s = string.Empty;
             for (int i = 0; i < hsbyte.Length; i++)
             {
-                s += Convert.ToString(hsbyte[i], 16);
+                s += hsbyte[i].ToString("x2");
             }
 
             if (s.Length % 4 != 0)

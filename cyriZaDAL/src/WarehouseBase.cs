@@ -27,6 +27,22 @@ namespace cyriZa.DAL
             return conn;
         }
 
+        /// <summary>
+        /// 语句中的 @0、@1 ... 依次取 values 的值
+        /// </summary>
+        private static MySqlCommand Command(string sql, MySqlConnection conn, object[] values)
+        {
+            MySqlCommand cmd = new MySqlCommand(sql, conn);
+            for (int i = 0; values != null && i < values.Length; i++)
+                cmd.Parameters.AddWithValue("@" + i, values[i] ?? DBNull.Value);
+            return cmd;
+        }
+
+        /// <summary>
+        /// 本对象最近一次新增的行的自增 ID
+        /// </summary>
+        public long LastInsertedId { get; private set; }
+
         private static bool IsKey(PropertyInfo p)
         {
             return string.Equals(p.Name, "Luid", StringComparison.OrdinalIgnoreCase);
@@ -54,7 +70,11 @@ namespace cyriZa.DAL
         {
             using (MySqlConnection conn = Open())
             using (MySqlCommand cmd = InsertCommand(entity, conn))
-                return cmd.ExecuteNonQuery();
+            {
+                int count = cmd.ExecuteNonQuery();
+                LastInsertedId = cmd.LastInsertedId;
+                return count;
+            }
         }
 
         /// <summary>
@@ -103,20 +123,24 @@ namespace cyriZa.DAL
         }
 
         /// <summary>
-        /// 执行语句，返回影响行数
+        /// 执行语句（@0、@1 ... 为 values），返回影响行数
         /// </summary>
-        public int UpdateSql(string sql)
+        public int UpdateSql(string sql, params object[] values)
         {
             using (MySqlConnection conn = Open())
-            using (MySqlCommand cmd = new MySqlCommand(sql, conn))
-                return cmd.ExecuteNonQuery();
+            using (MySqlCommand cmd = Command(sql, conn, values))
+            {
+                int count = cmd.ExecuteNonQuery();
+                LastInsertedId = cmd.LastInsertedId;
+                return count;
+            }
         }
 
-        public DataTable GetDataTable(string sql)
+        public DataTable GetDataTable(string sql, params object[] values)
         {
             DataTable dataTable = new DataTable();
             using (MySqlConnection conn = Open())
-            using (MySqlDataAdapter adapter = new MySqlDataAdapter(sql, conn))
+            using (MySqlDataAdapter adapter = new MySqlDataAdapter(Command(sql, conn, values)))
                 adapter.Fill(dataTable);
             return dataTable;
         }
@@ -128,10 +152,10 @@ namespace cyriZa.DAL
                 return cmd.ExecuteScalar();
         }
 
-        public List<T> FindList(string sql)
+        public List<T> FindList(string sql, params object[] values)
         {
             List<T> list = new List<T>();
-            DataTable dataTable = GetDataTable(sql);
+            DataTable dataTable = GetDataTable(sql, values);
             PropertyInfo[] columns = dataTable.Columns.Cast<DataColumn>()
                 .Select(dc => properties.FirstOrDefault(x => string.Equals(x.Name, dc.ColumnName, StringComparison.OrdinalIgnoreCase))).ToArray();
             foreach (DataRow dr in dataTable.Rows)
@@ -163,23 +187,26 @@ namespace cyriZa.DAL
         /// <summary>
         /// 第一行，没有时为 null
         /// </summary>
-        public T GetEntity(string sql)
+        public T GetEntity(string sql, params object[] values)
         {
-            return FindList(sql).FirstOrDefault();
+            return FindList(sql, values).FirstOrDefault();
         }
 
         /// <summary>
-        /// 事务执行：全部成功或全部回滚
+        /// 事务执行：全部成功或全部回滚；values[i] 为第 i 条语句的 @0、@1 ...
         /// </summary>
-        public void SetExecuteSqlTransaction(List<string> sqls)
+        public void SetExecuteSqlTransaction(List<string> sqls, List<object[]> values = null)
         {
             using (MySqlConnection conn = Open())
             using (MySqlTransaction tran = conn.BeginTransaction())
             {
-                foreach (string sql in sqls)
+                for (int i = 0; i < sqls.Count; i++)
                 {
-                    using (MySqlCommand cmd = new MySqlCommand(sql, conn, tran))
+                    using (MySqlCommand cmd = Command(sqls[i], conn, values == null ? null : values[i]))
+                    {
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
+                    }
                 }
                 tran.Commit();
             }

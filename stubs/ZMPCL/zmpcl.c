@@ -3,10 +3,12 @@
  * There is no printer: every call records the command it receives, one line per call,
  * as Name(arg, ...), appended to the text file named by the environment variable
  * CYRIZA_PRINTER_LOG (nothing is written when it is unset), and returns 0 (success).
- * Strings arrive as UTF-8 (the imports use the default ANSI marshalling) and are written
+ * Strings arrive as UTF-8 (the imports use the default ANSI marshalling), those of
+ * ZM_DrawTextTrueTypeW as UTF-16 (CharSet.Unicode); all are written as UTF-8
  * in double quotes, with \ " and line breaks escaped; a C# bool arrives as a 4-byte int
  * and is written true/false; a C# char arrives as one byte and is written in single quotes.
  * Buffers the caller passes to be filled (StringBuilder) get an empty string: no tag is read. */
+#include <iconv.h>
 #include <stdarg.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -69,11 +71,30 @@ int ZM_SetDarkness(unsigned int id) { return record("ZM_SetDarkness", "u", id); 
 int ClosePort(void) { return record("ClosePort", ""); }
 int ZM_PrintLabel(unsigned int number, unsigned int cpnumber) { return record("ZM_PrintLabel", "uu", number, cpnumber); }
 
-int ZM_DrawTextTrueTypeW(int x, int y, int FHeight, int FWidth, const char *FType, int Fspin, int FWeight,
-                         int FItalic, int FUnline, int FStrikeOut, const char *id_name, const char *data)
+/* a UTF-16 string as UTF-8, in buf */
+static const char *utf8(const unsigned short *w, char *buf, size_t size)
 {
-    return record("ZM_DrawTextTrueTypeW", "ddddsddbbbss", x, y, FHeight, FWidth, FType, Fspin, FWeight,
-                  FItalic, FUnline, FStrikeOut, id_name, data);
+    size_t len = 0, left = size - 1;
+    char *in = (char *)w, *out = buf;
+    iconv_t cd;
+    if (w == NULL)
+        return NULL;
+    while (w[len])
+        len++;
+    len *= 2;
+    cd = iconv_open("UTF-8", "UTF-16LE");
+    iconv(cd, &in, &len, &out, &left);
+    iconv_close(cd);
+    *out = '\0';
+    return buf;
+}
+
+int ZM_DrawTextTrueTypeW(int x, int y, int FHeight, int FWidth, const unsigned short *FType, int Fspin, int FWeight,
+                         int FItalic, int FUnline, int FStrikeOut, const unsigned short *id_name, const unsigned short *data)
+{
+    char font[256], id[256], text[4096];
+    return record("ZM_DrawTextTrueTypeW", "ddddsddbbbss", x, y, FHeight, FWidth, utf8(FType, font, sizeof font), Fspin,
+                  FWeight, FItalic, FUnline, FStrikeOut, utf8(id_name, id, sizeof id), utf8(data, text, sizeof text));
 }
 
 int ZM_DrawBarcode(unsigned int px, unsigned int py, unsigned int pdirec, const char *pCode, unsigned int pHorizontal,

@@ -28,6 +28,19 @@ namespace cyriZa.Tests
         }
 
         /// <summary>
+        /// Logs in as a new user of a new role (its name has a quote) with only the given rights.
+        /// </summary>
+        public static void LoginAs(params MRoses[] rights)
+        {
+            string role = Unique("Guest's ");
+            Assert.Equal(1, new DLLCharacter().GetSave(role, "", true, 0, rights.ToList()));
+            UsersComm users = new UsersComm();
+            string user = Unique("Guest");
+            users.SaveUser(new MUsers { Lname = user, Lno = user, Lrose = new WarehouseBase<MCharacters>("lt_User_Character").GetEntity("select * from lt_User_Character where Lname = @0", role).Luid, Lpwd = AppEncryption.GetMD5Hash("pw"), LStatus = true }, out string msg);
+            Assert.True(users.GetLogoResult(user, "pw", out msg), msg);
+        }
+
+        /// <summary>
         /// A name no other test run has used.
         /// </summary>
         public static string Unique(string prefix)

@@ -48,11 +48,7 @@ namespace cyriZa.Tests
                 Assert.True(item.Enabled, item.Name);
             Assert.Contains("供应商", AppCommon.GetQXMenu());
 
-            string role = Db.Unique("无权限");
-            new DLLCharacter().GetSave(role, "", true, 0, new List<MRoses>());
-            UsersComm users = new UsersComm();
-            users.SaveUser(new MUsers { Lname = role, Lno = role, Lrose = Convert.ToInt32(new cyriZa.DAL.WarehouseBase<MCharacters>("lt_User_Character").GetScalar("select Luid from lt_User_Character where Lname = '" + role + "'")), Lpwd = AppEncryption.GetMD5Hash("pw"), LStatus = true }, out string msg);
-            Assert.True(users.GetLogoResult(role, "pw", out msg), msg);
+            Db.LoginAs();
             ts = Buttons();
             AppCommon.GetQXKZ(ts, 3);
             foreach (ToolStripItem item in ts.Items)

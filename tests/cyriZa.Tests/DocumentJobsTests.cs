@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using cyriZa.Common;
 using cyriZa.Controls;
 using cyriZa.DAL;
@@ -35,7 +36,19 @@ namespace cyriZa.Tests
 
         static MAssetsUse UseDoc(int luid)
         {
-            return new MAssetsUse { Luid = luid, LLUser = "张三", LLDate = AppConfig.Current_date, LSUser = "张三", LDepID = 1, LDepName = "行政部", LFUser = "李四" };
+            return new MAssetsUse { Luid = luid, LLUser = "张三", LLDate = AppConfig.Current_date, LSUser = "O'Neil", LDepID = 1, LDepName = "行政部", LFUser = "李四" };
+        }
+
+        /// <summary>
+        /// The screen's list after 查询 for a document number with only the start date picked (today).
+        /// </summary>
+        static ListView Search(Form form, string no)
+        {
+            form.Show();
+            form.Controls.Find("txt_Lno", true)[0].Text = no;
+            form.Controls.Find("txt_date1", true)[0].Text = AppConfig.Current_date;
+            ((ToolStrip)form.Controls.Find("toolStrip1", true)[0]).Items["QXCX"].PerformClick();
+            return (ListView)form.Controls.Find("lvdata", true)[0];
         }
 
         /// <summary>
@@ -52,7 +65,7 @@ namespace cyriZa.Tests
         }
 
         /// <summary>
-        /// Two assets in use by 张三 (行政部), as the in-use document forms get them.
+        /// Two assets in use by O'Neil (行政部), as the in-use document forms get them.
         /// </summary>
         List<MWmsdataUse> InUse(out string[] codes)
         {
@@ -60,7 +73,7 @@ namespace cyriZa.Tests
             ApproveUse(codes);
             List<MWmsdataUse> rows = storages.GetAssetsTransfer(FrmMain.GetEpcs(codes));
             Assert.Equal(2, rows.Count);
-            Assert.All(rows, r => Assert.Equal("张三", r.LSUser));
+            Assert.All(rows, r => Assert.Equal("O'Neil", r.LSUser));
             return rows;
         }
 
@@ -77,7 +90,7 @@ namespace cyriZa.Tests
             {
                 MStock s = Stock(c);
                 Assert.Equal(1, s.LStatus);
-                Assert.Equal("张三", s.LSUser);
+                Assert.Equal("O'Neil", s.LSUser);
                 Assert.Equal("行政部", s.LSYDepName);
                 Assert.Equal("李四", s.LFUser);
             }
@@ -106,6 +119,10 @@ namespace cyriZa.Tests
 
             Assert.Equal("审核成功！", borrow.GetChecks(true, id, Saves(rows)));
             Assert.All(codes, c => Assert.Equal(2, Stock(c).LStatus));
+            // withdrawing a pending document leaves the assets lent under the approved one
+            borrow.Save(new MAssetsBorrow { LJYUser = "王五", LJYDate = AppConfig.Current_date, LGHDate = AppConfig.Current_date }, rows.Select(r => new MAssetsBorrowSub { LAuid = r.LAuid, Lepc = r.Lepc }).ToList(), out msg, out int pending, out string _);
+            Assert.Equal("反审核失败！", borrow.GetChecks(false, pending, Saves(rows)));
+            Assert.All(codes, c => Assert.Equal(2, Stock(c).LStatus));
             doc.Luid = id;
             borrow.Save(doc, new List<MAssetsBorrowSub>(), out msg, out int _, out string _);
             Assert.Equal("修改失败，资产已审核！", msg);
@@ -128,6 +145,8 @@ namespace cyriZa.Tests
             MAssetsService doc = new MAssetsService { LWUser = "赵六", LWDate = AppConfig.Current_date, LWRea = "屏幕损坏" };
             service.Save(doc, rows.Select(r => new MAssetsServiceSub { LAuid = r.LAuid, Lepc = r.Lepc }).ToList(), out string msg, out int id, out string no);
             Assert.Equal("新增成功！", msg);
+            using (Form form = new cyriZa.Accets.FrmAccetsService())
+                Assert.Equal(2, Search(form, no).Items.Count);
 
             Assert.Equal("审核成功！", service.GetChecks(true, id, Saves(rows)));
             Assert.All(codes, c => Assert.Equal(3, Stock(c).LStatus));
@@ -151,12 +170,12 @@ namespace cyriZa.Tests
         {
             List<MWmsdataUse> rows = InUse(out string[] codes);
             DLLChange change = new DLLChange();
-            MChange doc = new MChange { LSUser = "钱七", LBDate = AppConfig.Current_date, LReason = "换人" };
+            MChange doc = new MChange { LSUser = "O'Brien", LBDate = AppConfig.Current_date, LReason = "换人" };
             change.Save(doc, rows.Select(r => new MChangeSub { LAuid = r.LAuid, Lepc = r.Lepc, LYSuser = r.LSUser }).ToList(), out string msg, out int id, out string no);
             Assert.Equal("新增成功！", msg);
 
-            Assert.Equal("审核成功！", change.GetChecks(id, "钱七", Saves(rows)));
-            Assert.All(codes, c => Assert.Equal("钱七", Stock(c).LSUser));
+            Assert.Equal("审核成功！", change.GetChecks(id, "O'Brien", Saves(rows)));
+            Assert.All(codes, c => Assert.Equal("O'Brien", Stock(c).LSUser));
             Assert.All(codes, c => Assert.Equal(1, Stock(c).LStatus));
             doc.Luid = id;
             change.Save(doc, new List<MChangeSub>(), out msg, out int _, out string _);
@@ -195,6 +214,8 @@ namespace cyriZa.Tests
             MReturn doc = new MReturn { LTUser = "张三", LTDate = AppConfig.Current_date, LReason = "离职" };
             ret.Save(doc, rows.Select(r => new MReturnSub { LAuid = r.LAuid, Lepc = r.Lepc, LYSuser = r.LSUser, LYDep = r.LSYDepName, LYFuser = r.LFUser }).ToList(), out string msg, out int id, out string no);
             Assert.Equal("新增成功！", msg);
+            using (Form form = new cyriZa.Accets.FrmAccetsReturn())
+                Assert.Equal(2, Search(form, no).Items.Count);
 
             Assert.Equal("审核成功！", ret.GetChecks(id, Saves(rows)));
             Assert.All(codes, c => Assert.Equal(0, Stock(c).LStatus));

@@ -3,10 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using cyriZa.Controls;
 using cyriZa.DAL;
 using cyriZa.DLL;
 using cyriZa.Model;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 using Xunit;
 
 namespace cyriZa.Tests
@@ -60,6 +63,17 @@ namespace cyriZa.Tests
             Assert.Equal(2, back.Rows.Count);
             Assert.Equal(new object[] { "ZC0001", "笔记本电脑" }, back.Rows[0].ItemArray);
             Assert.Equal(new object[] { "ZC0002", "打印机" }, back.Rows[1].ItemArray);
+
+            // a row with a cell past the header reads into a column of its own
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet();
+            sheet.CreateRow(0).CreateCell(0).SetCellValue("资产名称");
+            IRow row = sheet.CreateRow(1);
+            row.CreateCell(0).SetCellValue("笔记本电脑");
+            row.CreateCell(1).SetCellValue("备注");
+            using (FileStream fs = File.Create(path))
+                book.Write(fs);
+            Assert.Equal(new object[] { "笔记本电脑", "备注" }, new ExcelHelper().ExcelToTable(path, out msg).Rows[0].ItemArray);
             File.Delete(path);
         }
 
@@ -91,12 +105,23 @@ namespace cyriZa.Tests
 
             Assert.Equal(1, dll.GetDelte(luid));
             Assert.Null(dll.GetInfo(Convert.ToInt32(luid)));
+
+            // a user who may add suppliers but not edit them can save in the add window
+            Db.LoginAs(new MRoses { Lcuid = 3, Lqx_in = true });
+            using (Form list = new cyriZa.basis.FrmSuppliers())
+            {
+                list.Show();
+                ((ToolStrip)list.Controls.Find("toolStrip1", true)[0]).Items["QXIN"].PerformClick();
+                Form add = Application.OpenForms.OfType<cyriZa.basis.FrmSuppliersAdd>().Single();
+                Assert.True(add.Controls.Find("buttonX1", true)[0].Enabled);
+                add.Close();
+            }
         }
 
         [Fact]
         public void Inventory_SaveMakesLinesFromStock_ForOneOrAllDepartments()
         {
-            Db.Connect();
+            Db.Login();
             DLLInventory dll = new DLLInventory();
             int dep = new Random().Next(100000, 900000);
             string a = Db.Unique("A"), b = Db.Unique("B");
@@ -113,6 +138,15 @@ namespace cyriZa.Tests
                     out string msg, out string lno, out int depSheet);
                 Assert.Equal("新增成功！", msg);
                 Assert.Equal(lno, dll.GetUpdateInfos(depSheet).Lno);
+                // 盘点 with only a start date lists the sheet
+                using (Form form = new cyriZa.Storage.FrmInventory())
+                {
+                    form.Show();
+                    form.Controls.Find("txt_Lno", true)[0].Text = lno;
+                    form.Controls.Find("txt_date1", true)[0].Text = "2024-01-31";
+                    ((ToolStrip)form.Controls.Find("toolStrip1", true)[0]).Items["QXCX"].PerformClick();
+                    Assert.Equal(1, ((ListviewitemPage)form.Controls.Find("listviewitemPage1", true)[0]).nMax);
+                }
                 List<MInventoryQuerySub> lines = dll.GetUpdateInfo_Sub(depSheet);
                 Assert.Equal(new[] { a + "1", b + "1" }, lines.Select(l => l.Lepc).OrderBy(x => x));
                 Assert.All(lines, l => Assert.Equal(0, l.LStatus));

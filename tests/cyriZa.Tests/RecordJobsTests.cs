@@ -67,10 +67,10 @@ namespace cyriZa.Tests
             Assert.Equal("修改成功", msg);
             Assert.Equal("已修改", uc.GetUsers(ua.Luid).LRemark);
 
-            uc.UpdateTid(ua.Luid, "TID" + a);
+            uc.UpdateTid(ua.Luid, @"TID\" + a);
             uc.UpdateTid(ub.Luid, "TID" + b);
-            Assert.Equal("TID" + a, uc.GetUsers(ua.Luid).Ltid);
-            Assert.Equal(a + "&" + b, uc.GetUserNames(new List<string> { "TID" + a, "NO-TID", "TID" + b }));
+            Assert.Equal(@"TID\" + a, uc.GetUsers(ua.Luid).Ltid);
+            Assert.Equal(a + "&" + b, uc.GetUserNames(new List<string> { @"TID\" + a, "NO-TID", "TID" + b }));
 
             new WarehouseBase<Mwx>("lt_wxid").GetInsert(new Mwx { Lname = a, LwxID = "wx" + a });
             Assert.Contains(uc.GetMwxes(), w => w.Lname == a && w.LwxID == "wx" + a);
@@ -292,6 +292,11 @@ namespace cyriZa.Tests
             ((Button)page.Controls.Find("btn_next", true)[0]).PerformClick();
             Assert.Equal(3, page.GetListView().Items.Count);
             Assert.False(page.Controls.Find("btn_next", true)[0].Enabled);
+
+            // a start date alone: every record from that day on
+            form.Controls.Find("txt_date1", true)[0].Text = DateTime.Now.ToString("yyyy-MM-dd");
+            ((ToolStrip)form.Controls.Find("toolStrip1", true)[0]).Items["QXCX"].PerformClick();
+            Assert.Equal(33, page.nMax);
             form.Close();
         }
 
@@ -374,6 +379,12 @@ namespace cyriZa.Tests
             notice.Save(head, lines.Take(1).ToList(), out msg, out string _, out int _);
             Assert.Equal("修改成功！", msg);
             Assert.Equal(1, Count("lt_ShippingNotice_sub where Lsuid = " + id));
+            // a quantity that is not a number is left for the save to report
+            using (Form form = new cyriZa.Storage.FrmShippingNoticeAdd { Val_Luid = id })
+            {
+                form.Show();
+                ((DataGridView)form.Controls.Find("dataGridViewX1", true)[0]).Rows[0].Cells[6].Value = "一";
+            }
 
             Assert.Equal("审核成功！", notice.GetChecks(true, id));
             Assert.Equal("单据已审核，不能删除！", notice.GetDelte(id.ToString()));

@@ -56,6 +56,9 @@ namespace cyriZa.Tests
             dll.Save(true, asset, new List<MWmsdata_Subsidiary> { new MWmsdata_Subsidiary { Lname = "电源" + u, Lqty = "1" } },
                 new List<MWmsdata_Image> { new MWmsdata_Image { LimageName = "a.png", Limage = img } }, out msg, out int id);
             Assert.Equal("新增成功！", msg);
+            // another client's asset saved since: the new record is still this one
+            Db.NewAsset(out string[] _);
+            Assert.Equal(id, dll.GetNewMWmsdata().Luid);
             new WarehouseBase<MWmsdata>("lt_wmsdata").UpdateSql("update lt_wmsdata set LPuid = " + pos + " where Luid = " + id);
 
             // tags, subsidiary row and image
@@ -77,6 +80,8 @@ namespace cyriZa.Tests
             rows[0].Ltype = "T2";
             dll.Save(false, rows[0], new List<MWmsdata_Subsidiary>(), new List<MWmsdata_Image>(), out msg, out int same);
             Assert.Equal("修改成功！", msg);
+            dll.GetUpdateData(id, ref rows, ref subs, ref imgs);
+            Assert.Empty(subs);
             dll.UpdateTid(id, "TID" + u);
             ListView lv = List(11);
             dll.GetInfo(" and Luid = " + id, ref lv);
@@ -100,7 +105,7 @@ namespace cyriZa.Tests
             ListviewitemPage page = new ListviewitemPage();
             ListviewitemPageUpdate update = null;
             dll.GetStocks(" and LAuid = " + id, ref page, ref update);
-            Assert.Equal(2, page.nMax);
+            Assert.Equal(1, page.nMax);
             DataRow line = page.dataTable.Rows.Cast<DataRow>().Single();
             Assert.Equal(new[] { "资产" + u, "2", "货位" + u }, new[] { line["资产名称"], line["库存数量"], line["存放货位"] }.Select(o => o.ToString()));
             Assert.Equal("资产" + u, page.GetListView().Items[0].SubItems[2].Text);
@@ -310,9 +315,20 @@ namespace cyriZa.Tests
                 Assert.True(corner.Bounds.Contains(button.Right, button.Bottom));
                 Assert.All(handles, l => Assert.True(l.Visible));
 
+                // the top-left handle keeps the opposite corner where it was
+                Label topLeft = handles.Single(l => l.TabIndex == 0);
+                Raise(topLeft, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Raise(topLeft, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, -10, -5, 0));
+                Raise(topLeft, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, -20, -10, 0));
+                Raise(topLeft, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, -20, -10, 0));
+                Assert.Equal(new Rectangle(30, 30, 130, 60), button.Bounds);
+
                 helper.Remove();
                 Assert.All(handles, l => Assert.False(l.Visible));
                 Assert.Equal(Cursors.Default, button.Cursor);
+                Raise(button, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Raise(button, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 25, 25, 0));
+                Assert.Equal(new Point(30, 30), button.Location);
             }
 
             // the shipped placeholders, as the program finds them

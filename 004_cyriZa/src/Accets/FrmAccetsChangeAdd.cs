@@ -136,8 +136,9 @@ namespace cyriZa.Accets
 				// Runs after either branch, so the count shows 0 when nothing was loaded.
 				this.groupBox1.Text = "资产信息(数量：" + this.lvdata.Items.Count.ToString() + ")";
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 

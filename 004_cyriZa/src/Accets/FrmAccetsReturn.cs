@@ -108,8 +108,13 @@ namespace cyriZa.Accets
 			}
 			if (this.txt_date1.Text.Trim() != "")
 			{
-				// Both bounds are inclusive and are compared as the pickers' yyyy-MM-dd text.
-				str = str + string.Format(" and (LTDate >= '{0}' and LTDate <= '{1}')", EscapeSql(this.txt_date1.Text), EscapeSql(this.txt_date2.Text));
+				// Both bounds are inclusive and are compared as the pickers' yyyy-MM-dd text; with
+				// no end date the range has no upper bound.
+				str = str + string.Format(" and LTDate >= '{0}'", EscapeSql(this.txt_date1.Text));
+				if (this.txt_date2.Text.Trim() != "")
+				{
+					str = str + string.Format(" and LTDate <= '{0}'", EscapeSql(this.txt_date2.Text));
+				}
 			}
 			if (this.txt_TypeName.Text.Trim() != "")
 			{
@@ -169,19 +174,23 @@ namespace cyriZa.Accets
 
 		private void buttonX1_Click(object sender, EventArgs e)
 		{
-			FrmXZAssetsType type = new FrmXZAssetsType();
-			if (type.ShowDialog() == DialogResult.OK)
+			using (FrmXZAssetsType type = new FrmXZAssetsType())
 			{
-				this.txt_TypeName.Text = type.GetName;
+				if (type.ShowDialog() == DialogResult.OK)
+				{
+					this.txt_TypeName.Text = type.GetName;
+				}
 			}
 		}
 
 		private void toolStripButton1_Click(object sender, EventArgs e)
 		{
-			FrmExportcs cs = new FrmExportcs("资产退库表", this.lvdata);
-			if (cs.ShowDialog() == DialogResult.OK)
+			using (FrmExportcs cs = new FrmExportcs("资产退库表", this.lvdata))
 			{
-				MessageBox.Show("导出成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				if (cs.ShowDialog() == DialogResult.OK)
+				{
+					MessageBox.Show("导出成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
 			}
 		}
 

@@ -52,8 +52,8 @@ namespace cyriZa.Accets
 
         private void FrmAccetsReturnAdd_Load(object sender, EventArgs e)
         {
-            // Any exception during load is swallowed; the form keeps whatever was filled in so
-            // far, and the group title keeps its designer text.
+            // Any exception during load is shown; the form keeps whatever was filled in so far,
+            // and the group title keeps its designer text.
             try
             {
                 AppCommon.GetQXKZ(this.toolStrip1, 0x20);
@@ -118,8 +118,9 @@ namespace cyriZa.Accets
                 }
                 this.groupBox1.Text = "资产信息(数量：" + this.lvdata.Items.Count.ToString() + ")";
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

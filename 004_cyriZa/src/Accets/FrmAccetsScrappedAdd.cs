@@ -89,9 +89,9 @@ namespace cyriZa.Accets
                 // The count shows 0 when no assets were passed in or found.
                 groupBox1.Text = "资产信息(数量：" + lvdata.Items.Count.ToString() + ")";
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -45,10 +45,14 @@ namespace cyriZa.Accets
             if (txt_LJYUser.Text.Trim() != "")
                 strSqlWhere = strSqlWhere + " and LWUser like '%" + SqlText(txt_LJYUser.Text.Trim()) + "%'";
 
-            // The range is added only when the start date has text. The end date is used as it
-            // stands.
+            // The range is added only when the start date has text; with no end date it has no
+            // upper bound.
             if (txt_date1.Text.Trim() != "")
-                strSqlWhere += String.Format(" and (LJYDate >= '{0}' and LJYDate <= '{1}')", SqlText(txt_date1.Text), SqlText(txt_date2.Text));
+            {
+                strSqlWhere += String.Format(" and LJYDate >= '{0}'", SqlText(txt_date1.Text));
+                if (txt_date2.Text.Trim() != "")
+                    strSqlWhere += String.Format(" and LJYDate <= '{0}'", SqlText(txt_date2.Text));
+            }
 
             if (txt_TypeName.Text.Trim() != "")
                 strSqlWhere = strSqlWhere + " and LClsTypeName = '" + SqlText(txt_TypeName.Text.Trim()) + "'";

@@ -45,7 +45,7 @@ namespace cyriZa.Accets
 
         private void FrmAccetsTransfer_Load(object sender, EventArgs e)
         {
-            // Any exception in loading is swallowed. The form then keeps whatever was filled in
+            // Any exception in loading is shown. The form then keeps whatever was filled in
             // before it.
             try
             {
@@ -116,7 +116,7 @@ namespace cyriZa.Accets
                 // Counts the rows actually shown, so it is 0 when nothing loaded.
                 groupBox1.Text = "资产信息(数量：" + this.lvdata.Items.Count.ToString() + ")";
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void QXSave_Click(object sender, EventArgs e)

@@ -91,7 +91,7 @@ namespace cyriZa.Accets
                 }
                 groupBox1.Text = "资产信息(数量：" + lvdata.Items.Count.ToString() + ")";
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
         private void QXSave_Click(object sender, EventArgs e)
         {

@@ -111,9 +111,9 @@ namespace cyriZa.Accets
                 // With 3 rows the title reads "资产信息(数量：3)". A stored slip with no rows shows 0.
                 groupBox1.Text = "资产信息(数量：" + lvdata.Items.Count .ToString()+ ")";
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 

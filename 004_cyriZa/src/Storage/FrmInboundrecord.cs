@@ -55,10 +55,12 @@ namespace cyriZa.Storage
         {
             // The dialog gets the list view as it is now, so it exports whatever the last query
             // loaded; the success message appears only when the dialog returns OK.
-            FrmExportcs export = new FrmExportcs("领用记录", this.listviewitemPage1.GetListView());
-            if (export.ShowDialog() == DialogResult.OK)
+            using (FrmExportcs export = new FrmExportcs("领用记录", this.listviewitemPage1.GetListView()))
             {
-                MessageBox.Show("导出成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                if (export.ShowDialog() == DialogResult.OK)
+                {
+                    MessageBox.Show("导出成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
         }
 
@@ -85,10 +87,15 @@ namespace cyriZa.Storage
                 // keep the three ORs together as a single condition.
                 str = str + string.Format(" and (WmsNo like '%{0}%' or WmsName like '%{0}%' or WmsType like '%{0}%') ", this.txt_Name.Text.Trim().Replace("'", "''"));
             }
-            // The range is added only when the start date has text, and both bounds are inclusive.
+            // The range is added only when the start date has text, and both bounds are inclusive;
+            // with no end date there is no upper bound.
             if (this.txt_date1.Text.Trim() != "")
             {
-                str = str + string.Format(" and (LDatetime >= '{0}' and LDatetime <= '{1}')", this.txt_date1.Text.Replace("'", "''"), this.txt_date2.Text.Replace("'", "''"));
+                str = str + string.Format(" and LDatetime >= '{0}'", this.txt_date1.Text.Replace("'", "''"));
+                if (this.txt_date2.Text.Trim() != "")
+                {
+                    str = str + string.Format(" and LDatetime <= '{0}'", this.txt_date2.Text.Replace("'", "''"));
+                }
             }
             // listviewitemPageUpdate lets the paged list run this query again for another page.
             this.listviewitemPage1 = this.dLLInboundrecord.GetInfo(str, this.listviewitemPage1, this.listviewitemPageUpdate);

@@ -80,10 +80,14 @@ namespace cyriZa.Storage
                 _strWhere += " and Lno like '%" + this.txt_Lno.Text.Trim().Replace("'", "''") + "%'";
             if (this.cbo_Ltype.Text.Trim() != "")
                 _strWhere += " and Ltype = '" + this.cbo_Ltype.Text.Trim().Replace("'", "''") + "'";
-            // The range applies only when the start date has text; both ends are inclusive and the
-            // end date is used as given.
+            // The range applies only when the start date has text; both ends are inclusive, and
+            // with no end date there is no upper bound.
             if (this.txt_date1.Text.Trim() != "")
-                _strWhere += string.Format(" and (LPdate >= '{0}' and LPdate <= '{1}')", this.txt_date1.Text.Replace("'", "''"), this.txt_date2.Text.Replace("'", "''"));
+            {
+                _strWhere += string.Format(" and LPdate >= '{0}'", this.txt_date1.Text.Replace("'", "''"));
+                if (this.txt_date2.Text.Trim() != "")
+                    _strWhere += string.Format(" and LPdate <= '{0}'", this.txt_date2.Text.Replace("'", "''"));
+            }
 
             // GetInfo returns the list control, which is stored back into the field.
             this.listviewitemPage1 = dLLInventory.GetInfo(_strWhere, this.listviewitemPage1, this.listviewitemPageUpdate);

@@ -187,6 +187,7 @@ namespace cyriZa.Storage
                     this.dataGridViewX1.Rows[e.RowIndex].Cells[6].Value = "1";
                     this.dataGridViewX1.Rows[e.RowIndex].Cells[7].Value = "0";
                 }
+                frmShippingNoticeShow.Dispose();
                 this.blg = true;
             }
             // Runs independently of the branch above, each time the requested-quantity column
@@ -195,8 +196,9 @@ namespace cyriZa.Storage
             if (flag3)
             {
                 this.blg = false;
-                int num = Convert.ToInt32(this.dataGridViewX1.Rows[e.RowIndex].Cells[6].Value);
-                int num2 = Convert.ToInt32(this.dataGridViewX1.Rows[e.RowIndex].Cells[7].Value);
+                // Text that is not a whole number counts as 0 here; Save reports it.
+                int.TryParse(Convert.ToString(this.dataGridViewX1.Rows[e.RowIndex].Cells[6].Value), out int num);
+                int.TryParse(Convert.ToString(this.dataGridViewX1.Rows[e.RowIndex].Cells[7].Value), out int num2);
                 // Equal quantities pass. Example: requested 2 and issued 3 gives 3 > 2, so the
                 // warning shows and the requested cell is reset to 3.
                 bool flag4 = num2 > num;

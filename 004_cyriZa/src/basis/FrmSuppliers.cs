@@ -2,7 +2,8 @@
  * Searches, lists and manages suppliers. Sel builds a filter from the code and name boxes and
  * passes it, with the paged list and a callback to itself, to DLLSuppliers.GetInfo. The add
  * button, the edit button and a double-click on the list all share one detail-window field, so
- * only one detail window is open at a time. Each window gets the IsSave flag read on load. Delete
+ * only one detail window is open at a time. The add window may save when adding is allowed, the
+ * edit windows when editing is (the IsSave flag read on load). Delete
  * asks for confirmation, then re-runs Sel when rows were removed.
  */
 using System;
@@ -69,7 +70,7 @@ namespace cyriZa.basis
             if (frmSuppliersAdd == null || frmSuppliersAdd.IsDisposed)
             {
                 frmSuppliersAdd = new FrmSuppliersAdd();
-                frmSuppliersAdd.Val_IsSave = IsSave;
+                frmSuppliersAdd.Val_IsSave = QXIN.Enabled;
                 // The id is 0 here, unlike the selected id used by edit.
                 frmSuppliersAdd.Val_Luid = 0;
                 frmSuppliersAdd.Show();
@@ -121,7 +122,6 @@ namespace cyriZa.basis
                 // Permissions are applied to the toolbar before IsSave reads button state. The
                 // designer starts add, edit and delete disabled.
                 AppCommon.GetQXKZ(toolStrip1, 3);
-                IsSave = QXIN.Enabled;
                 IsSave = QXUP.Enabled;
             }
             catch
