@@ -39,7 +39,7 @@ namespace cyriZa.DAL
         }
 
         /// <summary>
-        /// 本对象最近一次新增的行的自增 ID
+        /// 本对象最近一次执行的语句（GetInsert、UpdateSql）新增的行的自增 ID
         /// </summary>
         public long LastInsertedId { get; private set; }
 
