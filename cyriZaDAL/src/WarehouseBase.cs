@@ -43,6 +43,16 @@ namespace cyriZa.DAL
         /// </summary>
         public long LastInsertedId { get; private set; }
 
+        /// <summary>
+        /// 执行语句并记下新增的 ID，返回影响行数
+        /// </summary>
+        private int Execute(MySqlCommand cmd)
+        {
+            int count = cmd.ExecuteNonQuery();
+            LastInsertedId = cmd.LastInsertedId;
+            return count;
+        }
+
         private static bool IsKey(PropertyInfo p)
         {
             return string.Equals(p.Name, "Luid", StringComparison.OrdinalIgnoreCase);
@@ -70,11 +80,7 @@ namespace cyriZa.DAL
         {
             using (MySqlConnection conn = Open())
             using (MySqlCommand cmd = InsertCommand(entity, conn))
-            {
-                int count = cmd.ExecuteNonQuery();
-                LastInsertedId = cmd.LastInsertedId;
-                return count;
-            }
+                return Execute(cmd);
         }
 
         /// <summary>
@@ -129,11 +135,7 @@ namespace cyriZa.DAL
         {
             using (MySqlConnection conn = Open())
             using (MySqlCommand cmd = Command(sql, conn, values))
-            {
-                int count = cmd.ExecuteNonQuery();
-                LastInsertedId = cmd.LastInsertedId;
-                return count;
-            }
+                return Execute(cmd);
         }
 
         public DataTable GetDataTable(string sql, params object[] values)
