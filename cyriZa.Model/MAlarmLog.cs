@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Alarm log entry; LDateTime is plain text, so no date format is checked here.
+    /// 报警日志
     /// </summary>
     public class MAlarmLog
     {

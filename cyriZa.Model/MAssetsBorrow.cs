@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Borrow document record; LJYDate, LGHDate and LDate are strings, so no date format is checked
-    /// here.
+    /// 资产借用单
     /// </summary>
     public class MAssetsBorrow
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Holds one Lepc with two int ids that read 0 when never assigned.
+    /// 资产借用单明细
     /// </summary>
     public class MAssetsBorrowSub
     {

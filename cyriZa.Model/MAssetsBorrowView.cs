@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
    /// <summary>
-   /// Flat row combining every MAssetsBorrow field with MAssetsBorrowSub's LAuid and Lepc, plus
-   /// further item fields. Lsuid is not among them.
+   /// 资产借用单视图（单据、明细及资产信息）
    /// </summary>
    public class MAssetsBorrowView
     {

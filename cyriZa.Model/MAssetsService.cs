@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Service document record; LWDate and LDate are stored as text with no format check.
+    /// 资产维修单
     /// </summary>
     public class MAssetsService
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
    /// <summary>
-   /// Unlike borrowing, LGHDate and LJYStatus are kept on each row here, not on the header.
+   /// 资产维修单明细
    /// </summary>
    public  class MAssetsServiceSub
     {

@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Flat row joining MAssetsService fields with the per-row LGHDate and LJYStatus from
-    /// MAssetsServiceSub. LStatus and LJYStatus are separate ints, and both read 0 when unset.
+    /// 资产维修单视图（单据、明细及资产信息）
     /// </summary>
     public class MAssetsServiceView
     {

@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Flat row of MTransfer fields, MTransferSub's LAuid, Lepc and LY fields, and item fields. It
-    /// takes LSYDepName but not LSYDepUid, and its LDepID is a separate int.
+    /// 资产转移单视图（单据、明细及资产信息）
     /// </summary>
     public class MAssetsTransferView
     {

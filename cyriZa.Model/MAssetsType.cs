@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
    /// <summary>
-   /// Carries two int ids, Luid and Lluid, and an int LStatus; all read 0 if unset.
+   /// 资产分类
    /// </summary>
    public  class MAssetsType
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
    /// <summary>
-   /// Keeps both LDepID and LDepName; nothing in this class keeps the two in step when one changes.
+   /// 资产领用单
    /// </summary>
    public class MAssetsUse
     {

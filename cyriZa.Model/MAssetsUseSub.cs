@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Same three fields as MAssetsBorrowSub, declared in a different order.
+    /// 资产领用单明细
     /// </summary>
     public class MAssetsUseSub
     {

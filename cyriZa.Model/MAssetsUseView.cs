@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
    /// <summary>
-   /// Flat row of MAssetsUse fields plus LAuid, Lepc and item fields. Unlike the borrow and service
-   /// views, it has no LClsTypeId, only LClsTypeName.
+   /// 资产领用单视图（单据、明细及资产信息）
    /// </summary>
    public class MAssetsUseView
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
   /// <summary>
-  /// LEnabled defaults to false, so a new instance reads as disabled until set.
+  /// 货区
   /// </summary>
   public  class MCargoarea
     {

@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Declared as MCargoareaWarehouse in this file. It is MWarehouse with LCname added next to
-    /// LCuid.
+    /// 仓库（含所属货区名称）
     /// </summary>
     public class MCargoareaWarehouse
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
   /// <summary>
-  /// Change document record. The property is LUser here but Luser in MChangeView.
+  /// 资产变更单
   /// </summary>
   public  class MChange
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
   /// <summary>
-  /// Per-row record that adds LYSuser to the usual LAuid and Lepc.
+  /// 资产变更单明细
   /// </summary>
   public class MChangeSub
     {

@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Flat row of MChange and MChangeSub fields plus item fields. C# names are case-sensitive, so
-    /// MChange.LUser and this Luser are different names to any code matching by name.
+    /// 资产变更单视图（单据、明细及资产信息）
     /// </summary>
     public class MChangeView
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Combines LnameUid and Lnames with the same six Lqx_ flags found on MRoses.
+    /// 角色的菜单权限（含菜单名称）
     /// </summary>
     public class MCharacterName
     {

@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Holds only Luid and Lnames; MCharacterName carries the same Lnames next to an int named
-    /// LnameUid.
+    /// 权限菜单名称
     /// </summary>
     public class MCharacterNames
     {

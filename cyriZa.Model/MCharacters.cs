@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// LEnabled is false for a new instance until explicitly set.
+    /// 角色
     /// </summary>
     public class MCharacters
     {

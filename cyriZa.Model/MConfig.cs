@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// LISReview defaults to false when a new MConfig is created.
+    /// 系统设置
     /// </summary>
     public class MConfig
     {

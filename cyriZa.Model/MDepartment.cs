@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Two int ids, Luid and Lluid, plus an int LStatus; all start at 0.
+    /// 部门
     /// </summary>
     public class MDepartment
     {

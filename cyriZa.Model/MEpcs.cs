@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Property names mix cases: EPC is all capitals, while Lno, Lname and Ltype use the L prefix.
+    /// 资产标签
     /// </summary>
     public class MEpcs
     {

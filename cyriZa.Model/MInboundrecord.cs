@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Same shape as MOutboundrecord, apart from the names Luid and Ltid.
+    /// 入库记录
     /// </summary>
     public class MInboundrecord
     {

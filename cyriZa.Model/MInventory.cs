@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// LPdate and LdateTime are strings. LDepId here differs in case from LDepID in MAssetsUse.
+    /// 盘点单
     /// </summary>
     public class MInventory
     {

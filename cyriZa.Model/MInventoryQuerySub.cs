@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Extends MInventorySub's four fields with further text fields. LStatus stays an int and reads
-    /// 0 when unset.
+    /// 盘点明细视图（含资产及使用信息）
     /// </summary>
     public class MInventoryQuerySub
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
    /// <summary>
-   /// Uses LSuid with a capital S, unlike Lsuid in the other sub classes.
+   /// 盘点单明细
    /// </summary>
    public class MInventorySub
     {

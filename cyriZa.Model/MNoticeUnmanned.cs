@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Lqty and LYqty are ints, as in MShippingNoticeSub; both read 0 until assigned.
+    /// 未出完的出库通知明细
     /// </summary>
     public class MNoticeUnmanned
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// The id is LSuid and the tag field is TID here, whereas MInboundrecord uses Luid and Ltid.
+    /// 出库记录
     /// </summary>
     public class MOutboundrecord
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
         /// <summary>
-        /// LWuid is an int, while LrnCount is a string and must be parsed before any arithmetic.
+        /// 货位
         /// </summary>
         public class MPositions
         {

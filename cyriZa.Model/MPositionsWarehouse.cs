@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
         /// <summary>
-        /// Same as MPositions, except that the int LWuid is replaced by the string LWname.
+        /// 货位（含所属仓库名称）
         /// </summary>
         public class MPositionsWarehouse
         {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
    /// <summary>
-   /// Pairs an int Handle with Lxlh, the same field name used in MReaders.
+   /// 已连接的读写器（句柄及序列号）
    /// </summary>
    public class MReaderInfo
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Lport is a string, so it must be parsed before it is used as a number.
+    /// 网口读写器设置
     /// </summary>
     public class MReaders
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// LCOM and LfBaud are ints; LEnable stays false until set.
+    /// 串口读写器设置
     /// </summary>
     public class MReadersCom
     {

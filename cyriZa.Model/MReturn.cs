@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Return document record; LTDate and LDate are stored as unchecked text.
+    /// 资产归还单
     /// </summary>
     public class MReturn
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Adds three text fields per row: LYSuser, LYDep and LYFuser.
+    /// 资产归还单明细
     /// </summary>
     public class MReturnSub
     {

@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Flat row of MReturn fields, MReturnSub's LAuid, Lepc and three LY fields, and item fields.
-    /// Its LDepID is an int while LYDep is text; nothing here ties the two together.
+    /// 资产归还单视图（单据、明细及资产信息）
     /// </summary>
     public class MReturnView
     {

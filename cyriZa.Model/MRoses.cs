@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Holds two int ids and six Lqx_ flags; the flags are all false until set.
+    /// 角色权限
     /// </summary>
     public class MRoses
     {

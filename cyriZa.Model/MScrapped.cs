@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Scrap document record; LBDate and LDate are plain strings with no format check.
+    /// 资产报废单
     /// </summary>
     public class MScrapped
     {

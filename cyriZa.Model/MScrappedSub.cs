@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
    /// <summary>
-   /// Same per-row fields as MReturnSub: LAuid, Lepc and three LY texts.
+   /// 资产报废单明细
    /// </summary>
    public class MScrappedSub
     {

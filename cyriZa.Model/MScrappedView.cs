@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Flat row of MScrapped fields, MScrappedSub's LAuid, Lepc and LY fields, plus item fields.
-    /// MScrapped's LUser appears here as Luser, which is a different name in C#.
+    /// 资产报废单视图（单据、明细及资产信息）
     /// </summary>
     public class MScrappedView
     {

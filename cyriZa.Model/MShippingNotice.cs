@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// LUser is an int while LNewUser is a string, though both sit on one record.
+    /// 出库通知单
     /// </summary>
     public class MShippingNotice
     {

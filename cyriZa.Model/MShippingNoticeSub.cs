@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Lqty and LYqty are ints; unset values read as 0.
+    /// 出库通知单明细
     /// </summary>
     public class MShippingNoticeSub
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// LSYDepUid and LSYDepName are separate; nothing here keeps them consistent.
+    /// 资产标签（使用状态）
     /// </summary>
     public class MStock
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
    /// <summary>
-   /// Flat stock row. Every date and name is a string, and LStatus is the only int besides LAuid.
+   /// 资产标签明细视图
    /// </summary>
    public class MStockView
     {

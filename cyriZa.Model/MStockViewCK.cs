@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
    /// <summary>
-   /// Like MStockView but adds Luid and Pname, and has no LStatus, Cname, Wname, Pno, LUse or
-   /// LRType.
+   /// 资产标签视图（盘点查看标签）
    /// </summary>
    public class MStockViewCK
     {

@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Every field except Luid is a string, including LNewDate, so no date or contact format is
-    /// enforced here.
+    /// 供应商
     /// </summary>
     public class MSuppliers
     {

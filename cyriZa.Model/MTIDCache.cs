@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Pairs an EPC with Lxlh; the class itself enforces no uniqueness.
+    /// 读到的标签缓存（EPC及读写器序列号）
     /// </summary>
     public class MTIDCache
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
   /// <summary>
-  /// Uses LName with a capital N, unlike Lname elsewhere.
+  /// 打印模板
   /// </summary>
   public  class MTemplate
     {

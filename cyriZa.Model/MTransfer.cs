@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Keeps LSYDepUid and LSYDepName side by side, as MStock does; neither is derived from the
-    /// other.
+    /// 资产转移单
     /// </summary>
     public class MTransfer
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
    /// <summary>
-   /// Same per-row fields as MReturnSub and MScrappedSub.
+   /// 资产转移单明细
    /// </summary>
    public class MTransferSub
     {

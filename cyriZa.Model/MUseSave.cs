@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Declared as MUseSave, not after its file name; pairs an EPC with LAuid.
+    /// 单据审核的资产标签（EPC及资产ID）
     /// </summary>
     public class MUseSave
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// LStatus is a bool here, whereas MDepartment and MAssetsType use an int LStatus.
+    /// 用户
     /// </summary>
     public class MUsers
     {

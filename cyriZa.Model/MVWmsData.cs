@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Item row with several text dates (LGdate, LRKDate, LBXDate, DQDate). LAmount is a double,
-    /// like the one in MWmsdata.
+    /// 资产信息视图
     /// </summary>
     public class MVWmsData
     {
@@ -32,7 +31,7 @@ namespace cyriZa.Model
         public string LNewDate { set; get; }
 
         /// <summary>
-        /// LSYStatus is separate from LStatus above; days is the one lower-case property name.
+        /// 使用状态
         /// </summary>
         public int LSYStatus { set; get; }
         public int LMonths { set; get; }

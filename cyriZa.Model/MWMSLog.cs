@@ -3,7 +3,7 @@ using System;
 namespace cyriZa.Model
 {
    /// <summary>
-   /// Luid is a string here and Ldate is a DateTime, unlike the other classes.
+   /// 操作日志
    /// </summary>
    public class MWMSLog
     {

@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// LHJCount, LEmployee and LAssets are strings, so parse them before any arithmetic. LEnabled
-    /// starts false.
+    /// 仓库
     /// </summary>
     public class MWarehouse
     {

@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Dates such as LGdate, LCdate and LBXDate are strings. Lqty, LMonths and LSID are ints that
-    /// read 0 until set.
+    /// 资产信息
     /// </summary>
     public class MWmsdata
     {
@@ -15,8 +14,7 @@ namespace cyriZa.Model
         public string Ltype { get; set; }
         public string LGdate { set; get; }
         /// <summary>
-        /// Binary floating point: 0.1 + 0.2 yields 0.30000000000000004, so compare amounts with a
-        /// tolerance or round them.
+        /// 采购金额
         /// </summary>
         public double LAmount { set; get; }
         public string LAcquisition { set; get; }

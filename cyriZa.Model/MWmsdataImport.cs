@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// A name and value pair, both plain strings with no typing.
+    /// 资产导入的列名及值
     /// </summary>
     public class MWmsdataImport
     {

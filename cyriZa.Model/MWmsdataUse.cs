@@ -1,8 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Pairs item fields named as in MWmsdata with LSName, LSUser, LSYDepName and LFUser. LAuid is
-    /// the only int.
+    /// 资产标签及使用信息
     /// </summary>
     public class MWmsdataUse
     {

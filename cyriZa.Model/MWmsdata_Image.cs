@@ -3,7 +3,7 @@ using System;
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Limage holds the whole image in memory and is null until set.
+    /// 资产图片
     /// </summary>
     public class MWmsdata_Image
     {

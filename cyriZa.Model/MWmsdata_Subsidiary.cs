@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Unlike MWmsdata, Lqty and LAmount are strings here and must be parsed before any arithmetic.
+    /// 资产附属设备
     /// </summary>
     public class MWmsdata_Subsidiary
     {

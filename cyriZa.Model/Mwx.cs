@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// LwxID differs in case from Lwxid on MUsers.
+    /// 微信ID
     /// </summary>
     public class Mwx
     {

@@ -1,7 +1,7 @@
 namespace cyriZa.Model
 {
     /// <summary>
-    /// Carries Lqty and LYqty as in MShippingNoticeSub, with DQDate kept as text.
+    /// 出库通知单明细（含资产信息）
     /// </summary>
     public class V_MShippingNoticeSub
     {
