@@ -38,8 +38,7 @@ namespace cyriZa.Common
 
         public static string GetSymbol(string Symbol)
         {
-            string _Symbol = Symbol.Replace("'", "’");
-            return _Symbol;
+            return Symbol.Replace("'", "’");
         }
 
         enum EDocumentStatus

@@ -22,7 +22,7 @@ namespace cyriZa.Common
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
             string strAuthCode = BitConverter.ToString(md5.ComputeHash(Encoding.Default.GetBytes(ConvertString)), 4, 8);
             strAuthCode = strAuthCode.Replace("-", "");
-            return Encrypt(strAuthCode.ToLower()); ;
+            return Encrypt(strAuthCode.ToLower());
         }
 
         static string Encrypt(string _strQ)
@@ -142,12 +142,10 @@ namespace cyriZa.Common
 
             for (int i = 0; i < c.Length; i++)
             {
-                int num = Convert.ToInt32(s1[i]);
-                c[i] = Convert.ToChar(num);
+                c[i] = Convert.ToChar(Convert.ToInt32(s1[i]));
             }
 
-            string str = new string(c);
-            return str;
+            return new string(c);
         }
 
         private static byte[] HexStringToBinary(string hexstring)
