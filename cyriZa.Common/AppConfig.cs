@@ -36,9 +36,9 @@ namespace cyriZa.Common
             }
         }
 
-        public static string GetSymbol(string Symbol)
+        public static string ReplaceQuote(string text)
         {
-            return Symbol.Replace("'", "’");
+            return text.Replace("'", "’");
         }
 
         enum EDocumentStatus
@@ -97,17 +97,17 @@ namespace cyriZa.Common
 
         public static string GetEIpStatus(string Status, int Code)
         {
-            string iscode = "";
+            string result = "";
             if (Status != "")
             {
                 EIpStatus eips = (EIpStatus)Enum.Parse(typeof(EIpStatus), Status);
-                iscode = Convert.ToInt32(eips).ToString();
+                result = Convert.ToInt32(eips).ToString();
             }
             else
             {
-                iscode = Enum.GetName(typeof(EIpStatus), Code);
+                result = Enum.GetName(typeof(EIpStatus), Code);
             }
-            return iscode;
+            return result;
         }
 
 

@@ -25,13 +25,13 @@ namespace cyriZa.Common
             return Encrypt(strAuthCode.ToLower());
         }
 
-        static string Encrypt(string _strQ)
+        static string Encrypt(string sourceString)
         {
-            byte[] bytesStream = Encoding.UTF8.GetBytes(_strQ);
+            byte[] inputBytes = Encoding.UTF8.GetBytes(sourceString);
             MemoryStream msStream = new MemoryStream();
             DESCryptoServiceProvider desProvider = new DESCryptoServiceProvider();
             CryptoStream csStream = new CryptoStream(msStream, desProvider.CreateEncryptor(Encoding.UTF8.GetBytes(strKey), Encoding.UTF8.GetBytes(strIV)), CryptoStreamMode.Write);
-            csStream.Write(bytesStream, 0, bytesStream.Length);
+            csStream.Write(inputBytes, 0, inputBytes.Length);
             csStream.FlushFinalBlock();
             return Convert.ToBase64String(msStream.ToArray()).Replace("+", "%");
         }
@@ -106,16 +106,16 @@ namespace cyriZa.Common
         /// <summary>
         /// 字符串转16进制字符串
         /// </summary>
-        /// <param name="hs"></param>
+        /// <param name="text"></param>
         /// <returns></returns>
-        public static string HexStringToString(string hs)
+        public static string StringToHexString(string text)
         {
-            byte[] hsbyte = System.Text.Encoding.Default.GetBytes(hs);
+            byte[] bytes = System.Text.Encoding.Default.GetBytes(text);
 
             string s = string.Empty;
-            for (int i = 0; i < hsbyte.Length; i++)
+            for (int i = 0; i < bytes.Length; i++)
             {
-                s += hsbyte[i].ToString("x2");
+                s += bytes[i].ToString("x2");
             }
 
             if (s.Length % 4 != 0)
@@ -162,7 +162,7 @@ namespace cyriZa.Common
         /// </summary>
         /// <param name="hex"></param>
         /// <returns></returns>
-        public static string RFIDIsMatch(string hex)
+        public static string RFIDToText(string hex)
         {
             string result = HexStringToASCII(hex);
             if (result.IndexOf("\\0") != -1)

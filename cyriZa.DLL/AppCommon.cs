@@ -53,7 +53,7 @@ namespace cyriZa.DLL
                 Luser = AppConfig.UserName,
                 Lip = GetIP(),
                 LContent = Content,
-                Lsql = AppConfig.GetSymbol(Fsql)
+                Lsql = AppConfig.ReplaceQuote(Fsql)
             };
             warehouseBase.GetInsert(mWMSLog);
         }

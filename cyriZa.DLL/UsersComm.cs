@@ -37,8 +37,8 @@ namespace cyriZa.DLL
             bool result = false;
             try
             {
-                UserName = AppConfig.GetSymbol(UserName);
-                UserPwd = AppConfig.GetSymbol(UserPwd);
+                UserName = AppConfig.ReplaceQuote(UserName);
+                UserPwd = AppConfig.ReplaceQuote(UserPwd);
                 List<MUsers> userList = GetUsers();
                 MUsers usermodel = userList.Find(t => t.Lname == UserName);
                 if (usermodel != null)

@@ -17,8 +17,8 @@ namespace cyriZa.Tests
             }
             Assert.Equal(AppEncryption.GetMD5Hash("admin"), AppEncryption.GetMD5Hash("admin"));
             Assert.NotEqual(AppEncryption.GetMD5Hash("admin"), AppEncryption.GetMD5Hash("admin1"));
-            Assert.Equal("ZC202612180001", AppEncryption.RFIDIsMatch(AppEncryption.HexStringToString("ZC202612180001")));
-            Assert.Equal("", AppEncryption.RFIDIsMatch(AppEncryption.HexStringToString("UP")));
+            Assert.Equal("ZC202612180001", AppEncryption.RFIDToText(AppEncryption.StringToHexString("ZC202612180001")));
+            Assert.Equal("", AppEncryption.RFIDToText(AppEncryption.StringToHexString("UP")));
         }
 
         [Fact]

@@ -64,8 +64,8 @@ namespace cyriZa.Tests
             DLLRFIDWtiteEPCHelper reader = new DLLRFIDWtiteEPCHelper();
             Assert.Equal(0, reader.OpenComPort());
             Assert.Equal("", reader.ReadEPC(out string msg));
-            Assert.Equal("写入成功", reader.WriteEPC(AppEncryption.HexStringToString("ZC202612180007")));
-            Assert.Equal("ZC202612180007", AppEncryption.RFIDIsMatch(reader.ReadEPC(out msg)));
+            Assert.Equal("写入成功", reader.WriteEPC(AppEncryption.StringToHexString("ZC202612180007")));
+            Assert.Equal("ZC202612180007", AppEncryption.RFIDToText(reader.ReadEPC(out msg)));
             reader.CloseComPort();
         }
 
