@@ -134,12 +134,12 @@ namespace cyriZa.Storage
                 }
                 // Returns a message, a notice number and an id; a non-empty number makes the form
                 // adopt both the number and the id.
-                this.dLLShippingNotice.Save(mShippingNotice, list, out string text, out string text2, out int num);
-                if (text2 != "") {
-                    this.txt_Lno.Text = text2;
-                    this.Val_Luid = num;
+                this.dLLShippingNotice.Save(mShippingNotice, list, out string msg, out string lno, out int newLuid);
+                if (lno != "") {
+                    this.txt_Lno.Text = lno;
+                    this.Val_Luid = newLuid;
                 }
-                MessageBox.Show(text, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (Exception ex) {
                 MessageBox.Show(ex.Message);
@@ -152,28 +152,26 @@ namespace cyriZa.Storage
             // QXSH and false otherwise, and the current Val_Luid is passed on, which is 0 for a
             // notice that has not been saved.
             ToolStripButton toolStripButton = (ToolStripButton)sender;
-            string text = "";
+            string msg = "";
             if (toolStripButton.Name == "QXSH") {
-                text = this.dLLShippingNotice.GetChecks(true, this.Val_Luid);
+                msg = this.dLLShippingNotice.GetChecks(true, this.Val_Luid);
             }
             else {
-                text = this.dLLShippingNotice.GetChecks(false, this.Val_Luid);
+                msg = this.dLLShippingNotice.GetChecks(false, this.Val_Luid);
             }
-            MessageBox.Show(text, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         private void dataGridViewX1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // Reacts only to the asset code column, skips the header row (-1), and only when blg
             // allows it and the cell holds a value.
-            bool flag = e.ColumnIndex == 1 && e.RowIndex != -1 && this.blg && this.dataGridViewX1.Rows[e.RowIndex].Cells[1].Value != null;
-            if (flag)
+            if (e.ColumnIndex == 1 && e.RowIndex != -1 && this.blg && this.dataGridViewX1.Rows[e.RowIndex].Cells[1].Value != null)
             {
                 // Cleared so the cell writes below, including the rewrite of column 1 and the
                 // default in column 6, do not re-enter either branch.
                 this.blg = false;
                 FrmShippingNoticeShow frmShippingNoticeShow = new FrmShippingNoticeShow(this.dataGridViewX1.Rows[e.RowIndex].Cells[1].Value.ToString());
-                bool flag2 = frmShippingNoticeShow.ShowDialog() == DialogResult.OK;
-                if (flag2)
+                if (frmShippingNoticeShow.ShowDialog() == DialogResult.OK)
                 {
                     MVWmsData v_Wmsdata = frmShippingNoticeShow.V_Wmsdata;
                     this.dataGridViewX1.Rows[e.RowIndex].Cells[0].Value = v_Wmsdata.Luid;
@@ -192,22 +190,20 @@ namespace cyriZa.Storage
             }
             // Runs independently of the branch above, each time the requested-quantity column
             // changes.
-            bool flag3 = e.ColumnIndex == 6 && e.RowIndex != -1 && this.blg;
-            if (flag3)
+            if (e.ColumnIndex == 6 && e.RowIndex != -1 && this.blg)
             {
                 this.blg = false;
                 // Text that is not a whole number counts as 0 here; Save reports it.
-                int.TryParse(Convert.ToString(this.dataGridViewX1.Rows[e.RowIndex].Cells[6].Value), out int num);
-                int.TryParse(Convert.ToString(this.dataGridViewX1.Rows[e.RowIndex].Cells[7].Value), out int num2);
+                int.TryParse(Convert.ToString(this.dataGridViewX1.Rows[e.RowIndex].Cells[6].Value), out int lqty);
+                int.TryParse(Convert.ToString(this.dataGridViewX1.Rows[e.RowIndex].Cells[7].Value), out int lyqty);
                 // Equal quantities pass. Example: requested 2 and issued 3 gives 3 > 2, so the
                 // warning shows and the requested cell is reset to 3.
-                bool flag4 = num2 > num;
-                if (flag4)
+                if (lyqty > lqty)
                 {
                     MessageBox.Show("已领用数量不能大于领用数量！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     // Written while blg is still false, so this reset does not trigger the check
                     // again.
-                    this.dataGridViewX1.Rows[e.RowIndex].Cells[6].Value = num2;
+                    this.dataGridViewX1.Rows[e.RowIndex].Cells[6].Value = lyqty;
                 }
                 this.blg = true;
             }
