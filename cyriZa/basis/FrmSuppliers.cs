@@ -32,8 +32,8 @@ namespace cyriZa.basis
         }
         private void ListviewitemPage1_MouseDoubleClick()
         {
-            string itmeguid = this.listviewitemPage1.GetSelectItem();
-            if (!string.IsNullOrEmpty(itmeguid))
+            string id = this.listviewitemPage1.GetSelectItem();
+            if (!string.IsNullOrEmpty(id))
             {
                 // While a detail window is still open it is only brought forward, and a newly
                 // selected row is ignored.
@@ -42,7 +42,7 @@ namespace cyriZa.basis
                     frmSuppliersAdd = new FrmSuppliersAdd();
                     frmSuppliersAdd.Val_IsSave = IsSave;
                     // The selected item must be numeric; otherwise Convert.ToInt32 throws.
-                    frmSuppliersAdd.Val_Luid = Convert.ToInt32(itmeguid);
+                    frmSuppliersAdd.Val_Luid = Convert.ToInt32(id);
                     frmSuppliersAdd.Show();
                 }
                 else
@@ -83,14 +83,14 @@ namespace cyriZa.basis
 
         private void QXUP_Click(object sender, EventArgs e)
         {
-            string itmeguid = this.listviewitemPage1.GetSelectItem();
-            if (!string.IsNullOrEmpty(itmeguid))
+            string id = this.listviewitemPage1.GetSelectItem();
+            if (!string.IsNullOrEmpty(id))
             {
                 if (frmSuppliersAdd == null || frmSuppliersAdd.IsDisposed)
                 {
                     frmSuppliersAdd = new FrmSuppliersAdd();
                     frmSuppliersAdd.Val_IsSave = IsSave;
-                    frmSuppliersAdd.Val_Luid = Convert.ToInt32(itmeguid);
+                    frmSuppliersAdd.Val_Luid = Convert.ToInt32(id);
                     frmSuppliersAdd.Show();
                 }
                 else
@@ -102,15 +102,14 @@ namespace cyriZa.basis
 
         private void QXDE_Click(object sender, EventArgs e)
         {
-            string itmeguid = this.listviewitemPage1.GetSelectItem();
-            if (!string.IsNullOrEmpty(itmeguid))
+            string id = this.listviewitemPage1.GetSelectItem();
+            if (!string.IsNullOrEmpty(id))
             {
                 DialogResult result = MessageBox.Show("是否删除选择数据？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.OK)
                 {
-                    int flag = dLLSuppliers.GetDelte(itmeguid);
                     // The list is reloaded only when GetDelte reports a positive count.
-                    if (flag > 0) { Sel(); }
+                    if (dLLSuppliers.GetDelte(id) > 0) { Sel(); }
                 }
             }
         }
