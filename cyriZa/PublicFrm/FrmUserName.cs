@@ -16,7 +16,7 @@ namespace cyriZa.PublicFrm
         {
             InitializeComponent();
         }
-        private DLLOutboundrecord dLLInboundrecord = new DLLOutboundrecord();
+        private DLLOutboundrecord dLLOutboundrecord = new DLLOutboundrecord();
         /// <summary>
         /// Passed to GetUpdate as is. The caller sets it to the records to update before showing
         /// the form.
@@ -28,7 +28,7 @@ namespace cyriZa.PublicFrm
             // An empty or whitespace-only name does nothing and shows no message.
             if (txt_Uname.Text.Trim() != "")
             {
-                string result = dLLInboundrecord.GetUpdate(txt_Uname.Text.Trim(), LUids);
+                string result = dLLOutboundrecord.GetUpdate(txt_Uname.Text.Trim(), LUids);
                 // Shows whatever GetUpdate returns, and the form stays open.
                 MessageBox.Show(result, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
