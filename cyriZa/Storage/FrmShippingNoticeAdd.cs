@@ -1,12 +1,3 @@
-/*
- * Edits one outbound notice: a header of number, outbound type, recipient and remarks, plus a grid
- * of asset lines. On load the recipient list is bound, and when Val_Luid is nonzero the stored
- * header and lines are read into the controls and grid. The blg flag stays false during that fill
- * and while handlers write cells, so those writes do not fire the lookup dialog or the quantity
- * check. Saving gathers the header and each grid row's asset id and requested quantity into models
- * and hands them to dLLShippingNotice; approve and unapprove share one handler keyed on the
- * pressed button.
- */
 using DevComponents.DotNetBar;
 using cyriZa.Common;
 using cyriZa.DLL;
@@ -17,6 +8,9 @@ using System.Windows.Forms;
 
 namespace cyriZa.Storage
 {
+    /// <summary>
+    /// 出库通知单：新增、修改、审核
+    /// </summary>
     public partial class FrmShippingNoticeAdd : Office2007Form
     {
         private DevComponents.DotNetBar.Controls.DataGridViewX dataGridViewX1;
@@ -68,8 +62,7 @@ namespace cyriZa.Storage
         }
         private void FrmShippingNoticeAdd_Load(object sender, EventArgs e)
         {
-            // All three tool buttons start disabled in the designer, and nothing else in this form
-            // enables them.
+            // 按权限启用工具栏按钮
             AppCommon.GetQXKZ(this.toolStrip1, 9);
             this.txt_Ltype.SelectedIndex = 0;
             UsersComm usersComm = new UsersComm();
@@ -79,8 +72,6 @@ namespace cyriZa.Storage
             this.txt_LUser.ValueMember = "Luid";
             this.txt_LUser.DisplayMember = "Lname";
             if (this.Val_Luid != 0) {
-                // Both lists are filled by ref. The header is read from index 0, so an empty
-                // header list throws ArgumentOutOfRangeException.
                 this.dLLShippingNotice.GetUpdateData(this.Val_Luid, ref this.mShippingNotices, ref this.v_MShippingNoticeSubs);
                 this.txt_Lno.Text = this.mShippingNotices[0].Lno;
                 this.txt_Ltype.Text = this.mShippingNotices[0].Ltype;
@@ -121,9 +112,7 @@ namespace cyriZa.Storage
                     LNewDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
                 };
                 List<MShippingNoticeSub> list = new List<MShippingNoticeSub>();
-                // Count - 1 skips the trailing new-row placeholder: with 3 filled rows Rows.Count
-                // is 4 and i runs 0..2. An empty cell converts to 0, and non-numeric text throws a
-                // FormatException that the catch below reports.
+                // 最后一行是新增行，不保存；数量不是数字时由下面的 catch 提示
                 for (int i = 0; i < this.dataGridViewX1.Rows.Count - 1; i++) {
                     MShippingNoticeSub item = new MShippingNoticeSub
                     {
@@ -132,8 +121,6 @@ namespace cyriZa.Storage
                     };
                     list.Add(item);
                 }
-                // Returns a message, a notice number and an id; a non-empty number makes the form
-                // adopt both the number and the id.
                 this.dLLShippingNotice.Save(mShippingNotice, list, out string msg, out string lno, out int newLuid);
                 if (lno != "") {
                     this.txt_Lno.Text = lno;
@@ -148,9 +135,7 @@ namespace cyriZa.Storage
 
         private void QXSH_Click(object sender, EventArgs e)
         {
-            // Both the approve and unapprove buttons route here. The button name selects true for
-            // QXSH and false otherwise, and the current Val_Luid is passed on, which is 0 for a
-            // notice that has not been saved.
+            // 审核(QXSH)与反审核(QXFSH)
             ToolStripButton toolStripButton = (ToolStripButton)sender;
             string msg = "";
             if (toolStripButton.Name == "QXSH") {
@@ -163,8 +148,7 @@ namespace cyriZa.Storage
         }
         private void dataGridViewX1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // Reacts only to the asset code column, skips the header row (-1), and only when blg
-            // allows it and the cell holds a value.
+            // 输入资产编号后选择资产
             if (e.ColumnIndex == 1 && e.RowIndex != -1 && this.blg && this.dataGridViewX1.Rows[e.RowIndex].Cells[1].Value != null)
             {
                 // Cleared so the cell writes below, including the rewrite of column 1 and the
@@ -180,24 +164,20 @@ namespace cyriZa.Storage
                     this.dataGridViewX1.Rows[e.RowIndex].Cells[3].Value = v_Wmsdata.Ltype;
                     this.dataGridViewX1.Rows[e.RowIndex].Cells[4].Value = v_Wmsdata.Pname;
                     this.dataGridViewX1.Rows[e.RowIndex].Cells[5].Value = v_Wmsdata.DQDate;
-                    // A newly picked asset defaults to requested 1 and issued 0. These are
-                    // strings, and the check and Save parse them with Convert.ToInt32.
+                    // 新选的资产：领用数量1，已领用数量0
                     this.dataGridViewX1.Rows[e.RowIndex].Cells[6].Value = "1";
                     this.dataGridViewX1.Rows[e.RowIndex].Cells[7].Value = "0";
                 }
                 frmShippingNoticeShow.Dispose();
                 this.blg = true;
             }
-            // Runs independently of the branch above, each time the requested-quantity column
-            // changes.
+            // 领用数量不能小于已领用数量
             if (e.ColumnIndex == 6 && e.RowIndex != -1 && this.blg)
             {
                 this.blg = false;
                 // Text that is not a whole number counts as 0 here; Save reports it.
                 int.TryParse(Convert.ToString(this.dataGridViewX1.Rows[e.RowIndex].Cells[6].Value), out int lqty);
                 int.TryParse(Convert.ToString(this.dataGridViewX1.Rows[e.RowIndex].Cells[7].Value), out int lyqty);
-                // Equal quantities pass. Example: requested 2 and issued 3 gives 3 > 2, so the
-                // warning shows and the requested cell is reset to 3.
                 if (lyqty > lqty)
                 {
                     MessageBox.Show("已领用数量不能大于领用数量！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
