@@ -1,9 +1,3 @@
-/*
- * Windows Forms screen for searching return records. The query button reads the three filter
- * inputs and turns them into a SQL condition string. It passes that string, with the paged list
- * control, to DLLInboundrecord.GetInfo and keeps the control that call returns. The export button
- * hands the list's current ListView to an export dialog.
- */
 namespace cyriZa.Storage
 {
     using DevComponents.DotNetBar;
@@ -18,6 +12,9 @@ namespace cyriZa.Storage
     using System.Drawing;
     using System.Windows.Forms;
 
+    /// <summary>
+    /// 归还记录
+    /// </summary>
     public class FrmInboundrecord : Office2007Form
     {
         private ListviewitemPage listviewitemPage1;
@@ -42,7 +39,6 @@ namespace cyriZa.Storage
         {
             this.InitializeComponent();
             this.listviewitemPageUpdate = new ListviewitemPageUpdate(this.Sel);
-            // Routes the paged list's double-click callback to this form's handler.
             LvPage_Btn_MouseDoubleClick click = new LvPage_Btn_MouseDoubleClick(this.ListviewitemPage1_MouseDoubleClick);
             this.listviewitemPage1.btn_MouseDoubleClick = click;
         }
@@ -53,8 +49,6 @@ namespace cyriZa.Storage
 
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            // The dialog gets the list view as it is now, so it exports whatever the last query
-            // loaded; the success message appears only when the dialog returns OK.
             using (FrmExportcs export = new FrmExportcs("领用记录", this.listviewitemPage1.GetListView()))
             {
                 if (export.ShowDialog() == DialogResult.OK)
@@ -70,9 +64,7 @@ namespace cyriZa.Storage
         }
 
         /// <summary>
-        /// Each clause starts with " and ", so any mix of filters joins into one string, and with
-        /// no filters set it stays empty; for example, borrower "Li" gives " and LUsers like
-        /// '%Li%'".
+        /// 查询
         /// </summary>
         private void Sel()
         {
@@ -83,8 +75,7 @@ namespace cyriZa.Storage
             }
             if (this.txt_Name.Text.Trim() != "")
             {
-                // One text is matched against number, name or specification, and the parentheses
-                // keep the three ORs together as a single condition.
+                // 资产编号、名称或规格包含输入内容
                 str = str + string.Format(" and (WmsNo like '%{0}%' or WmsName like '%{0}%' or WmsType like '%{0}%') ", this.txt_Name.Text.Trim().Replace("'", "''"));
             }
             // The range is added only when the start date has text, and both bounds are inclusive;
@@ -110,10 +101,6 @@ namespace cyriZa.Storage
             base.Dispose(disposing);
         }
 
-        /// <summary>
-        /// Toolbar sits at the top, the filter group below it at y=49, and the paged list at y=100,
-        /// starting on page 1 with 30 rows per page.
-        /// </summary>
         private void InitializeComponent()
         {
             ComponentResourceManager manager = new ComponentResourceManager(typeof(FrmInboundrecord));

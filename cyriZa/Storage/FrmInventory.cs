@@ -1,10 +1,3 @@
-/*
- * Lists stocktaking sheets, filtered by number, type and date range, and opens or deletes the
- * selected sheet. Sel builds a filter string from the search fields and hands it to DLLInventory,
- * which fills the paged list control. Create, view and list double-click share one FrmInventoryAdd
- * window: an open window is brought forward, otherwise a new one is made. Deleting asks for
- * confirmation first and then runs the query again.
- */
 using DevComponents.DotNetBar;
 using System;
 using System.Windows.Forms;
@@ -72,9 +65,6 @@ namespace cyriZa.Storage
         /// </summary>
         private void Sel()
         {
-            // Each condition starts with " and " so any of them can be joined in any order; with
-            // every field blank the string stays empty. Doubling single quotes keeps typed text
-            // inside the SQL literal, for example A'1 becomes Lno like '%A''1%'.
             string _strWhere = "";
             if (this.txt_Lno.Text.Trim() != "")
                 _strWhere += " and Lno like '%" + this.txt_Lno.Text.Trim().Replace("'", "''") + "%'";
@@ -89,7 +79,6 @@ namespace cyriZa.Storage
                     _strWhere += string.Format(" and LPdate <= '{0}'", this.txt_date2.Text.Replace("'", "''"));
             }
 
-            // GetInfo returns the list control, which is stored back into the field.
             this.listviewitemPage1 = dLLInventory.GetInfo(_strWhere, this.listviewitemPage1, this.listviewitemPageUpdate);
         }
 
@@ -105,8 +94,7 @@ namespace cyriZa.Storage
             else
             {
                 this.frmInventoryAdd = new FrmInventoryAdd();
-                // Zero is passed here for a new sheet, while view and double-click pass the
-                // selected row's id.
+                // 0为新增
                 this.frmInventoryAdd.Val_Luid = 0;
                 frmInventoryAdd.Show();
             }
@@ -114,8 +102,7 @@ namespace cyriZa.Storage
 
         private void FrmInventory_Load(object sender, EventArgs e)
         {
-            // QXIN, QXUP and QXDE start disabled in the designer, so this toolbar call on load is
-            // what can enable them.
+            // 按权限启用工具栏按钮
             AppCommon.GetQXKZ(this.toolStrip1, 34);
         }
 
@@ -152,7 +139,6 @@ namespace cyriZa.Storage
                 if (dr == DialogResult.OK)
                 {
                     string _msg = this.dLLInventory.GetDelte(id);
-                    // A non-empty message is shown, and the list is refreshed either way.
                     if (_msg != "")
                     {
                         MessageBox.Show(_msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

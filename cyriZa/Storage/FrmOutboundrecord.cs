@@ -1,9 +1,3 @@
-/*
- * Windows Forms screen for searching outbound (领用) records. The query button turns the recipient
- * and asset filters into a SQL condition string for DLLOutboundrecord.GetInfo, which fills the
- * paged list. The recipient button hands the ids of the selected records to FrmUserName and
- * reloads the list when that dialog closes.
- */
 namespace cyriZa.Storage
 {
     using DevComponents.DotNetBar;
@@ -16,6 +10,9 @@ namespace cyriZa.Storage
     using System.Drawing;
     using System.Windows.Forms;
 
+    /// <summary>
+    /// 领用记录：查询，批量填写领用人
+    /// </summary>
     public class FrmOutboundrecord : Office2007Form
     {
         private ListviewitemPage listviewitemPage1;
