@@ -1,11 +1,3 @@
-/*
- * Searches, lists and manages suppliers. Sel builds a filter from the code and name boxes and
- * passes it, with the paged list and a callback to itself, to DLLSuppliers.GetInfo. The add
- * button, the edit button and a double-click on the list all share one detail-window field, so
- * only one detail window is open at a time. The add window may save when adding is allowed, the
- * edit windows when editing is (the IsSave flag read on load). Delete
- * asks for confirmation, then re-runs Sel when rows were removed.
- */
 using System;
 using System.Windows.Forms;
 using cyriZa.Common;
@@ -13,6 +5,9 @@ using cyriZa.DLL;
 
 namespace cyriZa.basis
 {
+    /// <summary>
+    /// 供应商管理
+    /// </summary>
     public partial class FrmSuppliers : DevComponents.DotNetBar.Office2007Form
     {
         private DLLSuppliers dLLSuppliers = new DLLSuppliers();
@@ -23,7 +18,6 @@ namespace cyriZa.basis
         public FrmSuppliers()
         {
             InitializeComponent();
-            // The same delegate to Sel is handed to every GetInfo call.
             listviewitemPageUpdate = new ListviewitemPageUpdate(Sel);
             LvPage_Btn_MouseDoubleClick e = new LvPage_Btn_MouseDoubleClick(ListviewitemPage1_MouseDoubleClick);
             // A double-click on a list row opens the selected supplier just as the edit button
@@ -41,7 +35,6 @@ namespace cyriZa.basis
                 {
                     frmSuppliersAdd = new FrmSuppliersAdd();
                     frmSuppliersAdd.Val_IsSave = IsSave;
-                    // The selected item must be numeric; otherwise Convert.ToInt32 throws.
                     frmSuppliersAdd.Val_Luid = Convert.ToInt32(id);
                     frmSuppliersAdd.Show();
                 }
@@ -58,11 +51,9 @@ namespace cyriZa.basis
         private void Sel()
         {
             string strWhere = "";
-            // Each filled box adds an exact-match condition, and empty boxes add none. Single
-            // quotes are doubled, so A'B becomes A''B inside the literal.
+            // 按编号、名称精确查询
             if (txt_Lno.Text.Trim() != "") strWhere += " and Lno='" + txt_Lno.Text.Trim().Replace("'", "''") + "'";
             if (txt_Lname.Text.Trim() != "") strWhere += " and Lname='" + txt_Lname.Text.Trim().Replace("'", "''") + "'";
-            // GetInfo returns the list control, which replaces the field.
             this.listviewitemPage1 = dLLSuppliers.GetInfo(strWhere, this.listviewitemPage1, listviewitemPageUpdate);
         }
         private void QXIN_Click(object sender, EventArgs e)
@@ -71,7 +62,6 @@ namespace cyriZa.basis
             {
                 frmSuppliersAdd = new FrmSuppliersAdd();
                 frmSuppliersAdd.Val_IsSave = QXIN.Enabled;
-                // The id is 0 here, unlike the selected id used by edit.
                 frmSuppliersAdd.Val_Luid = 0;
                 frmSuppliersAdd.Show();
             }
@@ -108,7 +98,6 @@ namespace cyriZa.basis
                 DialogResult result = MessageBox.Show("是否删除选择数据？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.OK)
                 {
-                    // The list is reloaded only when GetDelte reports a positive count.
                     if (dLLSuppliers.GetDelte(id) > 0) { Sel(); }
                 }
             }
@@ -118,8 +107,7 @@ namespace cyriZa.basis
         {
             try
             {
-                // Permissions are applied to the toolbar before IsSave reads button state. The
-                // designer starts add, edit and delete disabled.
+                // 按权限启用工具栏按钮，修改权限决定明细窗口能否保存
                 AppCommon.GetQXKZ(toolStrip1, 3);
                 IsSave = QXUP.Enabled;
             }
