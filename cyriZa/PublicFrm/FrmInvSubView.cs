@@ -30,22 +30,16 @@ namespace cyriZa.PublicFrm
             InitializeComponent();
         }
         /// <summary>
-        /// Starts null and Load reads it without a check, so it must be assigned before the form is
-        /// shown.
+        /// 盘点明细，显示前赋值
         /// </summary>
         public List<MStockViewCK> mStockViewCKs = null;
         private void FrmInvSubView_Load(object sender, EventArgs e)
         {
-            // With an empty list the title keeps the designer default and no rows are added.
             if (mStockViewCKs.Count > 0)
             {
-                // The title uses the first entry's Lname, so the entries are expected to share one
-                // asset.
                 this.Text = mStockViewCKs[0].Lname + " 盘点明细";
                 for (int i = 0; i < mStockViewCKs.Count; i++)
                 {
-                    // The list starts empty, so this number equals i + 1, and the first row shows
-                    // "1".
                     ListViewItem itme = new ListViewItem((this.lvdata.Items.Count + 1).ToString());
                     // Sub-items must stay in the column order set in InitializeComponent.
                     itme.SubItems.Add(mStockViewCKs[i].Lepc);
@@ -58,8 +52,6 @@ namespace cyriZa.PublicFrm
                     itme.SubItems.Add(mStockViewCKs[i].LDateTime);
                     this.lvdata.Items.Add(itme);
                 }
-                // Runs once, after all rows are added. Widths fit the header text and replace the
-                // designer's 80.
                 lvdata.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
             }
         }

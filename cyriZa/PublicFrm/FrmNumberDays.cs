@@ -20,22 +20,18 @@ namespace cyriZa.PublicFrm
         private DLLInitial dLLInitial = new DLLInitial();
         private void buttonX1_Click(object sender, EventArgs e)
         {
-            // Zero and negative counts are rejected and focus returns to the input, so nothing is
-            // saved.
             if (txt_days.Value <= 0)
             {
                 MessageBox.Show("提醒天数需要大于0！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 txt_days.Focus();
                 return;
             }
-            // The form stays open after saving, so the value can be changed and saved again.
             dLLInitial.UpdateDay(txt_days.Value);
             MessageBox.Show("保存成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void FrmNumberDays_Load(object sender, EventArgs e)
         {
-            // Replaces the designer default of 10 with the stored value each time the form opens.
             txt_days.Text = dLLInitial.GetDay().ToString();
         }
 

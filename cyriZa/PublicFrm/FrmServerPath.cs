@@ -19,15 +19,12 @@ namespace cyriZa.PublicFrm
         private UsersComm usersComm = new UsersComm();
         private void ButtonX1_Click(object sender, EventArgs e)
         {
-            // Saved exactly as typed, with no trimming or format check. The label warns that a bad
-            // value breaks login.
             usersComm.SetSerPath(txt_path.Text);
             MessageBox.Show("保存成功!", "系统提示");
         }
 
         private void FrmServerPath_Load(object sender, EventArgs e)
         {
-            // Shows the stored value, so saving without edits writes it back unchanged.
             txt_path.Text= usersComm.GetSerPath();
         }
 

@@ -18,18 +18,15 @@ namespace cyriZa.PublicFrm
         }
         private DLLOutboundrecord dLLOutboundrecord = new DLLOutboundrecord();
         /// <summary>
-        /// Passed to GetUpdate as is. The caller sets it to the records to update before showing
-        /// the form.
+        /// 要填写领用人的记录ID，显示前赋值
         /// </summary>
         public string LUids = "";
 
         private void buttonX1_Click(object sender, EventArgs e)
         {
-            // An empty or whitespace-only name does nothing and shows no message.
             if (txt_Uname.Text.Trim() != "")
             {
                 string result = dLLOutboundrecord.GetUpdate(txt_Uname.Text.Trim(), LUids);
-                // Shows whatever GetUpdate returns, and the form stays open.
                 MessageBox.Show(result, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }

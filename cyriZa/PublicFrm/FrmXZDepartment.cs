@@ -46,7 +46,6 @@ namespace cyriZa.PublicFrm
         }
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            // Runs on every selection, so each click passes that node's key to Getdata again.
             this.FillTv(treeView1.SelectedNode.Name);
         }
         /// <summary>
@@ -61,7 +60,6 @@ namespace cyriZa.PublicFrm
             }
             catch (Exception err)
             {
-                // Load errors are shown and swallowed, and the tree stays as it was.
                 MessageBox.Show(err.Message);
             }
         }
