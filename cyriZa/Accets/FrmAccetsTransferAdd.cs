@@ -81,33 +81,33 @@ namespace cyriZa.Accets
                 else
                 {
                     // An empty result leaves the form blank except for the date set above.
-                    List<MAssetsTransferView> mATraoAssetses = dLLTransfer.GetUpdateData(" and Luid = " + UID.ToString());
-                    if (mATraoAssetses.Count > 0)
+                    List<MAssetsTransferView> updateData = dLLTransfer.GetUpdateData(" and Luid = " + UID.ToString());
+                    if (updateData.Count > 0)
                     {
                         // Each returned row repeats the header fields, so they are taken from the
                         // first row only.
-                        txt_LNo.Text = mATraoAssetses[0].LNo;
-                        txt_LSUser.Text = mATraoAssetses[0].LSUser;
-                        txt_LZYDate.Text = mATraoAssetses[0].LZYDate;
-                        txt_DepName.Text = mATraoAssetses[0].LSYDepName;
-                        lbl_DepUID.Text = mATraoAssetses[0].LDepID.ToString();
-                        txt_LFUser.Text = mATraoAssetses[0].LFUser;
-                        txt_LRemark.Text = mATraoAssetses[0].LRemark;
-                        for (int i = 0; i < mATraoAssetses.Count; i++)
+                        txt_LNo.Text = updateData[0].LNo;
+                        txt_LSUser.Text = updateData[0].LSUser;
+                        txt_LZYDate.Text = updateData[0].LZYDate;
+                        txt_DepName.Text = updateData[0].LSYDepName;
+                        lbl_DepUID.Text = updateData[0].LDepID.ToString();
+                        txt_LFUser.Text = updateData[0].LFUser;
+                        txt_LRemark.Text = updateData[0].LRemark;
+                        for (int i = 0; i < updateData.Count; i++)
                         {
-                            ListViewItem lvi = new ListViewItem(mATraoAssetses[i].Lepc);
-                            lvi.SubItems.Add(mATraoAssetses[i].LWno);
-                            lvi.SubItems.Add(mATraoAssetses[i].Lclass);
-                            lvi.SubItems.Add(mATraoAssetses[i].LClsTypeName);
-                            lvi.SubItems.Add(mATraoAssetses[i].Lname);
-                            lvi.SubItems.Add(mATraoAssetses[i].Ltype);
-                            lvi.SubItems.Add(mATraoAssetses[i].LGdate);
-                            lvi.SubItems.Add(mATraoAssetses[i].LUse);
-                            lvi.SubItems.Add(mATraoAssetses[i].LYSuser);
-                            lvi.SubItems.Add(mATraoAssetses[i].LYDep);
-                            lvi.SubItems.Add(mATraoAssetses[i].LYFuser);
+                            ListViewItem lvi = new ListViewItem(updateData[i].Lepc);
+                            lvi.SubItems.Add(updateData[i].LWno);
+                            lvi.SubItems.Add(updateData[i].Lclass);
+                            lvi.SubItems.Add(updateData[i].LClsTypeName);
+                            lvi.SubItems.Add(updateData[i].Lname);
+                            lvi.SubItems.Add(updateData[i].Ltype);
+                            lvi.SubItems.Add(updateData[i].LGdate);
+                            lvi.SubItems.Add(updateData[i].LUse);
+                            lvi.SubItems.Add(updateData[i].LYSuser);
+                            lvi.SubItems.Add(updateData[i].LYDep);
+                            lvi.SubItems.Add(updateData[i].LYFuser);
 
-                            lvi.Tag = mATraoAssetses[i].LAuid;
+                            lvi.Tag = updateData[i].LAuid;
                             this.lvdata.Items.Add(lvi);
                         }
                         this.lvdata.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
@@ -125,7 +125,7 @@ namespace cyriZa.Accets
             // department was chosen, so Save refuses to continue.
             if (this.lbl_DepUID.Text != "0")
             {
-                MTransfer mATraoAssetses = new MTransfer
+                MTransfer mTransfer = new MTransfer
                 {
                     Luid = UID,
                     LNo = txt_LNo.Text,
@@ -136,7 +136,7 @@ namespace cyriZa.Accets
                     LFUser = txt_LFUser.Text,
                     LRemark = txt_LRemark.Text
                 };
-                List<MTransferSub> mAT_AssetsSub = new List<MTransferSub>();
+                List<MTransferSub> mTransferSubs = new List<MTransferSub>();
 
                 for (int j = 0; j < this.lvdata.Items.Count; j++)
                 {
@@ -149,15 +149,15 @@ namespace cyriZa.Accets
                         LYFuser = this.lvdata.Items[j].SubItems[10].Text
                     };
 
-                    mAT_AssetsSub.Add(Msub);
+                    mTransferSubs.Add(Msub);
                 }
 
-                dLLTransfer.Save(mATraoAssetses, mAT_AssetsSub, out string messageRetruns, out int ggid, out string ggNo);
+                dLLTransfer.Save(mTransfer, mTransferSubs, out string message, out int newUid, out string newNo);
                 // Keeping the returned id and number means a later save or approval from this form
                 // refers to the same record.
-                UID = ggid;
-                txt_LNo.Text = ggNo;
-                MessageBox.Show(messageRetruns);
+                UID = newUid;
+                txt_LNo.Text = newNo;
+                MessageBox.Show(message);
             }
             else
             {
@@ -167,7 +167,7 @@ namespace cyriZa.Accets
 
         private void QXSH_Click(object sender, EventArgs e)
         {
-            MTransfer mATraoAssetses = new MTransfer
+            MTransfer mTransfer = new MTransfer
             {
                 Luid = UID,
                 LNo = txt_LNo.Text,
@@ -178,7 +178,7 @@ namespace cyriZa.Accets
                 LFUser = txt_LFUser.Text,
                 LRemark = txt_LRemark.Text
             };
-            List<MUseSave> mAT_AssetsSub = new List<MUseSave>();
+            List<MUseSave> mUseSaves = new List<MUseSave>();
 
             // Approval sends only the asset id and EPC for each row, not the previous holders.
             for (int j = 0; j < this.lvdata.Items.Count; j++)
@@ -189,10 +189,10 @@ namespace cyriZa.Accets
                     EPC = this.lvdata.Items[j].SubItems[0].Text
                 };
 
-                mAT_AssetsSub.Add(Msub);
+                mUseSaves.Add(Msub);
             }
-            string messageRetruns = dLLTransfer.GetChecks(UID, mATraoAssetses, mAT_AssetsSub);
-            MessageBox.Show(messageRetruns, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            string message = dLLTransfer.GetChecks(UID, mTransfer, mUseSaves);
+            MessageBox.Show(message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }
