@@ -61,29 +61,29 @@ namespace cyriZa.Accets
                 {
                     // Each row is one asset of the saved record, and the header fields are taken
                     // from the first row. With no rows, the fields and the list stay empty.
-                    List<MAssetsUseView> dt = dLLAssetsAdmin.GetUpdateData(" and Luid = " + UID.ToString());
-                    if (dt.Count > 0)
+                    List<MAssetsUseView> updateData = dLLAssetsAdmin.GetUpdateData(" and Luid = " + UID.ToString());
+                    if (updateData.Count > 0)
                     {
-                        txt_LNo.Text = dt[0].LNo;
-                        txt_LLUser.Text = dt[0].LLUser;
-                        txt_LLDate.Text = dt[0].LLDate;
-                        txt_LSUser.Text = dt[0].LSUser;
-                        txt_DepName.Text = dt[0].LDepName;
-                        lbl_DepUID.Text = dt[0].LDepID.ToString();
-                        txt_LFUser.Text = dt[0].LFUser;
-                        txt_LReamrk.Text = dt[0].LReamrk;
-                        for (int i = 0; i < dt.Count; i++)
+                        txt_LNo.Text = updateData[0].LNo;
+                        txt_LLUser.Text = updateData[0].LLUser;
+                        txt_LLDate.Text = updateData[0].LLDate;
+                        txt_LSUser.Text = updateData[0].LSUser;
+                        txt_DepName.Text = updateData[0].LDepName;
+                        lbl_DepUID.Text = updateData[0].LDepID.ToString();
+                        txt_LFUser.Text = updateData[0].LFUser;
+                        txt_LReamrk.Text = updateData[0].LReamrk;
+                        for (int i = 0; i < updateData.Count; i++)
                         {
-                            ListViewItem item = new ListViewItem(dt[i].Lepc);
+                            ListViewItem item = new ListViewItem(updateData[i].Lepc);
                             // Loaded rows show LWno in the second column, while new rows show Lno.
-                            item.SubItems.Add(dt[i].LWno);
-                            item.SubItems.Add(dt[i].Lclass);
-                            item.SubItems.Add(dt[i].LClsTypeName);
-                            item.SubItems.Add(dt[i].Lname);
-                            item.SubItems.Add(dt[i].Ltype);
-                            item.SubItems.Add(dt[i].LGdate);
-                            item.SubItems.Add(dt[i].LUse);
-                            item.Tag = dt[i].LAuid;
+                            item.SubItems.Add(updateData[i].LWno);
+                            item.SubItems.Add(updateData[i].Lclass);
+                            item.SubItems.Add(updateData[i].LClsTypeName);
+                            item.SubItems.Add(updateData[i].Lname);
+                            item.SubItems.Add(updateData[i].Ltype);
+                            item.SubItems.Add(updateData[i].LGdate);
+                            item.SubItems.Add(updateData[i].LUse);
+                            item.Tag = updateData[i].LAuid;
                             lvdata.Items.Add(item);
                         }
                         lvdata.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
@@ -99,7 +99,7 @@ namespace cyriZa.Accets
             // department is picked, and then int.Parse reads the id set by the department picker.
             if (lbl_DepUID.Text != "0")
             {
-                MAssetsUse lo = new MAssetsUse
+                MAssetsUse mAssetsUse = new MAssetsUse
                 {
                     Luid = UID,
                     LNo = txt_LNo.Text,
@@ -111,25 +111,25 @@ namespace cyriZa.Accets
                     LFUser = txt_LFUser.Text,//负责人
                     LReamrk = txt_LReamrk.Text//备注
                 };
-                List<MAssetsUseSub> ad = new List<MAssetsUseSub>();
+                List<MAssetsUseSub> mAssetsUseSubs = new List<MAssetsUseSub>();
                 for (int i = 0; i < lvdata.Items.Count; i++)
                 {
-                    MAssetsUseSub add = new MAssetsUseSub
+                    MAssetsUseSub mAssetsUseSub = new MAssetsUseSub
                     {
                         LAuid = Convert.ToInt32(lvdata.Items[i].Tag),
                         Lepc = lvdata.Items[i].SubItems[0].Text //EPC
                     };
-                    ad.Add(add);
+                    mAssetsUseSubs.Add(mAssetsUseSub);
                 }
-                string Valmsg;
-                int id;
-                string No;
-                dLLAssetsAdmin.Save(lo, ad, out Valmsg, out id, out No);
+                string message;
+                int newUid;
+                string newNo;
+                dLLAssetsAdmin.Save(mAssetsUse, mAssetsUseSubs, out message, out newUid, out newNo);
                 // Keeping the id returned by Save means a later save or approval sends this
                 // record's Luid rather than 0.
-                UID = id;
-                txt_LNo.Text = No;
-                MessageBox.Show(Valmsg);
+                UID = newUid;
+                txt_LNo.Text = newNo;
+                MessageBox.Show(message);
             }
             else
             {
@@ -138,19 +138,19 @@ namespace cyriZa.Accets
         }
         private void QXSH_Click(object sender, EventArgs e)
         {
-            List<MUseSave> m = new List<MUseSave>();
+            List<MUseSave> mUseSaves = new List<MUseSave>();
             for (int i = 0; i < lvdata.Items.Count; i++)
             {
-                MUseSave S = new MUseSave()
+                MUseSave mUseSave = new MUseSave()
                 {
                     LAuid = Convert.ToInt32(lvdata.Items[i].Tag),
                     EPC = lvdata.Items[i].SubItems[0].Text,//资产EPC
                 };
-                m.Add(S);
+                mUseSaves.Add(mUseSave);
             }
             // Unlike save, this path does not check that a department was chosen, so LDepID may be
             // 0 here.
-            MAssetsUse lo = new MAssetsUse
+            MAssetsUse mAssetsUse = new MAssetsUse
             {
                 Luid = UID,
                 LNo = txt_LNo.Text,
@@ -164,15 +164,15 @@ namespace cyriZa.Accets
             };
             // Both the approve and withdraw buttons share this handler, so the clicked button's
             // Name picks the mode: "QXSH" approves (true) and any other name withdraws (false).
-            var A = (ToolStripButton)sender;
+            var toolStripButton = (ToolStripButton)sender;
             string msg = "";
-            if (A.Name == "QXSH")
+            if (toolStripButton.Name == "QXSH")
             {
-                msg = dLLAssetsAdmin.GetChecks(true, UID, lo, m);
+                msg = dLLAssetsAdmin.GetChecks(true, UID, mAssetsUse, mUseSaves);
             }
             else
             {
-                msg = dLLAssetsAdmin.GetChecks(false, UID, lo, m);
+                msg = dLLAssetsAdmin.GetChecks(false, UID, mAssetsUse, mUseSaves);
             }
             MessageBox.Show(msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
