@@ -23,31 +23,31 @@ namespace cyriZa.Accets
         /// </summary>
         private void QXSave_Click(object sender, EventArgs e)
         {
-            MAssetsBorrow mAssetsRevert = new MAssetsBorrow();
-            mAssetsRevert.Luid = UID;
-            mAssetsRevert.LNo = txt_LNo.Text;
-            mAssetsRevert.LJYUser = txt_LJYUser.Text;
-            mAssetsRevert.LJYDate = txt_LJYDate.Text;
-            mAssetsRevert.LJYRea = txt_LJYRea.Text;
-            mAssetsRevert.LGHDate = txt_LGHDate.Text;
-            mAssetsRevert.LReamrk = txt_LReamrk.Text;
-            List<MAssetsBorrowSub> MaterialsSubs = new List<MAssetsBorrowSub>();
+            MAssetsBorrow mAssetsBorrow = new MAssetsBorrow();
+            mAssetsBorrow.Luid = UID;
+            mAssetsBorrow.LNo = txt_LNo.Text;
+            mAssetsBorrow.LJYUser = txt_LJYUser.Text;
+            mAssetsBorrow.LJYDate = txt_LJYDate.Text;
+            mAssetsBorrow.LJYRea = txt_LJYRea.Text;
+            mAssetsBorrow.LGHDate = txt_LGHDate.Text;
+            mAssetsBorrow.LReamrk = txt_LReamrk.Text;
+            List<MAssetsBorrowSub> mAssetsBorrowSubs = new List<MAssetsBorrowSub>();
             for (int i = 0; i < lvdata.Items.Count; i++)
             {
-                MAssetsBorrowSub mAssetsRevertSub = new MAssetsBorrowSub();
-                mAssetsRevertSub.LAuid = Convert.ToInt32(lvdata.Items[i].Tag);
-                mAssetsRevertSub.Lepc = lvdata.Items[i].SubItems[0].Text;
-                MaterialsSubs.Add(mAssetsRevertSub);
+                MAssetsBorrowSub mAssetsBorrowSub = new MAssetsBorrowSub();
+                mAssetsBorrowSub.LAuid = Convert.ToInt32(lvdata.Items[i].Tag);
+                mAssetsBorrowSub.Lepc = lvdata.Items[i].SubItems[0].Text;
+                mAssetsBorrowSubs.Add(mAssetsBorrowSub);
             }
-            string str;
-            int LUid;
-            string LNo;
-            dLLAssetsBorrow.Save(mAssetsRevert, MaterialsSubs, out str,out LUid,out LNo);
+            string message;
+            int newUid;
+            string newNo;
+            dLLAssetsBorrow.Save(mAssetsBorrow, mAssetsBorrowSubs, out message,out newUid,out newNo);
             // Keeping the returned id means a later save, approval or return acts on the same slip
             // rather than a new one.
-            UID = LUid;
-            txt_LNo.Text = LNo;
-            MessageBox.Show(str);
+            UID = newUid;
+            txt_LNo.Text = newNo;
+            MessageBox.Show(message);
         }
         private void FrmBorrowAdd_Load(object sender, EventArgs e)
         {
@@ -81,28 +81,27 @@ namespace cyriZa.Accets
                 }
                 else
                 {
-                    // This local list hides the field. The header boxes take their values from the
-                    // first row only.
-                    List<MAssetsBorrowView> mWmsdataUses = dLLAssetsBorrow.GetUpdateData(" and Luid = "+UID.ToString());
-                    if (mWmsdataUses.Count > 0)
+                    // The header boxes take their values from the first row only.
+                    List<MAssetsBorrowView> updateData = dLLAssetsBorrow.GetUpdateData(" and Luid = "+UID.ToString());
+                    if (updateData.Count > 0)
                     {
-                        txt_LNo.Text = mWmsdataUses[0].LNo;
-                        txt_LJYUser.Text = mWmsdataUses[0].LJYUser;
-                        txt_LJYDate.Text = mWmsdataUses[0].LJYDate;
-                        txt_LJYRea.Text = mWmsdataUses[0].LJYRea;
-                        txt_LGHDate.Text = mWmsdataUses[0].LGHDate;
-                        txt_LReamrk.Text = mWmsdataUses[0].LReamrk;
-                        for (int i = 0; i < mWmsdataUses.Count; i++)
+                        txt_LNo.Text = updateData[0].LNo;
+                        txt_LJYUser.Text = updateData[0].LJYUser;
+                        txt_LJYDate.Text = updateData[0].LJYDate;
+                        txt_LJYRea.Text = updateData[0].LJYRea;
+                        txt_LGHDate.Text = updateData[0].LGHDate;
+                        txt_LReamrk.Text = updateData[0].LReamrk;
+                        for (int i = 0; i < updateData.Count; i++)
                         {
-                            ListViewItem lvit = new ListViewItem(mWmsdataUses[i].Lepc);//1
-                            lvit.SubItems.Add(mWmsdataUses[i].LWno);//2
-                            lvit.SubItems.Add(mWmsdataUses[i].Lclass);//3
-                            lvit.SubItems.Add(mWmsdataUses[i].LClsTypeName);//4.
-                            lvit.SubItems.Add(mWmsdataUses[i].Lname);//5
-                            lvit.SubItems.Add(mWmsdataUses[i].Ltype);//6
-                            lvit.SubItems.Add(mWmsdataUses[i].LGdate);//7
-                            lvit.SubItems.Add(mWmsdataUses[i].LUse);//8
-                            lvit.Tag = mWmsdataUses[i].LAuid;
+                            ListViewItem lvit = new ListViewItem(updateData[i].Lepc);//1
+                            lvit.SubItems.Add(updateData[i].LWno);//2
+                            lvit.SubItems.Add(updateData[i].Lclass);//3
+                            lvit.SubItems.Add(updateData[i].LClsTypeName);//4.
+                            lvit.SubItems.Add(updateData[i].Lname);//5
+                            lvit.SubItems.Add(updateData[i].Ltype);//6
+                            lvit.SubItems.Add(updateData[i].LGdate);//7
+                            lvit.SubItems.Add(updateData[i].LUse);//8
+                            lvit.Tag = updateData[i].LAuid;
                             lvdata.Items.Add(lvit);
                         }
                         lvdata.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
@@ -119,28 +118,28 @@ namespace cyriZa.Accets
 
         private void QXSH_Click(object sender, EventArgs e)
         {
-            List<MUseSave> MaterialsSubs = new List<MUseSave>();
+            List<MUseSave> mUseSaves = new List<MUseSave>();
             for (int i = 0; i < lvdata.Items.Count; i++)
             {
-                MUseSave mAssetsRevertSub = new MUseSave();
-                mAssetsRevertSub.LAuid = Convert.ToInt32(lvdata.Items[i].Tag);
-                mAssetsRevertSub.EPC = lvdata.Items[i].SubItems[0].Text;
-                MaterialsSubs.Add(mAssetsRevertSub);
+                MUseSave mUseSave = new MUseSave();
+                mUseSave.LAuid = Convert.ToInt32(lvdata.Items[i].Tag);
+                mUseSave.EPC = lvdata.Items[i].SubItems[0].Text;
+                mUseSaves.Add(mUseSave);
             }
             ToolStripButton toolStripButton = (ToolStripButton)sender;
-            string Mstr = "";
+            string message = "";
             // QXSH and QXFSH share this handler, and only the button name decides the mode: "QXSH"
             // approves, any other sender un-approves. Renaming QXSH in the designer would turn
             // approval into un-approval.
             if (toolStripButton.Name == "QXSH")
             {
-                Mstr = dLLAssetsBorrow.GetChecks(true, UID, MaterialsSubs);
+                message = dLLAssetsBorrow.GetChecks(true, UID, mUseSaves);
             }
             else
             {
-                Mstr = dLLAssetsBorrow.GetChecks(false, UID, MaterialsSubs);
+                message = dLLAssetsBorrow.GetChecks(false, UID, mUseSaves);
             }
-            MessageBox.Show(Mstr, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         private void QXSH1_Click(object sender, EventArgs e)
@@ -149,16 +148,16 @@ namespace cyriZa.Accets
             // Cancel sends nothing.
             if (dlr==DialogResult.OK)
             { 
-                List<MUseSave> MaterialsSubs = new List<MUseSave>();
+                List<MUseSave> mUseSaves = new List<MUseSave>();
                 for (int i = 0; i < lvdata.Items.Count; i++)
                 {
-                    MUseSave mAssetsRevertSub = new MUseSave();
-                    mAssetsRevertSub.LAuid = Convert.ToInt32(lvdata.Items[i].Tag);
-                    mAssetsRevertSub.EPC = lvdata.Items[i].SubItems[0].Text;
-                    MaterialsSubs.Add(mAssetsRevertSub);
+                    MUseSave mUseSave = new MUseSave();
+                    mUseSave.LAuid = Convert.ToInt32(lvdata.Items[i].Tag);
+                    mUseSave.EPC = lvdata.Items[i].SubItems[0].Text;
+                    mUseSaves.Add(mUseSave);
                 }
-                string Mstr = dLLAssetsBorrow.GetGHChecks(UID, MaterialsSubs);
-                MessageBox.Show(Mstr, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                string message = dLLAssetsBorrow.GetGHChecks(UID, mUseSaves);
+                MessageBox.Show(message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }             
         }
     }
