@@ -99,19 +99,19 @@ namespace cyriZa.Accets
                         this.txt_LReamrk.Text = updateData[0].LRemark;
                         for (int j = 0; j < updateData.Count; j++)
                         {
-                            ListViewItem item2 = new ListViewItem(updateData[j].Lepc);
-                            item2.SubItems.Add(updateData[j].LWno);
-                            item2.SubItems.Add(updateData[j].Lclass);
-                            item2.SubItems.Add(updateData[j].LClsTypeName);
-                            item2.SubItems.Add(updateData[j].Lname);
-                            item2.SubItems.Add(updateData[j].Ltype);
-                            item2.SubItems.Add(updateData[j].LGdate);
-                            item2.SubItems.Add(updateData[j].LUse);
-                            item2.SubItems.Add(updateData[j].LYSuser);
-                            item2.SubItems.Add(updateData[j].LYDep);
-                            item2.SubItems.Add(updateData[j].LYFuser);
-                            item2.Tag = updateData[j].LAuid;
-                            this.lvdata.Items.Add(item2);
+                            ListViewItem item = new ListViewItem(updateData[j].Lepc);
+                            item.SubItems.Add(updateData[j].LWno);
+                            item.SubItems.Add(updateData[j].Lclass);
+                            item.SubItems.Add(updateData[j].LClsTypeName);
+                            item.SubItems.Add(updateData[j].Lname);
+                            item.SubItems.Add(updateData[j].Ltype);
+                            item.SubItems.Add(updateData[j].LGdate);
+                            item.SubItems.Add(updateData[j].LUse);
+                            item.SubItems.Add(updateData[j].LYSuser);
+                            item.SubItems.Add(updateData[j].LYDep);
+                            item.SubItems.Add(updateData[j].LYFuser);
+                            item.Tag = updateData[j].LAuid;
+                            this.lvdata.Items.Add(item);
                         }
                         this.lvdata.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
                     }
@@ -135,7 +135,7 @@ namespace cyriZa.Accets
                 LReason = this.txt_LReason.Text,
                 LRemark = this.txt_LReamrk.Text
             };
-            List<MReturnSub> lstView = new List<MReturnSub>();
+            List<MReturnSub> mReturnSubs = new List<MReturnSub>();
             // An empty list still calls Save, with no sub rows.
             for (int i = 0; i < this.lvdata.Items.Count; i++)
             {
@@ -147,16 +147,16 @@ namespace cyriZa.Accets
                     LYDep = this.lvdata.Items[i].SubItems[9].Text,
                     LYFuser = this.lvdata.Items[i].SubItems[10].Text
                 };
-                lstView.Add(item);
+                mReturnSubs.Add(item);
             }
             // Save returns the message to show, the record id and the document number shown in the
             // read-only number box.
-            this.dLLReturn.Save(mReturn, lstView, out string sToMsg, out int OutID, out string OutNo);
+            this.dLLReturn.Save(mReturn, mReturnSubs, out string message, out int newUid, out string newNo);
             // The returned id replaces UID, so a later save sends it as Luid and the check uses
             // it.
-            this.UID = OutID;
-            this.txt_LNo.Text = OutNo;
-            MessageBox.Show(sToMsg);
+            this.UID = newUid;
+            this.txt_LNo.Text = newNo;
+            MessageBox.Show(message);
         }
 
         private void QXSH_Click(object sender, EventArgs e)
