@@ -174,20 +174,20 @@ namespace cyriZa.Accets
 
 		private void buttonX1_Click(object sender, EventArgs e)
 		{
-			using (FrmXZAssetsType type = new FrmXZAssetsType())
+			using (FrmXZAssetsType frm = new FrmXZAssetsType())
 			{
-				if (type.ShowDialog() == DialogResult.OK)
+				if (frm.ShowDialog() == DialogResult.OK)
 				{
-					this.txt_TypeName.Text = type.GetName;
+					this.txt_TypeName.Text = frm.GetName;
 				}
 			}
 		}
 
 		private void toolStripButton1_Click(object sender, EventArgs e)
 		{
-			using (FrmExportcs cs = new FrmExportcs("资产退库表", this.lvdata))
+			using (FrmExportcs frm = new FrmExportcs("资产退库表", this.lvdata))
 			{
-				if (cs.ShowDialog() == DialogResult.OK)
+				if (frm.ShowDialog() == DialogResult.OK)
 				{
 					MessageBox.Show("导出成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}

@@ -98,7 +98,7 @@ namespace cyriZa.Accets
         private void QXSave_Click(object sender, EventArgs e)
         {
             //报废单
-            MScrapped last = new MScrapped
+            MScrapped mScrapped = new MScrapped
             {
                 Luid = UID,
                 LNo = txt_LNo.Text,
@@ -122,7 +122,7 @@ namespace cyriZa.Accets
                 mScrappedSubs.Add(mScrappedSub);
             }
             //报废单保存
-            dLLScrapped.Save(last, mScrappedSubs, out string msg, out Int32 uid, out string nostr);
+            dLLScrapped.Save(mScrapped, mScrappedSubs, out string msg, out Int32 uid, out string nostr);
             // Keeping the returned id and number means a later save or approval of this form uses
             // this document instead of UID 0.
             UID = uid;

@@ -163,17 +163,17 @@ namespace cyriZa.Accets
             DialogResult dr = MessageBox.Show("是否已维修完成？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             if (dr == DialogResult.OK)
             {
-                List<MUseSave> MMList = new List<MUseSave>();
+                List<MUseSave> mUseSaves = new List<MUseSave>();
                 for (int i = 0; i < lvdata.CheckedItems.Count; i++)
                 {
-                    MUseSave MM = new MUseSave();
+                    MUseSave mUseSave = new MUseSave();
                     // Index 5 is the EPC column, the sixth header in the designer's column order.
                     // Reordering or adding columns before it changes which value is sent.
-                    MM.EPC = lvdata.CheckedItems[i].SubItems[5].Text;
-                    MMList.Add(MM);
+                    mUseSave.EPC = lvdata.CheckedItems[i].SubItems[5].Text;
+                    mUseSaves.Add(mUseSave);
                 }
                 string msg = "";
-                dLLService.GetGHChecks(MMList, out msg);
+                dLLService.GetGHChecks(mUseSaves, out msg);
                 MessageBox.Show(msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
