@@ -363,9 +363,7 @@ namespace cyriZa.Accets
 			this.columnHeader1.Width = 80;
 			this.columnHeader20.Text = "EPC";
 			this.columnHeader20.Width = 130;
-			ListView.ColumnHeaderCollection columns = this.lvdata.Columns;
-			ColumnHeader[] columnHeader = new ColumnHeader[] { this.columnHeader20, this.columnHeader1, this.columnHeader21, this.columnHeader16, this.columnHeader2, this.columnHeader3, this.columnHeader4, this.columnHeader8, this.columnHeader5 };
-			columns.AddRange(columnHeader);
+			this.lvdata.Columns.AddRange(new ColumnHeader[] { this.columnHeader20, this.columnHeader1, this.columnHeader21, this.columnHeader16, this.columnHeader2, this.columnHeader3, this.columnHeader4, this.columnHeader8, this.columnHeader5 });
 			this.lvdata.Dock = DockStyle.Fill;
 			this.lvdata.Font = new Font("宋体", 11f);
 			this.lvdata.FullRowSelect = true;

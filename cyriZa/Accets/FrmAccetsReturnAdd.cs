@@ -236,8 +236,7 @@ namespace cyriZa.Accets
             this.groupBox1.Text = "资产信息";
             this.toolStrip1.BackColor = Color.Transparent;
             this.toolStrip1.ImageScalingSize = new Size(0x19, 0x19);
-            ToolStripItem[] toolStripItems = new ToolStripItem[] { this.QXSH, this.toolStripSeparator1, this.QXSave };
-            this.toolStrip1.Items.AddRange(toolStripItems);
+            this.toolStrip1.Items.AddRange(new ToolStripItem[] { this.QXSH, this.toolStripSeparator1, this.QXSave });
             this.toolStrip1.Location = new Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.RenderMode = ToolStripRenderMode.System;
@@ -340,8 +339,7 @@ namespace cyriZa.Accets
             this.label1.Size = new Size(0x43, 0xf);
             this.label1.TabIndex = 0x2739;
             this.label1.Text = "单据编号";
-            ColumnHeader[] headerArray1 = new ColumnHeader[] { this.columnHeader20, this.columnHeader1, this.columnHeader21, this.columnHeader16, this.columnHeader2, this.columnHeader3, this.columnHeader4, this.columnHeader8, this.columnHeader5, this.columnHeader6, this.columnHeader7 };
-            this.lvdata.Columns.AddRange(headerArray1);
+            this.lvdata.Columns.AddRange(new ColumnHeader[] { this.columnHeader20, this.columnHeader1, this.columnHeader21, this.columnHeader16, this.columnHeader2, this.columnHeader3, this.columnHeader4, this.columnHeader8, this.columnHeader5, this.columnHeader6, this.columnHeader7 });
             this.lvdata.Dock = DockStyle.Fill;
             this.lvdata.Font = new Font("宋体", 11f);
             this.lvdata.FullRowSelect = true;

@@ -57,8 +57,7 @@ namespace cyriZa.Accets
             if (txt_TypeName.Text.Trim() != "")
                 strSqlWhere = strSqlWhere + " and LClsTypeName = '" + SqlText(txt_TypeName.Text.Trim()) + "'";
 
-            Action<string> action = GetSel;
-            action(strSqlWhere);
+            GetSel(strSqlWhere);
 
             // Read after GetSel, because djSum is filled there by ref.
             lbl_zsum.Text = "总记录：" + lvdata.Items.Count.ToString();
