@@ -219,7 +219,7 @@ namespace cyriZa.Accets
 		{
 			// QXUP and QXDE are created disabled, and this call is the only code in this form that
 			// can enable them.
-			cyriZa.DLL.AppCommon.GetQXKZ(this.toolStrip1, 0x20);
+			cyriZa.DLL.AppCommon.GetQXKZ(this.toolStrip1, 32);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -56,7 +56,7 @@ namespace cyriZa.Accets
             // and the group title keeps its designer text.
             try
             {
-                AppCommon.GetQXKZ(this.toolStrip1, 0x20);
+                AppCommon.GetQXKZ(this.toolStrip1, 32);
                 // The current date is set first so an existing return can overwrite it with its
                 // stored date.
                 this.txt_LTDate.Text = AppConfig.Current_date;
