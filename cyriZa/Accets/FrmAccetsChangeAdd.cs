@@ -133,7 +133,6 @@ namespace cyriZa.Accets
 						this.lvdata.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
 					}
 				}
-				// Runs after either branch, so the count shows 0 when nothing was loaded.
 				this.groupBox1.Text = "资产信息(数量：" + this.lvdata.Items.Count.ToString() + ")";
 			}
 			catch (Exception ex)
@@ -186,7 +185,6 @@ namespace cyriZa.Accets
 				};
 				mUseSaves.Add(item);
 			}
-			// Approval sends the current UID. Before the first save, that UID is still 0.
 			string checks = this.DLLChange.GetChecks(this.UID, this.txt_LSUser.Text.Trim(), mUseSaves);
 			MessageBox.Show(checks, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}

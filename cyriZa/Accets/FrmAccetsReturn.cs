@@ -80,8 +80,7 @@ namespace cyriZa.Accets
 		}
 
 		/// <summary>
-		/// Doubling single quotes keeps typed apostrophes inside the SQL string literal. For
-		/// example, O'Neil becomes O''Neil.
+		/// 转义单引号（' 变为 ''），用于拼接查询条件
 		/// </summary>
 		private static string EscapeSql(string value)
 		{
@@ -91,8 +90,6 @@ namespace cyriZa.Accets
 		private void Sel()
 		{
 			this.lvdata.Items.Clear();
-			// Each clause starts with " and ", so with no filters set an empty string is passed
-			// on.
 			string str = "";
 			if (this.txt_Lno.Text.Trim() != "")
 			{

@@ -52,8 +52,6 @@ namespace cyriZa.Accets
 
         private void FrmAccetsReturnAdd_Load(object sender, EventArgs e)
         {
-            // Any exception during load is shown; the form keeps whatever was filled in so far,
-            // and the group title keeps its designer text.
             try
             {
                 AppCommon.GetQXKZ(this.toolStrip1, 32);
@@ -87,7 +85,6 @@ namespace cyriZa.Accets
                 else
                 {
                     List<MReturnView> updateData = this.dLLReturn.GetUpdateData(" and Luid = " + this.UID.ToString());
-                    // With no rows for the id, the fields stay empty and the count shows 0.
                     if (updateData.Count > 0)
                     {
                         // Each row is one asset of the return; the header fields are read from the
@@ -136,7 +133,6 @@ namespace cyriZa.Accets
                 LRemark = this.txt_LReamrk.Text
             };
             List<MReturnSub> mReturnSubs = new List<MReturnSub>();
-            // An empty list still calls Save, with no sub rows.
             for (int i = 0; i < this.lvdata.Items.Count; i++)
             {
                 MReturnSub item = new MReturnSub
@@ -149,8 +145,6 @@ namespace cyriZa.Accets
                 };
                 mReturnSubs.Add(item);
             }
-            // Save returns the message to show, the record id and the document number shown in the
-            // read-only number box.
             this.dLLReturn.Save(mReturn, mReturnSubs, out string message, out int newUid, out string newNo);
             // The returned id replaces UID, so a later save sends it as Luid and the check uses
             // it.
@@ -171,7 +165,6 @@ namespace cyriZa.Accets
                 };
                 lstEpc.Add(item);
             }
-            // UID is still 0 here if the return has never been saved.
             string checks = this.dLLReturn.GetChecks(this.UID, lstEpc);
             MessageBox.Show(checks, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }

@@ -58,7 +58,6 @@ namespace cyriZa.Accets
                 else
                 {
                     List<MScrappedView> mScrappedViews = dLLScrapped.GetUpdateData($" and Luid = {UID}");
-                    // With no rows found the header stays blank and the list stays empty.
                     if (mScrappedViews.Count>0)
                     {
                         // The header fields repeat on every row, so the first row supplies them.
@@ -86,7 +85,6 @@ namespace cyriZa.Accets
                         lvdata.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
                     }
                 }
-                // The count shows 0 when no assets were passed in or found.
                 groupBox1.Text = "资产信息(数量：" + lvdata.Items.Count.ToString() + ")";
             }
             catch (Exception ex)
@@ -143,8 +141,6 @@ namespace cyriZa.Accets
                 };
                 mUseSaves.Add(mUseSave);
             }
-            // Approval sends the id held in UID, set at load or by the last save, with each row's
-            // asset id and EPC.
             string msg = dLLScrapped.GetChecks(UID, mUseSaves);
             MessageBox.Show(msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

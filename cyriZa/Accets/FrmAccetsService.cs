@@ -23,8 +23,7 @@ namespace cyriZa.Accets
         int djSum = 0;
 
         /// <summary>
-        /// Doubles single quotes so a value stays inside its quoted SQL literal. For example, a'b
-        /// becomes a''b.
+        /// 转义单引号（' 变为 ''），用于拼接查询条件
         /// </summary>
         private static string SqlText(string value)
         {
@@ -83,7 +82,6 @@ namespace cyriZa.Accets
                         MessageBox.Show(msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     
-                    // The list is re-queried even when a message was shown.
                     Sel();
                 }
             }

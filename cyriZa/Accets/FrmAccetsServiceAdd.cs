@@ -143,7 +143,6 @@ namespace cyriZa.Accets
                     }
                 }
 
-                // Shows the row count in the title, including 0 when nothing was loaded.
                 groupBox1.Text = "资产信息(数量：" + this.lvdata.Items.Count + ")";
             }
             catch (Exception ex)

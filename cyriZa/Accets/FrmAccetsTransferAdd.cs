@@ -45,12 +45,8 @@ namespace cyriZa.Accets
 
         private void FrmAccetsTransfer_Load(object sender, EventArgs e)
         {
-            // Any exception in loading is shown. The form then keeps whatever was filled in
-            // before it.
             try
             {
-                // This runs before the rows load, so the toolbar state is set even if loading
-                // fails.
                 AppCommon.GetQXKZ(toolStrip1, 28);
                 this.txt_LZYDate.Text = AppConfig.Current_date;
                 if (UID == 0)
@@ -80,7 +76,6 @@ namespace cyriZa.Accets
                 }
                 else
                 {
-                    // An empty result leaves the form blank except for the date set above.
                     List<MAssetsTransferView> updateData = dLLTransfer.GetUpdateData(" and Luid = " + UID.ToString());
                     if (updateData.Count > 0)
                     {
@@ -113,7 +108,6 @@ namespace cyriZa.Accets
                         this.lvdata.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
                     }
                 }
-                // Counts the rows actually shown, so it is 0 when nothing loaded.
                 groupBox1.Text = "资产信息(数量：" + this.lvdata.Items.Count.ToString() + ")";
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); }

@@ -75,7 +75,6 @@ namespace cyriZa.Accets
                         for (int i = 0; i < updateData.Count; i++)
                         {
                             ListViewItem item = new ListViewItem(updateData[i].Lepc);
-                            // Loaded rows show LWno in the second column, while new rows show Lno.
                             item.SubItems.Add(updateData[i].LWno);
                             item.SubItems.Add(updateData[i].Lclass);
                             item.SubItems.Add(updateData[i].LClsTypeName);

@@ -107,7 +107,6 @@ namespace cyriZa.Accets
                         lvdata.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
                     }
                 }
-                // With 3 rows the title reads "资产信息(数量：3)". A stored slip with no rows shows 0.
                 groupBox1.Text = "资产信息(数量：" + lvdata.Items.Count .ToString()+ ")";
             }
             catch (Exception ex)
@@ -145,7 +144,6 @@ namespace cyriZa.Accets
         private void QXSH1_Click(object sender, EventArgs e)
         {
             DialogResult dlr = MessageBox.Show("是否归还资产？","系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-            // Cancel sends nothing.
             if (dlr==DialogResult.OK)
             { 
                 List<MUseSave> mUseSaves = new List<MUseSave>();
