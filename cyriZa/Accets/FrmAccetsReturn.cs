@@ -90,38 +90,38 @@ namespace cyriZa.Accets
 		private void Sel()
 		{
 			this.lvdata.Items.Clear();
-			string str = "";
+			string where = "";
 			if (this.txt_Lno.Text.Trim() != "")
 			{
-				str = str + " and LNo like '%" + EscapeSql(this.txt_Lno.Text.Trim()) + "%'";
+				where = where + " and LNo like '%" + EscapeSql(this.txt_Lno.Text.Trim()) + "%'";
 			}
 			if (this.txt_Lname.Text.Trim() != "")
 			{
-				str = str + " and Lname like '%" + EscapeSql(this.txt_Lname.Text.Trim()) + "%'";
+				where = where + " and Lname like '%" + EscapeSql(this.txt_Lname.Text.Trim()) + "%'";
 			}
 			if (this.txt_LSUser.Text.Trim() != "")
 			{
-				str = str + " and LTUser like '%" + EscapeSql(this.txt_LSUser.Text.Trim()) + "%'";
+				where = where + " and LTUser like '%" + EscapeSql(this.txt_LSUser.Text.Trim()) + "%'";
 			}
 			if (this.txt_date1.Text.Trim() != "")
 			{
 				// Both bounds are inclusive and are compared as the pickers' yyyy-MM-dd text; with
 				// no end date the range has no upper bound.
-				str = str + string.Format(" and LTDate >= '{0}'", EscapeSql(this.txt_date1.Text));
+				where = where + string.Format(" and LTDate >= '{0}'", EscapeSql(this.txt_date1.Text));
 				if (this.txt_date2.Text.Trim() != "")
 				{
-					str = str + string.Format(" and LTDate <= '{0}'", EscapeSql(this.txt_date2.Text));
+					where = where + string.Format(" and LTDate <= '{0}'", EscapeSql(this.txt_date2.Text));
 				}
 			}
 			if (this.txt_TypeName.Text.Trim() != "")
 			{
 				// The category must match exactly, while the other fields match as substrings.
-				str = str + " and LClsTypeName = '" + EscapeSql(this.txt_TypeName.Text.Trim()) + "'";
+				where = where + " and LClsTypeName = '" + EscapeSql(this.txt_TypeName.Text.Trim()) + "'";
 			}
 
 			// GetUseInfo refills lvdata and djSum by ref, so the totals must be read after this
 			// call.
-			this.GetSel(str);
+			this.GetSel(where);
 			this.lbl_zsum.Text = "总记录：" + this.lvdata.Items.Count.ToString();
 			this.lbl_djSum.Text = "单据总数：" + this.djSum.ToString();
 		}
@@ -139,10 +139,10 @@ namespace cyriZa.Accets
 				{
 					// Only the first selected row is deleted. A non-empty result is shown as a
 					// message, and the list is reloaded either way.
-					string str = this.dLLReturn.GetDelte(Convert.ToString(this.lvdata.SelectedItems[0].Tag));
-					if (str != "")
+					string msg = this.dLLReturn.GetDelte(Convert.ToString(this.lvdata.SelectedItems[0].Tag));
+					if (msg != "")
 					{
-						MessageBox.Show(str, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						MessageBox.Show(msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 					this.Sel();
 				}
