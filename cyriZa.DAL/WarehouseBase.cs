@@ -22,7 +22,7 @@ namespace cyriZa.DAL
 
         private static MySqlConnection Open()
         {
-            MySqlConnection conn = new MySqlConnection(SqllikeDBHelper.ConnectionString);
+            MySqlConnection conn = new MySqlConnection(SQLiteDBHelper.ConnectionString);
             conn.Open();
             return conn;
         }

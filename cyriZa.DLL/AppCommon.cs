@@ -179,7 +179,7 @@ namespace cyriZa.DLL
         /// </summary>
         public static void SetCon()
         {
-            SqllikeDBHelper.LoadCon();
+            SQLiteDBHelper.LoadCon();
         }
 
         /// <summary>

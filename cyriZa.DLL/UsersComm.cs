@@ -128,7 +128,7 @@ namespace cyriZa.DLL
 
         public string GetDLUname()
         {
-            object o = SqllikeDBHelper.GetSC("select Lname from lt_Users");
+            object o = SQLiteDBHelper.GetSC("select Lname from lt_Users");
             string userName = Convert.ToString(o);
             return userName;
         }
@@ -136,9 +136,9 @@ namespace cyriZa.DLL
         public void SetDLUname(string Uname)
         {
             string strSql = $"delete from lt_Users";
-            SqllikeDBHelper.IUData(strSql);
+            SQLiteDBHelper.IUData(strSql);
             strSql = $"insert into lt_Users(Lname) values ('{Uname?.Replace("'", "''")}')";
-            SqllikeDBHelper.IUData(strSql);
+            SQLiteDBHelper.IUData(strSql);
         }
 
         public int DeleteUsers(int Luid)
@@ -150,14 +150,14 @@ namespace cyriZa.DLL
 
         public string GetSerPath()
         {
-            object o = SqllikeDBHelper.GetSC("select Lstr from lt_connStr");
+            object o = SQLiteDBHelper.GetSC("select Lstr from lt_connStr");
             return o.ToString();
         }
 
         public void SetSerPath(string path)
         {
             string strSql = $"update lt_connStr set Lstr = '{path?.Replace("'", "''")}'";
-            SqllikeDBHelper.IUData(strSql);
+            SQLiteDBHelper.IUData(strSql);
             AppCommon.SetCon();
         }
         readonly WarehouseBase<MUsers> User_Rep = new WarehouseBase<MUsers>("lt_Users");

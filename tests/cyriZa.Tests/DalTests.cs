@@ -67,10 +67,10 @@ namespace cyriZa.Tests
         [Fact]
         public void SettingsFile_KeepsWhatIsWritten()
         {
-            SqllikeDBHelper.IUData("delete from lt_Users");
-            SqllikeDBHelper.IUData("insert into lt_Users (Lname) values ('管理员')");
-            Assert.Equal("管理员", SqllikeDBHelper.GetSC("select Lname from lt_Users"));
-            Assert.StartsWith("Server=", (string)SqllikeDBHelper.GetSC("select Lstr from lt_connStr"));
+            SQLiteDBHelper.IUData("delete from lt_Users");
+            SQLiteDBHelper.IUData("insert into lt_Users (Lname) values ('管理员')");
+            Assert.Equal("管理员", SQLiteDBHelper.GetSC("select Lname from lt_Users"));
+            Assert.StartsWith("Server=", (string)SQLiteDBHelper.GetSC("select Lstr from lt_connStr"));
         }
     }
 }

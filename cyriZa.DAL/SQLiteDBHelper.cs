@@ -7,7 +7,7 @@ namespace cyriZa.DAL
     /// <summary>
     /// 本地配置库（SQLite 文件 config.db，程序目录）：lt_connStr 服务器连接串，lt_Users 上次登录的用户名
     /// </summary>
-    public static class SqllikeDBHelper
+    public static class SQLiteDBHelper
     {
         /// <summary>
         /// 本机数据库服务器（db/start-db.sh 启动的）
@@ -16,7 +16,7 @@ namespace cyriZa.DAL
 
         internal static string ConnectionString;
 
-        static SqllikeDBHelper()
+        static SQLiteDBHelper()
         {
             SQLitePCL.Batteries_V2.Init();
         }
