@@ -31,7 +31,7 @@ namespace cyriZa.DLL
 
         }
 
-        public bool GetLogoResult(string UserName, string UserPwd, out string msg)
+        public bool Login(string UserName, string UserPwd, out string msg)
         {
             msg = "";
             bool result = false;

@@ -32,7 +32,7 @@ namespace cyriZa
         private void btn_Login_Click(object sender, EventArgs e)
         {
             string msg;
-            if (usersComm.GetLogoResult(txt_Uname.Text.Trim(), txt_Pwd.Text, out msg))
+            if (usersComm.Login(txt_Uname.Text.Trim(), txt_Pwd.Text, out msg))
             {
                 usersComm.SetDLUname(txt_Uname.Text.Trim());
                 this.DialogResult = DialogResult.OK;

@@ -24,7 +24,7 @@ namespace cyriZa.Tests
 
         public static void Login()
         {
-            Assert.True(new UsersComm().GetLogoResult("admin", "admin", out string msg), msg);
+            Assert.True(new UsersComm().Login("admin", "admin", out string msg), msg);
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace cyriZa.Tests
             UsersComm users = new UsersComm();
             string user = Unique("Guest");
             users.SaveUser(new MUsers { Lname = user, Lno = user, Lrose = new WarehouseBase<MCharacters>("lt_User_Character").GetEntity("select * from lt_User_Character where Lname = @0", role).Luid, Lpwd = AppEncryption.GetMD5Hash("pw"), LStatus = true }, out string msg);
-            Assert.True(users.GetLogoResult(user, "pw", out msg), msg);
+            Assert.True(users.Login(user, "pw", out msg), msg);
         }
 
         /// <summary>

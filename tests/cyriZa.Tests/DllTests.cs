@@ -24,9 +24,9 @@ namespace cyriZa.Tests
             Assert.Equal("admin", AppConfig.UserName);
             Assert.False(string.IsNullOrEmpty(AppConfig.UserRole));
             Assert.False(string.IsNullOrEmpty(AppConfig.SysConfig.LPrefix));
-            Assert.False(users.GetLogoResult("admin", "wrong", out string msg));
+            Assert.False(users.Login("admin", "wrong", out string msg));
             Assert.Equal("密码不正确，请重新输入", msg);
-            Assert.False(users.GetLogoResult("nobody", "admin", out msg));
+            Assert.False(users.Login("nobody", "admin", out msg));
             Assert.Equal("账户不存在，请重新输入", msg);
         }
 
