@@ -126,7 +126,7 @@ namespace cyriZa.DLL
         }
 
         //删除
-        public int DeleteUsers(int Luid)
+        public int DeleteCharacter(int Luid)
         {
             string str = "delete from lt_User_Character where Luid = " + Luid;
             return WarehouseBase.GetDelete(str);

@@ -71,7 +71,7 @@ namespace cyriZa.DLL
         /// </summary>
         /// <param name="mConfig"></param>
         /// <param name="msg"></param>
-        public void GetSysconfig(MConfig mConfig,out string msg)
+        public void GetSaveSysconfig(MConfig mConfig,out string msg)
         {
             try
             {

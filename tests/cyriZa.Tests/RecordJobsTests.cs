@@ -128,7 +128,7 @@ namespace cyriZa.Tests
             Assert.Equal(1, Count("lt_User_Character_Sub where Lcuid = " + id));
             Assert.False(string.IsNullOrEmpty(dc.GetSysConfig().LPrefix));
 
-            Assert.Equal(1, dc.DeleteUsers(id));
+            Assert.Equal(1, dc.DeleteCharacter(id));
             Assert.Null(dc.GetCharacterName(id));
         }
 
@@ -158,7 +158,7 @@ namespace cyriZa.Tests
                 MReadersCom com = r.GetComInfo();
                 Assert.Equal("3,115200,True", com.LCOM + "," + com.LfBaud + "," + com.LEnable);
 
-                r.GetSysconfig(new MConfig { LTitle = x, LPrefix = oldCfg.LPrefix, LISReview = !oldCfg.LISReview }, out msg);
+                r.GetSaveSysconfig(new MConfig { LTitle = x, LPrefix = oldCfg.LPrefix, LISReview = !oldCfg.LISReview }, out msg);
                 Assert.Equal("保存成功,重新登录后起效！", msg);
                 MConfig cfg = new DLLCharacter().GetSysConfig();
                 Assert.Equal(x + (!oldCfg.LISReview), cfg.LTitle + cfg.LISReview);
@@ -170,7 +170,7 @@ namespace cyriZa.Tests
             {
                 r.GetSaveIP(oldIp, out string _);
                 r.GetSaveCOM(oldCom, out string _);
-                r.GetSysconfig(oldCfg, out string _);
+                r.GetSaveSysconfig(oldCfg, out string _);
             }
         }
 
