@@ -52,7 +52,6 @@ namespace cyriZa.DLL
             TreeView tv1 = tv;
             string sql = "select Luid,Lname from lt_AssetsType where Lluid = " + ToId(Lluid);
             DataTable ds = warehouseBase.GetDataTable(sql);
-            TreeNode node = new TreeNode();
             tv1.SelectedNode.Nodes.Clear();
             for (int i = 0; i < ds.Rows.Count; i++)
             {

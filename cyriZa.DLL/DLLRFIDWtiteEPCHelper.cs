@@ -19,10 +19,6 @@ namespace cyriZa.DLL
             Int32 pActivePort = 4;
 
             Int32 openresult = StaticClassReaderB.AutoOpenComPort(ref pbuffFrmcomportindex, ref fComAdr, (Byte)pActivePort, ref frmcomportindex);
-            if (openresult != 0)
-            {
-                string flag = GetReturnCodeDesc(openresult);
-            }
             DefPort = pbuffFrmcomportindex;
             return openresult;
         }
@@ -47,12 +43,9 @@ namespace cyriZa.DLL
             string Flag = "";
 
             Int32 errorcode = 0;
-            Byte[] HHH = new Byte[100];
             byte Length = Convert.ToByte(StrEPC.Length / 2);
-            byte LWLength = Convert.ToByte(StrEPC.Length / 4);
 
-            byte[] Wdt = new byte[LWLength];
-            Wdt = HexStringToByteArray(StrEPC);
+            byte[] Wdt = HexStringToByteArray(StrEPC);
             byte[] AccessPwf = HexStringToByteArray("00000000");
 
             Int32 Line = StaticClassReaderB.WriteEPC_G2(ref fComAdr, AccessPwf, Wdt, Length, ref errorcode, frmcomportindex);
