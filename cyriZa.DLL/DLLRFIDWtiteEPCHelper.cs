@@ -16,9 +16,9 @@ namespace cyriZa.DLL
         public Int32 OpenComPort()
         {
             Int32 pbuffFrmcomportindex = 0;
-            Int32 pActivePort = 4;
+            Byte pActivePort = 4;
 
-            Int32 openresult = StaticClassReaderB.AutoOpenComPort(ref pbuffFrmcomportindex, ref fComAdr, (Byte)pActivePort, ref frmcomportindex);
+            Int32 openresult = StaticClassReaderB.AutoOpenComPort(ref pbuffFrmcomportindex, ref fComAdr, pActivePort, ref frmcomportindex);
             DefPort = pbuffFrmcomportindex;
             return openresult;
         }
@@ -76,7 +76,7 @@ namespace cyriZa.DLL
             Int32 TagNum = 0;
             string EnumStr = "";
             Byte[] EPCList = new Byte[5000];
-            Int32 result = StaticClassReaderB.Inventory_G2(ref fComAdr, (Byte)0x00, (Byte)0, (Byte)0, EPCList, ref TagNum, ref fCmdRet, frmcomportindex);
+            Int32 result = StaticClassReaderB.Inventory_G2(ref fComAdr, 0x00, 0, 0, EPCList, ref TagNum, ref fCmdRet, frmcomportindex);
             if (result == 1 | result == 2 | result == 3 | result == 4 | result == 251)
             {
                 //读取标签成功
@@ -250,7 +250,7 @@ namespace cyriZa.DLL
 
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             return buffer;
         }
         /// <summary>

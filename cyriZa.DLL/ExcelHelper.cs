@@ -79,10 +79,10 @@ namespace cyriZa.DLL
             int lastRowIndex = sheet.LastRowNum;
             int columnCount = 0;
 
-            IRow headerRow = (IRow)sheet.GetRow(0);
+            IRow headerRow = sheet.GetRow(0);
             for (int rowIndex = firstRowIndex; rowIndex <= lastRowIndex; rowIndex++)
             {
-                IRow tempRow = (IRow)sheet.GetRow(rowIndex);
+                IRow tempRow = sheet.GetRow(rowIndex);
                 if (tempRow != null && columnCount < tempRow.LastCellNum)
                 {
                     columnCount = tempRow.LastCellNum;
@@ -92,7 +92,7 @@ namespace cyriZa.DLL
             {
                 for (int j = 0; j < headerRow.LastCellNum; j++)
                 {
-                    ICell cell = headerRow.GetCell((int)j);
+                    ICell cell = headerRow.GetCell(j);
                     string name = cell == null ? "" : cell.ToString();
                     dt.Columns.Add(dt.Columns.Contains(name) ? "" : name);
                 }
@@ -109,7 +109,7 @@ namespace cyriZa.DLL
             }
             for (int i = firstRowIndex; i <= lastRowIndex; i++)
             {
-                IRow dataRow = (IRow)sheet.GetRow(i);
+                IRow dataRow = sheet.GetRow(i);
                 DataRow newRow = dt.NewRow();
                 if (dataRow != null)
                 {
