@@ -20,8 +20,7 @@ namespace cyriZa.DLL
         /// <returns></returns>
         public static Icon GetIcon()
         {
-            Icon icon = new Icon(AppConfig.AppPath + "logo.ico");
-            return icon;
+            return new Icon(AppConfig.AppPath + "logo.ico");
         }
 
 
@@ -30,8 +29,7 @@ namespace cyriZa.DLL
             WarehouseBase<MWMSLog> warehouseBase = new WarehouseBase<MWMSLog>("lt_wmsLog");
 
             string[] parameters = { "out_str,1", "Table_setName," + TableName, "Table_cln," + _qz };
-            string number = warehouseBase.GetMysqlExecuteProc("GetNumber", parameters);
-            return number;
+            return warehouseBase.GetMysqlExecuteProc("GetNumber", parameters);
         }
 
         public static String GetLNoNumber(string TableName, string _qz)
@@ -39,8 +37,7 @@ namespace cyriZa.DLL
             WarehouseBase<MWMSLog> warehouseBase = new WarehouseBase<MWMSLog>("lt_wmsLog");
 
             string[] parameters = { "out_str,1", "Table_setName," + TableName, "Table_cln," + _qz };
-            string number = warehouseBase.GetMysqlExecuteProc("GetLNoNumber", parameters);
-            return number;
+            return warehouseBase.GetMysqlExecuteProc("GetLNoNumber", parameters);
         }
 
         public void SetServerLog(string Content, string Fsql)

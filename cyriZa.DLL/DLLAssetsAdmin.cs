@@ -21,8 +21,7 @@ namespace cyriZa.DLL
         /// <returns></returns>
         public string[] GetNo()
         {
-            string[] No = AppCommon.GetLNoNumber("lt_assetuse", "LY").Split(',');
-            return No;
+            return AppCommon.GetLNoNumber("lt_assetuse", "LY").Split(',');
         }
 
         /// <summary>
@@ -143,8 +142,7 @@ namespace cyriZa.DLL
         public List<MAssetsUseView> GetUpdateData(string where)
         {
             string sql = string.Format("select * from v_AssetsUse where 1=1 {0}", where);
-            List<MAssetsUseView> mAssetsUseViews = warehouseBase_View.FindList(sql);
-            return mAssetsUseViews;
+            return warehouseBase_View.FindList(sql);
         }
 
         /// <summary>

@@ -21,8 +21,7 @@ namespace cyriZa.DLL
         /// <returns></returns>
         public string[] GetNo()
         {
-            string[] No = AppCommon.GetLNoNumber("lt_Borrow", "JY").Split(',');
-            return No;
+            return AppCommon.GetLNoNumber("lt_Borrow", "JY").Split(',');
         }
 
         /// <summary>
@@ -144,8 +143,7 @@ namespace cyriZa.DLL
         public List<MAssetsBorrowView> GetUpdateData(string where)
         {
             string sql = string.Format("select * from v_BorrowView where 1=1 {0}", where);
-            List<MAssetsBorrowView> mAssetsUseViews = warehouseBase_View.FindList(sql);
-            return mAssetsUseViews;
+            return warehouseBase_View.FindList(sql);
         }
 
         /// <summary>

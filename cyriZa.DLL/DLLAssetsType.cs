@@ -49,15 +49,14 @@ namespace cyriZa.DLL
         /// <returns></returns>
         public TreeView GetFillTV(TreeView tv, string Lluid)
         {
-            TreeView tv1 = tv;
             string sql = "select Luid,Lname from lt_AssetsType where Lluid = " + ToId(Lluid);
             DataTable ds = warehouseBase.GetDataTable(sql);
-            tv1.SelectedNode.Nodes.Clear();
+            tv.SelectedNode.Nodes.Clear();
             for (int i = 0; i < ds.Rows.Count; i++)
             {
-                tv1.SelectedNode.Nodes.Add(ds.Rows[i][0].ToString(), ds.Rows[i][1].ToString());
+                tv.SelectedNode.Nodes.Add(ds.Rows[i][0].ToString(), ds.Rows[i][1].ToString());
             }
-            return tv1;
+            return tv;
         }
 
         /// <summary>
@@ -68,8 +67,7 @@ namespace cyriZa.DLL
         public List<MAssetsType> GetMAssetsTypes(string Lluid)
         {
             string sql = "select * from lt_AssetsType where Lluid = " + ToId(Lluid);
-            List<MAssetsType> mAssetsTypes = warehouseBase.FindList(sql);
-            return mAssetsTypes;
+            return warehouseBase.FindList(sql);
         }
 
         public DataTable GetAssetsType_info(string Luid)

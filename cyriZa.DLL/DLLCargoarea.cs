@@ -20,8 +20,7 @@ namespace cyriZa.DLL
             string sql = "select * from lt_Cargoarea";
             if (blg)
                 sql = "select * from lt_Cargoarea where LEnabled = true";
-            List<MCargoarea> mCargoareas = warehouseBase.FindList(sql);
-            return mCargoareas;
+            return warehouseBase.FindList(sql);
         }
         /// <summary>
         /// 保存

@@ -15,8 +15,7 @@ namespace cyriZa.DLL
 
         public string[] GetNo()
         {
-            string[] NoID = AppCommon.GetLNoNumber("lt_Change", "BD").Split(new char[] { ',' });
-            return NoID;
+            return AppCommon.GetLNoNumber("lt_Change", "BD").Split(new char[] { ',' });
         }
 
         public void Save(MChange mChange, List<MChangeSub> mChangeSubs, out string msg, out int NewLuid, out string NewLno)
@@ -96,8 +95,7 @@ namespace cyriZa.DLL
         public List<MChangeView> GetUpdateData(string where)
         {
             string Str = string.Format(@"select * from v_ChangeView where 1=1 {0}", where);
-            List<MChangeView> mChangeViews = warehouseBase_View.FindList(Str);
-            return mChangeViews;
+            return warehouseBase_View.FindList(Str);
         }
 
         public void GetUseInfo(string where, ref ListView lvdata, ref int djSum)

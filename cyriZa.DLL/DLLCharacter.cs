@@ -114,15 +114,13 @@ namespace cyriZa.DLL
         public MCharacters GetCharacterName(int Luid)
         {
             WarehouseBase<MCharacters> wms = new WarehouseBase<MCharacters>("lt_User_Character");
-            MCharacters mch = wms.GetEntity("select * from lt_User_Character where Luid = " + Luid);
-            return mch;
+            return wms.GetEntity("select * from lt_User_Character where Luid = " + Luid);
         }
 
         public MConfig GetSysConfig()
         {
             WarehouseBase<MConfig> wmc = new WarehouseBase<MConfig>("lt_sysconfig");
-            MConfig mCon = wmc.GetEntity("select * from lt_sysconfig");
-            return mCon;
+            return wmc.GetEntity("select * from lt_sysconfig");
         }
 
         //删除

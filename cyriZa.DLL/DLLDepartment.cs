@@ -40,32 +40,29 @@ namespace cyriZa.DLL
 
         public TreeView GetFillTV(TreeView tv, string Lluid)
         {
-            TreeView Tview = tv;
             string str = "select Luid,Lname from lt_Department where Lluid = @0";
             DataTable dt = warehouseBase.GetDataTable(str, Lluid);
-            Tview.SelectedNode.Nodes.Clear();
+            tv.SelectedNode.Nodes.Clear();
             if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    Tview.SelectedNode.Nodes.Add(dt.Rows[i][0].ToString(), dt.Rows[i][1].ToString());
+                    tv.SelectedNode.Nodes.Add(dt.Rows[i][0].ToString(), dt.Rows[i][1].ToString());
                 }
             }
-            return Tview;
+            return tv;
         }
 
         public List<MDepartment> GetMDepartments(string Lluid)
         {
             string str = "select * from lt_Department where Lluid = @0";
-            List<MDepartment> mDepartments = warehouseBase.FindList(str, Lluid);
-            return mDepartments;
+            return warehouseBase.FindList(str, Lluid);
         }
 
         public List<MDepartment> GetInfo()
         {
             string str = "select * from lt_Department where LStatus = 1";
-            List<MDepartment> mDepartments = warehouseBase.FindList(str);
-            return mDepartments;
+            return warehouseBase.FindList(str);
         }
 
         public DataTable GetAssetsType_info(string Fuid)

@@ -19,8 +19,7 @@ namespace cyriZa.DLL
         /// <returns>返回单据编号</returns>
         public string[] GetLno()
         {
-            string[] s = AppCommon.GetLNoNumber("lt_Inventory","PD").Split(',');
-            return s;
+            return AppCommon.GetLNoNumber("lt_Inventory","PD").Split(',');
         }
         /// <summary>
         /// 获取查询列名
@@ -122,8 +121,7 @@ namespace cyriZa.DLL
         public MInventory GetUpdateInfos(int Luid)
         {
             string strsql = "select * from lt_inventory where Luid = " + Luid.ToString();
-            MInventory dt = this.warehouseBase.GetEntity(strsql);
-            return dt;
+            return this.warehouseBase.GetEntity(strsql);
         }
         /// <summary>
         /// 根据主表ID获得子表信息
@@ -134,8 +132,7 @@ namespace cyriZa.DLL
         {
             WarehouseBase<MInventoryQuerySub> warehouseBase = new WarehouseBase<MInventoryQuerySub>("V_InventorySubView");
             string strsql = "select * from V_InventorySubView where LSuid = " + Luid.ToString();
-            List<MInventoryQuerySub> mInventorys = warehouseBase.FindList(strsql);
-            return mInventorys;
+            return warehouseBase.FindList(strsql);
         }
         /// <summary>
         /// 根据资产ID获取库存标签明细
@@ -146,8 +143,7 @@ namespace cyriZa.DLL
         {
             WarehouseBase<MStockViewCK> warehouseBase = new WarehouseBase<MStockViewCK>("v_stock_view");
             string strsql = "select * from v_stock_view where LAuid = " + LAuid.ToString();
-            List<MStockViewCK> mStockViewCKs = warehouseBase.FindList(strsql);
-            return mStockViewCKs;
+            return warehouseBase.FindList(strsql);
         }
         /// <summary>
         /// 根据单据Luid删除

@@ -18,8 +18,7 @@ namespace cyriZa.DLL
         public MStockView GetInfo(string tid)
         {
             string strsql =string.Format(@"select * from v_stock_detail where Lepc='{0}'",SqlText.Quote(tid));
-            MStockView mStockView = warehouseBase_view.GetEntity(strsql);
-            return mStockView;
+            return warehouseBase_view.GetEntity(strsql);
         }
         private List<string> Sqls = new List<string>();
         public void SetOutboundSql(MOutboundrecord mNoticeUnmanned, List<MNoticeUnmanned> mNoticeUnmanneds)
@@ -45,8 +44,7 @@ namespace cyriZa.DLL
         }
         public void SetOutboundRecord()
         {
-            int count = Sqls.Count;
-            if (count > 0)
+            if (Sqls.Count > 0)
             {
                 this.warehouseBase.SetExecuteSqlTransaction(Sqls);
                 Sqls.Clear();

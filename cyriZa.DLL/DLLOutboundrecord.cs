@@ -57,8 +57,7 @@ namespace cyriZa.DLL
         public string GetUpdate(string Uname,string Luid)
         {
             string strsql = string.Format(@"update lt_outboundrecord set LUsers = '{0}' where Luid in({1})",SqlText.Quote(Uname),SqlText.Ids(Luid));
-            int count =  this.warehouseBase.UpdateSql(strsql);
-            if(count>0)
+            if (this.warehouseBase.UpdateSql(strsql) > 0)
             {
                 return "保存成功！";
             }

@@ -105,8 +105,7 @@ namespace cyriZa.DLL
         public MPositions GetInfo(int Luid)
         {
             string strsql = "select * from lt_Positions where Luid = " + Luid.ToString();
-            MPositions dt = this.warehouseBase.GetEntity(strsql);
-            return dt;
+            return this.warehouseBase.GetEntity(strsql);
         }
         /// <summary>
         /// 获取仓位

@@ -29,9 +29,7 @@ namespace cyriZa.DLL
         /// <returns></returns>
         public Int32 CloseComPort()
         {
-            Int32 intPortHandle = -1;
-            intPortHandle = StaticClassReaderB.CloseSpecComPort(DefPort);
-            return intPortHandle;
+            return StaticClassReaderB.CloseSpecComPort(DefPort);
         }
         /// <summary>
         /// 写入EPC（返回写入结果描述）

@@ -95,8 +95,7 @@ namespace cyriZa.DLL
         public List<MReaders> GetInfo()
         {
             string strsql = "select * from lt_Readers ";
-            List<MReaders> mReaders = this.warehouseBase.FindList(strsql);
-            return mReaders;
+            return this.warehouseBase.FindList(strsql);
         }
         /// <summary>
         /// 获取com口读写器
@@ -106,8 +105,7 @@ namespace cyriZa.DLL
         {
             WarehouseBase<MReadersCom> warehouseBase = new WarehouseBase<MReadersCom>("lt_readersCom");
             string strsql = "select * from lt_readersCom ";
-            MReadersCom mReaders = warehouseBase.GetEntity(strsql);
-            return mReaders;
+            return warehouseBase.GetEntity(strsql);
         }
     }
 }

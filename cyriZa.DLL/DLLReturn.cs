@@ -23,8 +23,7 @@ namespace cyriZa.DLL
         /// <returns></returns>
         public string[] GetNo()
         {
-            string[] s = AppCommon.GetLNoNumber("lt_Return","TK").Split(',');
-            return s;
+            return AppCommon.GetLNoNumber("lt_Return","TK").Split(',');
         }
         /// <summary>
         /// 保存信息
@@ -112,8 +111,7 @@ namespace cyriZa.DLL
         public List<MReturnView> GetUpdateData(string where)
         {
             string strsql = string.Format(@"select * from v_ReturnView where 1=1 {0}", where);
-            List<MReturnView> mReturns = warehouseBase_View.FindList(strsql);
-            return mReturns;
+            return warehouseBase_View.FindList(strsql);
         }
         /// <summary>
         /// 根据查询条件刷新主界面

@@ -14,8 +14,7 @@ namespace cyriZa.DLL
         private readonly WarehouseBase<MScrappedView> warehouseBase_View = new WarehouseBase<MScrappedView>("v_ScrappedView");
         public string[] GetNo()
         {
-            string[] No = AppCommon.GetLNoNumber("lt_Scrapped", "BF").Split(',');
-            return No;
+            return AppCommon.GetLNoNumber("lt_Scrapped", "BF").Split(',');
         }
         public void Save(MScrapped mScrapped, List<MScrappedSub> mScrappedSubs, out string msg, out int NewLuid, out string NewLno)
         {
@@ -95,8 +94,7 @@ namespace cyriZa.DLL
         public List<MScrappedView> GetUpdateData(string where)
         {
             string sql = string.Format(@"select * from v_ScrappedView where 1=1 {0}", where);
-            List<MScrappedView> mScrappedViews = warehouseBase_View.FindList(sql);
-            return mScrappedViews;
+            return warehouseBase_View.FindList(sql);
         }
         /// <summary>
         /// 获取单据信息

@@ -14,8 +14,7 @@ namespace cyriZa.DLL
         private readonly WarehouseBase<MAssetsServiceView> warehouseBase_View = new WarehouseBase<MAssetsServiceView>("v_BorrowView");
         public string[] GetNo()
         {
-            string[] No = AppCommon.GetLNoNumber("lt_Service", "WX").Split(',');
-            return No;
+            return AppCommon.GetLNoNumber("lt_Service", "WX").Split(',');
         }
         public void Save(MAssetsService mAssetsBorrow, List<MAssetsServiceSub> mAssetsBorrowSubs, out string msg, out int NewLuid, out string NewLno)
         {
@@ -114,8 +113,7 @@ namespace cyriZa.DLL
         public List<MAssetsServiceView> GetUpdateData(string where)
         {
             string sql = string.Format(@"select * from v_ServiceView where 1=1 {0}", where);
-            List<MAssetsServiceView> mAssetsBorrowViews = warehouseBase_View.FindList(sql);
-            return mAssetsBorrowViews;
+            return warehouseBase_View.FindList(sql);
         }
         /// <summary>
         /// 获取单据信息

@@ -63,8 +63,7 @@ namespace cyriZa.DLL
         }
         public MShippingNotice GetNewMShippingNotice()
         {
-            MShippingNotice mShippingNotices = warehouseBase.GetEntity("select * from lt_ShippingNotice order by Luid DESC limit 1");
-            return mShippingNotices;
+            return warehouseBase.GetEntity("select * from lt_ShippingNotice order by Luid DESC limit 1");
         }
 
         /// <summary>
@@ -184,8 +183,7 @@ namespace cyriZa.DLL
         {
             WarehouseBase<MNoticeUnmanned> warehouseBase1 = new WarehouseBase<MNoticeUnmanned>("V_NoticeUnmanned");
             string sql = "select * from V_NoticeUnmanned where LAuid = " + LAuid.ToString()+ " ORDER BY LYqty DESC";
-            List<MNoticeUnmanned> mNoticeUnmanneds1 = warehouseBase1.FindList(sql);
-            return mNoticeUnmanneds1;
+            return warehouseBase1.FindList(sql);
         }
     }
 }

@@ -35,8 +35,7 @@ namespace cyriZa.DLL
         /// <returns></returns>
         public string[] GetNo()
         {
-            string[] nos = AppCommon.GetNumber("lt_wmsdata", AppConfig.SysConfig.LPrefix).Split(',');
-            return nos;
+            return AppCommon.GetNumber("lt_wmsdata", AppConfig.SysConfig.LPrefix).Split(',');
         }
         public void Save(bool IsInsert, MWmsdata mWmsdata, List<MWmsdata_Subsidiary> mWmsdata_Subsidiaries, List<MWmsdata_Image> mWmsdata_Images, out string msg,out int NewLuid)
         {
@@ -197,8 +196,7 @@ namespace cyriZa.DLL
         /// <returns></returns>
         public MWmsdata GetNewMWmsdata()
         {
-            MWmsdata mWmsdata = warehouseBase.GetEntity("select * from lt_wmsdata where Luid = " + warehouseBase.LastInsertedId);
-            return mWmsdata;
+            return warehouseBase.GetEntity("select * from lt_wmsdata where Luid = " + warehouseBase.LastInsertedId);
         }
 
         /// <summary>
@@ -505,8 +503,7 @@ namespace cyriZa.DLL
             //2016-11-09修改视图，对资产标签分组，产生标签ID，保证唯一性
             WarehouseBase<MStockView> warehouseBase_view = new WarehouseBase<MStockView>("v_Stock_Detail");
             string sql = string.Format(@"select * from v_Stock_Detail where Pno = '{0}'", EscapeSql(Pno));
-            List<MStockView> mStockViews = warehouseBase_view.FindList(sql);
-            return mStockViews;
+            return warehouseBase_view.FindList(sql);
         }
         /// <summary>
         /// 插入标签表
@@ -545,8 +542,7 @@ namespace cyriZa.DLL
         {
             WarehouseBase<MStockView> warehouseBase_view = new WarehouseBase<MStockView>("v_Stock_Detail");
             string sql = String.Format(@"select * from v_Stock_Detail where LAuid = {0}", LAuid);
-            List<MStockView> mStockViews = warehouseBase_view.FindList(sql);
-            return mStockViews;
+            return warehouseBase_view.FindList(sql);
         }
 
         /// <summary>

@@ -17,8 +17,7 @@ namespace cyriZa.DLL
         /// <returns></returns>
         public string[] GetNo()
         {
-            string[] nos = AppCommon.GetNumber("lt_Suppliers", "SL").Split(',');
-            return nos;
+            return AppCommon.GetNumber("lt_Suppliers", "SL").Split(',');
         }
 
         public int GetSave(ref MSuppliers mSuppliers, out string msg, out string Luid)
@@ -97,8 +96,7 @@ namespace cyriZa.DLL
         public MSuppliers GetInfo(int Luid)
         {
             string sql = "select * from lt_Suppliers where Luid = "+Luid;
-            MSuppliers mSuppliers = warehouseBase.GetEntity(sql);
-            return mSuppliers;
+            return warehouseBase.GetEntity(sql);
         }
 
         /// <summary>
@@ -118,8 +116,7 @@ namespace cyriZa.DLL
         public List<MSuppliers> GetInfos()
         {
             string sql = "select Luid,Lname from lt_Suppliers";
-            List<MSuppliers> mSuppliers = warehouseBase.FindList(sql);
-            return mSuppliers;
+            return warehouseBase.FindList(sql);
         }
     }
 }

@@ -26,8 +26,7 @@ namespace cyriZa.DLL
         /// <returns></returns>
         private MTemplate GetNewLuid()
         {
-            MTemplate mTemplate = warehouseBase.GetEntity("select * from lt_template order by Luid DESC limit 1");
-            return mTemplate;
+            return warehouseBase.GetEntity("select * from lt_template order by Luid DESC limit 1");
         }
         /// <summary>
         /// 获取打印模板

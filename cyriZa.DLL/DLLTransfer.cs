@@ -31,8 +31,7 @@ namespace cyriZa.DLL
         /// <returns></returns>
         public string[] GetNo()
         {
-            string[] nos = AppCommon.GetLNoNumber("lt_transfer", "ZY").Split(',');
-            return nos;
+            return AppCommon.GetLNoNumber("lt_transfer", "ZY").Split(',');
         }
 
         public void Save(MTransfer mTransfer, List<MTransferSub> mTransferSubs, out string msg, out int NewLuid, out string NewLno)
@@ -130,8 +129,7 @@ namespace cyriZa.DLL
         {         
             //招投标详情查询关联视图  ，添加原有人，原单位，新领用人，新单位等信息            
             string sql = string.Format("select * from v_transferView where 1=1 {0}", where);
-            List<MAssetsTransferView> mAssetsTransferViews = warehouseBase_View.FindList(sql);
-            return mAssetsTransferViews;
+            return warehouseBase_View.FindList(sql);
         }
 
         public void GetUseInfo(string where, ref ListView lvdata, ref int djSum)

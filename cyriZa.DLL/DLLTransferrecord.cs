@@ -15,8 +15,7 @@ namespace cyriZa.DLL
     {
         public List<string> GetCxCloums()
         {
-            List<string> cols = new List<string>() { "序号", "转移人", "接受人", "资产编号", "资产名称", "规格型号", "转移时间" };
-            return cols;
+            return new List<string>() { "序号", "转移人", "接受人", "资产编号", "资产名称", "规格型号", "转移时间" };
         }
 
         public ListviewitemPage GetInfo(string where, ListviewitemPage listviewitemPage, Common.ListviewitemPageUpdate listviewitemPageUpdate)

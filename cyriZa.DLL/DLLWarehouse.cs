@@ -15,8 +15,7 @@ namespace cyriZa.DLL
             string strSql = @"select u1.Luid,u1.Lname,u1.Lprincipal,u1.Lmj,u1.LHJCount,u1.LEmployee,u1.LAssets,u1.LCuid,u2.Lname as LCname,u1.Lremark,u1.LEnabled
                             from lt_Warehouse u1
                             LEFT JOIN lt_cargoarea u2 on u1.LCuid = u2.Luid";
-            List<MCargoareaWarehouse> mwarehouseList = warehouseBase.FindList(strSql);
-            return mwarehouseList;
+            return warehouseBase.FindList(strSql);
         }
 
         public bool GetSave(MWarehouse mWarehouse)
@@ -52,8 +51,7 @@ namespace cyriZa.DLL
         {
             WarehouseBase<MCargoareaWarehouse> warehouseBase = new WarehouseBase<MCargoareaWarehouse>("lt_Warehouse");
             string strSql = @"select Luid,Lname from lt_Warehouse where LEnabled = 1";
-            List<MCargoareaWarehouse> mwarehouseList = warehouseBase.FindList(strSql);
-            return mwarehouseList;
+            return warehouseBase.FindList(strSql);
         }
 
         public List<MCargoareaWarehouse> GetInfos(int LcaID)
@@ -63,8 +61,7 @@ namespace cyriZa.DLL
                             from lt_Warehouse u1
                             left join lt_cargoarea u2 on u1.LCuid = u2.Luid
                             where (u2.LEnabled = 1 and u1.LEnabled = 1) and u2.Luid = " + LcaID.ToString();
-            List<MCargoareaWarehouse> mwarehouseList = warehouseBase.FindList(strSql);
-            return mwarehouseList;
+            return warehouseBase.FindList(strSql);
         }
 
         readonly WarehouseBase<MWarehouse> warehouseBase = new WarehouseBase<MWarehouse>("lt_Warehouse");

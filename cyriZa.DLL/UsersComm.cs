@@ -91,8 +91,7 @@ namespace cyriZa.DLL
         public MUsers GetUsers(int Luid)
         {
             List<MUsers> mUser = GetUsers();
-            MUsers mUsers = mUser.Single(x => x.Luid == Luid);
-            return mUsers;
+            return mUser.Single(x => x.Luid == Luid);
         }
 
         public void UpdateTid(int Luid,string EPC)
@@ -121,16 +120,13 @@ namespace cyriZa.DLL
         public List<Mwx> GetMwxes()
         {
             WarehouseBase<Mwx> warehouseBase = new WarehouseBase<Mwx>("lt_wxid");
-            List<Mwx> mUser = warehouseBase.FindList("select * from lt_wxid");
-            return mUser;
+            return warehouseBase.FindList("select * from lt_wxid");
         }
 
 
         public string GetDLUname()
         {
-            object o = SQLiteDBHelper.GetSC("select Lname from lt_Users");
-            string userName = Convert.ToString(o);
-            return userName;
+            return Convert.ToString(SQLiteDBHelper.GetSC("select Lname from lt_Users"));
         }
 
         public void SetDLUname(string Uname)
@@ -150,8 +146,7 @@ namespace cyriZa.DLL
 
         public string GetSerPath()
         {
-            object o = SQLiteDBHelper.GetSC("select Lstr from lt_connStr");
-            return o.ToString();
+            return SQLiteDBHelper.GetSC("select Lstr from lt_connStr").ToString();
         }
 
         public void SetSerPath(string path)
