@@ -97,11 +97,11 @@ namespace cyriZa.DLL
                     List<string> sqls = new List<string>();
                     for (int i = 0; i < mUseSaves.Count; i++)
                     {
-                        string sql2 = string.Format("update lt_stock set LStatus = 1,LSUser='{0}',LSYDepUid ={1},LSYDepName='{2}',LFUser='{3}' where LStatus = 0 and LAuid = {4} and Lepc = '{5}'",
+                        string stockSql = string.Format("update lt_stock set LStatus = 1,LSUser='{0}',LSYDepUid ={1},LSYDepName='{2}',LFUser='{3}' where LStatus = 0 and LAuid = {4} and Lepc = '{5}'",
                         AppCommon.EscapeSql(mAssetsUses.LSUser), mAssetsUses.LDepID, AppCommon.EscapeSql(mAssetsUses.LDepName), AppCommon.EscapeSql(mAssetsUses.LFUser),
                         mUseSaves[i].LAuid, AppCommon.EscapeSql(mUseSaves[i].EPC));
 
-                        sqls.Add(sql2);
+                        sqls.Add(stockSql);
                     }
                     warehouseBase.SetExecuteSqlTransaction(sqls);
                     msg = "审核成功！";
@@ -113,15 +113,15 @@ namespace cyriZa.DLL
             }
             else
             {
-                string sqls2 = "update lt_assetUse set LStatus = 0 where LStatus = 1 and Luid = " + Luid;
-                if (warehouseBase.UpdateSql(sqls2) > 0)
+                string sql = "update lt_assetUse set LStatus = 0 where LStatus = 1 and Luid = " + Luid;
+                if (warehouseBase.UpdateSql(sql) > 0)
                 {
                     List<string> sqls = new List<string>();
                     for (int i = 0; i < mUseSaves.Count; i++)
                     {
-                        sqls2 = string.Format("update lt_stock set LStatus = 0,LSUser='',LSYDepUid =0,LSYDepName='',LFUser='' where LStatus = 1 and LAuid = {0} and Lepc = '{1}'",
+                        sql = string.Format("update lt_stock set LStatus = 0,LSUser='',LSYDepUid =0,LSYDepName='',LFUser='' where LStatus = 1 and LAuid = {0} and Lepc = '{1}'",
                         mUseSaves[i].LAuid, AppCommon.EscapeSql(mUseSaves[i].EPC));
-                        sqls.Add(sqls2);
+                        sqls.Add(sql);
                     }
                     warehouseBase.SetExecuteSqlTransaction(sqls);
                     msg = "反审核成功！";

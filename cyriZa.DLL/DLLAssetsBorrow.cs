@@ -99,10 +99,10 @@ namespace cyriZa.DLL
                     for (int i = 0; i < mUseSaves.Count; i++)
                     {
                         //LStatus 资产状态 0未审核,1已审核,2已借用,3已报废
-                        string sql2 = string.Format(@"update lt_stock set LStatus = 2 
+                        string stockSql = string.Format(@"update lt_stock set LStatus = 2 
                         where LStatus = 0 and LAuid = {0} and Lepc = '{1}'",mUseSaves[i].LAuid, AppCommon.EscapeSql(mUseSaves[i].EPC));
 
-                        sqls.Add(sql2);
+                        sqls.Add(stockSql);
                     }
                     warehouseBase.SetExecuteSqlTransaction(sqls);
                     msg = "审核成功！";
@@ -114,15 +114,15 @@ namespace cyriZa.DLL
             }
             else
             {
-                string sqls2 = "update lt_Borrow set LStatus = 0,LJYStatus=0 where LStatus = 1 and LJYStatus = 1 and Luid = " + Luid;
-                if (warehouseBase.UpdateSql(sqls2) > 0)
+                string sql = "update lt_Borrow set LStatus = 0,LJYStatus=0 where LStatus = 1 and LJYStatus = 1 and Luid = " + Luid;
+                if (warehouseBase.UpdateSql(sql) > 0)
                 {
                     List<string> sqls = new List<string>();
                     for (int i = 0; i < mUseSaves.Count; i++)
                     {
-                        sqls2 = string.Format(@"update lt_stock set LStatus = 0 
+                        sql = string.Format(@"update lt_stock set LStatus = 0 
                         where LStatus = 2 and LAuid = {0} and Lepc = '{1}'", mUseSaves[i].LAuid, AppCommon.EscapeSql(mUseSaves[i].EPC));
-                        sqls.Add(sqls2);
+                        sqls.Add(sql);
                     }
                     warehouseBase.SetExecuteSqlTransaction(sqls);
                     msg = "反审核成功！";

@@ -105,11 +105,11 @@ namespace cyriZa.DLL
                                          Lname,Ltype,LGdate,LUse,LStatus,LRemark,Luser,LDate
                                          from v_ChangeView where 1=1 {0} ORDER BY LDate DESC", where);
             DataTable dt = warehouseBase.GetDataTable(strSql);
-            string whe = "";
+            string lNo = "";
             foreach (DataRow dr in dt.Rows)
             {
                 ListViewItem lvi = null;
-                if (whe == dr[1].ToString())
+                if (lNo == dr[1].ToString())
                 {
                     lvi = new ListViewItem("");
                 }
@@ -135,7 +135,7 @@ namespace cyriZa.DLL
                     }
                 }
                 lvi.Tag = dr[0];
-                whe = dr["LNo"].ToString();
+                lNo = dr["LNo"].ToString();
                 lvdata.Items.Add(lvi);
             }
             lvdata.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);

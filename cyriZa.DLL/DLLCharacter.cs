@@ -9,7 +9,7 @@ namespace cyriZa.DLL
 {
     public class DLLCharacter
     {
-        private WarehouseBase<MCharacterName> WarehouseBase = new WarehouseBase<MCharacterName>("lt_User_Character_Names");
+        private WarehouseBase<MCharacterName> warehouseBase = new WarehouseBase<MCharacterName>("lt_User_Character_Names");
         public DataGridViewX GetNames(DataGridViewX dataGridViewX1)
         {
             WarehouseBase<MCharacterNames> wms = new WarehouseBase<MCharacterNames>("lt_User_Character_Names");
@@ -88,7 +88,7 @@ namespace cyriZa.DLL
                                             from lt_User_Character_Sub u1
                                             left join lt_User_Character_Names u2 on u1.LnameUid = u2.Luid
                                             where u1.Lcuid =  @0");
-            List<MCharacterName> mCharacterNames = this.WarehouseBase.FindList(strSql, Fuid);
+            List<MCharacterName> mCharacterNames = this.warehouseBase.FindList(strSql, Fuid);
             for (int i = 0; i < mCharacterNames.Count; i++)
             {
                 dataGridViewX1.Rows[i].Cells[2].Value = mCharacterNames[i].Lqx_in;
@@ -127,7 +127,7 @@ namespace cyriZa.DLL
         public int DeleteCharacter(int Luid)
         {
             string str = "delete from lt_User_Character where Luid = " + Luid;
-            return WarehouseBase.GetDelete(str);
+            return warehouseBase.GetDelete(str);
         }
     }
 }

@@ -44,27 +44,27 @@ namespace cyriZa.DLL
         /// <summary>
         /// 保存数据
         /// </summary>
-        /// <param name="mArrivalNotice"></param>
+        /// <param name="mInventory"></param>
         /// <param name="msg"></param>
         /// <param name="Lno"></param>
         /// <param name="NewLuid"></param>
-        public void Save(MInventory mArrivalNotice, out string msg, out string Lno, out int NewLuid)
+        public void Save(MInventory mInventory, out string msg, out string Lno, out int NewLuid)
         {
             msg = "";
             Lno = "";
             NewLuid = 0;
             try
             {
-                if (mArrivalNotice.Luid == 0)
+                if (mInventory.Luid == 0)
                 {
                     string[] Numbers = GetLno();
                     Lno = Numbers[1];
                     NewLuid = int.Parse(Numbers[0]);
-                    mArrivalNotice.Lno = Lno;
-                    this.warehouseBase.GetInsert(mArrivalNotice);
+                    mInventory.Lno = Lno;
+                    this.warehouseBase.GetInsert(mInventory);
                     msg = "新增成功！";
                     string SqlsSub = "";
-                    if (mArrivalNotice.LDepId == 0)
+                    if (mInventory.LDepId == 0)
                     {
                         SqlsSub = string.Format(@"insert into lt_inventory_sub(LSuid,LAuid,Lepc) 
                                                  select {0},LAuid,Lepc from v_stock_view where LStatus <> 4 ", NewLuid);
@@ -72,13 +72,13 @@ namespace cyriZa.DLL
                     else
                     {
                         SqlsSub = string.Format(@"insert into lt_inventory_sub(LSuid,LAuid,Lepc) 
-                                                 select {0},LAuid,Lepc from v_stock_view where LStatus <> 4  and LSYDepUid = {1}", NewLuid, mArrivalNotice.LDepId);
+                                                 select {0},LAuid,Lepc from v_stock_view where LStatus <> 4  and LSYDepUid = {1}", NewLuid, mInventory.LDepId);
                     }
                     warehouseBase.UpdateSql(SqlsSub);
                 }
                 else
                 {
-                    this.warehouseBase.GetUpdate(mArrivalNotice,false);
+                    this.warehouseBase.GetUpdate(mInventory,false);
                     msg = "修改成功！";
                 }
 

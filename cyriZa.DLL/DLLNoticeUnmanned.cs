@@ -21,9 +21,9 @@ namespace cyriZa.DLL
             return warehouseBase_view.GetEntity(strsql);
         }
         private List<string> Sqls = new List<string>();
-        public void SetOutboundSql(MOutboundrecord mNoticeUnmanned, List<MNoticeUnmanned> mNoticeUnmanneds)
+        public void SetOutboundSql(MOutboundrecord mOutboundrecord, List<MNoticeUnmanned> mNoticeUnmanneds)
         {
-            string strsql = string.Format(@"insert into lt_OutboundRecord(LAuid,Lepc,Lxlh,LUsers,LDatetime) values ({0},'{1}','{2}','{3}','{4}')", mNoticeUnmanned.LAuid, SqlText.Quote(mNoticeUnmanned.TID),SqlText.Quote(mNoticeUnmanned.Lxlh), SqlText.Quote(mNoticeUnmanned.UserName),
+            string strsql = string.Format(@"insert into lt_OutboundRecord(LAuid,Lepc,Lxlh,LUsers,LDatetime) values ({0},'{1}','{2}','{3}','{4}')", mOutboundrecord.LAuid, SqlText.Quote(mOutboundrecord.TID),SqlText.Quote(mOutboundrecord.Lxlh), SqlText.Quote(mOutboundrecord.UserName),
                 DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             Sqls.Add(strsql);
             if (mNoticeUnmanneds.Count > 0)
@@ -31,7 +31,7 @@ namespace cyriZa.DLL
                  strsql = string.Format(@"update lt_shippingnotice_sub set LYqty = LYqty+1 where Luid = {0}", mNoticeUnmanneds[0].Luid);
                  Sqls.Add(strsql);
             }
-            strsql = string.Format(@"update lt_stock set LStatus = 1 where Lepc = '{0}'", SqlText.Quote(mNoticeUnmanned.TID));
+            strsql = string.Format(@"update lt_stock set LStatus = 1 where Lepc = '{0}'", SqlText.Quote(mOutboundrecord.TID));
             Sqls.Add(strsql);
         }
         public void SetInboundSql(MInboundrecord mInboundrecord)

@@ -15,11 +15,11 @@ namespace cyriZa.DLL
         /// </summary>
         public Int32 OpenComPort()
         {
-            Int32 pbuffFrmcomportindex = 0;
-            Byte pActivePort = 4;
+            Int32 port = 0;
+            Byte baud = 4;
 
-            Int32 openresult = StaticClassReaderB.AutoOpenComPort(ref pbuffFrmcomportindex, ref fComAdr, pActivePort, ref frmcomportindex);
-            DefPort = pbuffFrmcomportindex;
+            Int32 openresult = StaticClassReaderB.AutoOpenComPort(ref port, ref fComAdr, baud, ref frmcomportindex);
+            DefPort = port;
             return openresult;
         }
 
@@ -38,7 +38,7 @@ namespace cyriZa.DLL
         /// <returns></returns>
         public string WriteEPC(string StrEPC)
         {
-            string Flag = "";
+            string result = "";
 
             Int32 errorcode = 0;
             byte Length = Convert.ToByte(StrEPC.Length / 2);
@@ -46,21 +46,21 @@ namespace cyriZa.DLL
             byte[] Wdt = HexStringToByteArray(StrEPC);
             byte[] AccessPwf = HexStringToByteArray("00000000");
 
-            Int32 Line = StaticClassReaderB.WriteEPC_G2(ref fComAdr, AccessPwf, Wdt, Length, ref errorcode, frmcomportindex);
-            if (Line == 0)
+            Int32 cmdRet = StaticClassReaderB.WriteEPC_G2(ref fComAdr, AccessPwf, Wdt, Length, ref errorcode, frmcomportindex);
+            if (cmdRet == 0)
             {
-                Flag = "写入成功";
+                result = "写入成功";
             }
             else
             {
-                Flag = GetReturnCodeDesc(Line);
+                result = GetReturnCodeDesc(cmdRet);
                 //电子标签返回错误代码时，附上错误代码的描述
-                if (Line == 0xFC)
+                if (cmdRet == 0xFC)
                 {
-                    Flag += "：" + GetErrorCodeDesc(errorcode);
+                    result += "：" + GetErrorCodeDesc(errorcode);
                 }
             }
-            return Flag;
+            return result;
         }
 
         /// <summary>
@@ -70,17 +70,17 @@ namespace cyriZa.DLL
         public string ReadEPC(out string msg)
         {
             msg = "";
-            Int32 fCmdRet = 0;
-            Int32 TagNum = 0;
+            Int32 cardCount = 0;
+            Int32 totalLength = 0;
             string EnumStr = "";
             Byte[] EPCList = new Byte[5000];
-            Int32 result = StaticClassReaderB.Inventory_G2(ref fComAdr, 0x00, 0, 0, EPCList, ref TagNum, ref fCmdRet, frmcomportindex);
+            Int32 result = StaticClassReaderB.Inventory_G2(ref fComAdr, 0x00, 0, 0, EPCList, ref totalLength, ref cardCount, frmcomportindex);
             if (result == 1 | result == 2 | result == 3 | result == 4 | result == 251)
             {
                 //读取标签成功
-                Byte[] daw = new Byte[TagNum];
-                Array.Copy(EPCList, daw, TagNum);
-                EnumStr = ByteArrayToHexString(daw);
+                Byte[] epc = new Byte[totalLength];
+                Array.Copy(EPCList, epc, totalLength);
+                EnumStr = ByteArrayToHexString(epc);
             }
             else
             {

@@ -16,27 +16,27 @@ namespace cyriZa.DLL
         {
             return AppCommon.GetLNoNumber("lt_Service", "WX").Split(',');
         }
-        public void Save(MAssetsService mAssetsBorrow, List<MAssetsServiceSub> mAssetsBorrowSubs, out string msg, out int NewLuid, out string NewLno)
+        public void Save(MAssetsService mAssetsService, List<MAssetsServiceSub> mAssetsServiceSubs, out string msg, out int NewLuid, out string NewLno)
         {
             msg = "";
-            NewLuid = mAssetsBorrow.Luid;
-            NewLno = mAssetsBorrow.LNo;
+            NewLuid = mAssetsService.Luid;
+            NewLno = mAssetsService.LNo;
             try
             {
-                if (mAssetsBorrow.Luid == 0)
+                if (mAssetsService.Luid == 0)
                 {
                     string[] no = GetNo();
                     NewLno = no[1];
-                    mAssetsBorrow.LNo = no[1];
+                    mAssetsService.LNo = no[1];
                     NewLuid = int.Parse(no[0]);
-                    mAssetsBorrow.Luser = AppConfig.UserName;
-                    mAssetsBorrow.LDate = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                    warehouseBase.GetInsert(mAssetsBorrow);
+                    mAssetsService.Luser = AppConfig.UserName;
+                    mAssetsService.LDate = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                    warehouseBase.GetInsert(mAssetsService);
                     msg = "新增成功！";
                 }
                 else
                 {
-                    if (warehouseBase.GetUpdate(mAssetsBorrow, true) > 0)
+                    if (warehouseBase.GetUpdate(mAssetsService, true) > 0)
                         msg = "修改成功！";
                     else
                     {
@@ -47,9 +47,9 @@ namespace cyriZa.DLL
                 List<string> sqls = new List<string>();
 
                 sqls.Add("delete from lt_Service_sub where Lsuid = " + NewLuid.ToString());
-                for (int i = 0; i < mAssetsBorrowSubs.Count; i++)
+                for (int i = 0; i < mAssetsServiceSubs.Count; i++)
                 {
-                    string sql = string.Format("insert into lt_Service_sub (Lsuid,Lepc,LAuid) values ({0},'{1}',{2})", NewLuid, mAssetsBorrowSubs[i].Lepc, mAssetsBorrowSubs[i].LAuid);
+                    string sql = string.Format("insert into lt_Service_sub (Lsuid,Lepc,LAuid) values ({0},'{1}',{2})", NewLuid, mAssetsServiceSubs[i].Lepc, mAssetsServiceSubs[i].LAuid);
                     sqls.Add(sql);
                 }
                 warehouseBase.SetExecuteSqlTransaction(sqls);
