@@ -11,7 +11,7 @@ namespace cyriZa.DLL
         private int DefPort = 0;
 
         /// <summary>
-        /// 初始化读写器C#
+        /// 打开读写器端口（成功返回0）
         /// </summary>
         public Int32 OpenComPort()
         {

@@ -406,12 +406,12 @@ namespace cyriZa.DLL
             return wmsdata_Images[0].Limage;
         }
 
+        private readonly WarehouseBase<MVWmsData> warehouseBase_MVWmsData = new WarehouseBase<MVWmsData>("v_wmsdata");
         /// <summary>
         /// 获取资产
         /// </summary>
         /// <param name="Lno"></param>
         /// <returns></returns>
-        private readonly WarehouseBase<MVWmsData> warehouseBase_MVWmsData = new WarehouseBase<MVWmsData>("v_wmsdata");
         public List<MVWmsData> GetMWmsdata(string Lno, string Lclass)
         {
             //列表顺序为 0             1           2           3           4           5           6           7          8            9           10            11                
@@ -562,7 +562,7 @@ namespace cyriZa.DLL
 
 
         /// <summary>
-        /// 转移,招投标详情查询关联视图  添加原有人，原单位，新领用人，新单位等信息
+        /// 转移扫描的查询
         /// </summary>
         public List<MWmsdataUse> GetAssetsTransfer(string Lepcs)
         {

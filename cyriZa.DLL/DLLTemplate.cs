@@ -21,7 +21,7 @@ namespace cyriZa.DLL
             catch (Exception e) { msg = e.Message; }
         }
         /// <summary>
-        /// 或则最后一个luid
+        /// 获取最后一个模板
         /// </summary>
         /// <returns></returns>
         private MTemplate GetNewLuid()

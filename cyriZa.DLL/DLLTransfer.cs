@@ -127,7 +127,7 @@ namespace cyriZa.DLL
         /// <param name="where"></param>
         public List<MAssetsTransferView> GetUpdateData(string where)
         {         
-            //招投标详情查询关联视图  ，添加原有人，原单位，新领用人，新单位等信息            
+            //转移单详情查询关联视图，含原有人，原单位，新领用人，新单位等信息
             string sql = string.Format("select * from v_transferView where 1=1 {0}", where);
             return warehouseBase_View.FindList(sql);
         }
