@@ -131,7 +131,7 @@ namespace cyriZa.DLL
             string No = "";
             foreach (DataRow dr in dt.Rows)
             {
-                ListViewItem item = null; ;
+                ListViewItem item = null;
                 if (No == dr[1].ToString())
                 {
                     item = new ListViewItem("");

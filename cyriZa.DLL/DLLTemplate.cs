@@ -24,7 +24,7 @@ namespace cyriZa.DLL
         /// 获取最后一个模板
         /// </summary>
         /// <returns></returns>
-        private MTemplate GetNewLuid()
+        private MTemplate GetLastTemplate()
         {
             return warehouseBase.GetEntity("select * from lt_template order by Luid DESC limit 1");
         }
